@@ -1,0 +1,9 @@
+namespace BraveDor.Language
+{
+    /// <summary>
+    /// Interface texts, stored in XML/LanguageUI.xml.
+    /// </summary>
+    internal class LanguageUI: LanguageBase
+    {
+    }
+}
