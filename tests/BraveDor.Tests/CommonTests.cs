@@ -1,0 +1,14 @@
+using BraveDor.Common.Checksum;
+using Xunit;
+
+namespace BraveDor.Tests
+{
+    public class CommonTests
+    {
+        [Fact]
+        public void Placeholder()
+        {
+            Assert.True(true);
+        }
+    }
+}
