@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.TreeGX;
 using BraveDor.Common;
 using BraveDor.COSEM.Group;
 using BraveDor.UI.Support;

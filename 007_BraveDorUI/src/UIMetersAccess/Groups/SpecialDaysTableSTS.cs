@@ -15,10 +15,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Editors.ComboBoxEx;
-using DevComponents.Editors.IntegerInput;
 using DevComponents.AdvTree;
-using DevComponents.Instrumentation;
 #endregion
 using BraveDor.COSEM;
 using BraveDor.COSEM.Attribute;
