@@ -60,7 +60,13 @@ namespace BraveDor.Common
             /// <summary>
             /// 不支持
             /// </summary>
-            NOT_SUPPORT
+            NOT_SUPPORT,
+            // Names the callers use, on the values above (ErrorMessageN is the Nth value).
+            None = NONE, ErrorMessage0 = NONE, ReadError = PORT_EXCEPTION,
+            OpenError = OPEN_PORT_ERROR, OpenPortFailure = OPEN_PORT_ERROR, StopFlag = OPEN_PORT_ERROR,
+            WriteError = WRITE_FAILED, OverTime = OVER_TIME, NoResponse = OVER_TIME, NoTransmission = OVER_TIME, ErrorMessage4 = OVER_TIME,
+            IdentificationError = IDENTIFICATION_ERROR, ErrorMessage5 = IDENTIFICATION_ERROR, PasswordError = PASSWORD_ERROR, ErrorMessage7 = PASSWORD_ERROR,
+            MeterVerifyFailed = BCC_ERROR, ErrorMessage8 = BCC_ERROR, ResponseContentError = DATA_ERROR, ErrorMessage9 = DATA_ERROR
         };
         #endregion
 
@@ -73,7 +79,17 @@ namespace BraveDor.Common
         /// <summary>
         /// 操作消息类型
         /// </summary>
-        public enum CustomMessage { PORT, WRITE, WRITE_STRING, READ, READ_STRING, NOTE, ERROR, OTHER };
+        public enum CustomMessage { PORT, WRITE, WRITE_STRING, READ, READ_STRING, NOTE, ERROR, OTHER,
+            // Names the callers use, on the values above. The views tell apart: frames written and
+            // read, errors, notes (FormViewBase logs, FormProtocolTest); the ASCII copies of the
+            // frames are left out of both logs (FormProtocolTest drops MessageSend/MessageWait).
+            SM = PORT, Send = WRITE, DataSend = WRITE, MSG_WRITE_COMMUNICATION = WRITE, MessageTrans = WRITE,
+            SendAscii = WRITE_STRING, MessageSend = WRITE_STRING, ReceivedAscii = READ_STRING, MessageWait = READ_STRING,
+            Received = READ, MSG_READ_COMMUNICATION = READ, MessageReceive = READ,
+            Information = NOTE, Info = NOTE, IECMessage = NOTE, OutputLog = NOTE, Log = NOTE, ErrorMessage5 = NOTE,
+            Detail = NOTE, Success = NOTE, MSG_START_APPLICATION = NOTE, MessageNone = NOTE,
+            Error = ERROR, OutputErrorLog = ERROR, ErrorMessage6 = ERROR, MSG_ERROR_COMMUNICATION = ERROR, MessageError = ERROR,
+            MSG_SHOW_MESSAGE = OTHER, SocketServer };
         #endregion
 
         #region 公共方法
@@ -219,7 +235,7 @@ namespace BraveDor.Common
         /// <param name="pSrcBytes"></param>
         /// <param name="pDestByte"></param>
         /// <returns></returns>
-        public static int FindIndex(byte[] pSrcBytes, byte pDestByte)
+        public static int FindIndex(this byte[] pSrcBytes, byte pDestByte)
         {
             return FindIndex(pSrcBytes, new byte[] { pDestByte }, false);
         }
@@ -230,7 +246,7 @@ namespace BraveDor.Common
         /// <param name="pSrcBytes"></param>
         /// <param name="pDestByte"></param>
         /// <returns></returns>
-        public static int FindLastIndex(byte[] pSrcBytes, byte pDestByte)
+        public static int FindLastIndex(this byte[] pSrcBytes, byte pDestByte)
         {
             return FindIndex(pSrcBytes, new byte[] { pDestByte }, true);
         }
@@ -242,7 +258,7 @@ namespace BraveDor.Common
         /// <param name="pDestBytes">目标数组</param>
         /// <param name="pLast"></param>
         /// <returns>若能查到返回查到的位置，否则返回-1</returns>
-        public static int FindIndex(byte[] pSrcBytes, byte[] pDestBytes, bool pLast)
+        public static int FindIndex(this byte[] pSrcBytes, byte[] pDestBytes, bool pLast)
         {
             if (pSrcBytes == null)
             {

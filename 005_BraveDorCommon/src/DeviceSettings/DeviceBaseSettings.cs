@@ -90,7 +90,10 @@ namespace BraveDor.Common.DeviceSettings
                 SC_NONE = 0,
                 SC_A = 16,
                 SC_E = 32,
-                SC_AE = 48
+                SC_AE = 48,
+                // Names the callers use.
+                N = SC_NONE, NoSecurity = SC_NONE, None = SC_NONE, A = SC_A, P01 = SC_A, Authentication = SC_A, Key = SC_A,
+                E = SC_E, P02 = SC_E, Encryption = SC_E, AE = SC_AE, P03 = SC_AE, Both = SC_AE
             }
 
             #endregion
@@ -101,7 +104,10 @@ namespace BraveDor.Common.DeviceSettings
             {
                 NOSEC,
                 LLS,
-                HLS
+                HLS,
+                // Names the callers use.
+                None = NOSEC, NoCiphered = NOSEC, Low = LLS, Authentication = LLS,
+                AES_GCM_Authenticated = HLS, AuthenticationHighGMAC = HLS, Authenticated = HLS
             }
 
             /// <summary>

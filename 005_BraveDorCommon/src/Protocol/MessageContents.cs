@@ -13,7 +13,10 @@ namespace BraveDor.Common.Protocol
 
         D = 0x03,
 
-        E = 0x04
+        E = 0x04,
+
+        // Names the callers use.
+        ModeC = C, ModeD = D, ProtocolE = E, Mode_E11 = E, FJMode2012 = E, GSM = E
     }
 
     /// <summary>
@@ -37,5 +40,10 @@ namespace BraveDor.Common.Protocol
         START = 0x68,
         BLANK = 0x7F,
         FE = 0xFE,
+
+        // Names the callers use; Backslash is the '/' that opens the sign-on message.
+        StartOfHeading = SOH, StartText = STX, EndText = ETX, EndOfTransmission = EOT, AcknowledgeSignal = ACK,
+        LineFeed = LF, CarriageReturn = CR, ExclamationMark = EXCLAMATION, ExclamationPoint = EXCLAMATION,
+        Backslash = OBLIQUE, QuestionMark = QUESTION, ReverseSolidous = BACKSLASH, Delete = BLANK,
     }
 }
