@@ -17,13 +17,20 @@ namespace BraveDor.Common
         public string Description { get; }
 
         /// <summary>
-        ///     The description of the member's EnumAttribute; the member's name when it has none.
+        ///     The description of the EnumAttribute on a member with this value (other names of the value
+        ///     carry none); the value's name when there is none.
         /// </summary>
         public static string GetDescription(Enum value)
         {
-            FieldInfo fi = value.GetType().GetField(value.ToString());
-            EnumAttribute attribute = fi == null ? null : (EnumAttribute)GetCustomAttribute(fi, typeof(EnumAttribute));
-            return attribute == null ? value.ToString() : attribute.Description;
+            foreach (FieldInfo fi in value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                EnumAttribute attribute = (EnumAttribute)GetCustomAttribute(fi, typeof(EnumAttribute));
+                if (attribute != null && value.Equals(fi.GetValue(null)))
+                {
+                    return attribute.Description;
+                }
+            }
+            return value.ToString();
         }
     }
 }

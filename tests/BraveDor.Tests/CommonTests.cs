@@ -1,14 +1,117 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using BraveDor.Common;
 using BraveDor.Common.Checksum;
+using BraveDor.Language;
 using Xunit;
 
 namespace BraveDor.Tests
 {
     public class CommonTests
     {
-        [Fact]
-        public void Placeholder()
+        /// <summary>Runs in its own AppDomain, whose unloading saves the tables as the program's exit does.</summary>
+        public class LanguageProbe : MarshalByRefObject
         {
-            Assert.True(true);
+            public string[] Texts(string pDir)
+            {
+                Directory.SetCurrentDirectory(pDir);
+                return new[] { LanguageService.GetLanguageUIString("Read"), LanguageService.GetLanguageMsgString("Write success!") };
+            }
+        }
+
+        private static string[] LanguageTexts(string pDir)
+        {
+            string tOld = Directory.GetCurrentDirectory();
+            AppDomain tDomain = AppDomain.CreateDomain("language", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                var tProbe = (LanguageProbe)tDomain.CreateInstanceAndUnwrap(typeof(LanguageProbe).Assembly.FullName, typeof(LanguageProbe).FullName);
+                return tProbe.Texts(pDir);
+            }
+            finally
+            {
+                AppDomain.Unload(tDomain);
+                Directory.SetCurrentDirectory(tOld);
+            }
+        }
+
+        [Fact]
+        public void LanguageService_CreatesTablesAndTranslatesAKey()
+        {
+            string tDir = TempDir();
+            Assert.Equal(new[] { "Read", "Write success!" }, LanguageTexts(tDir));
+            string tUI = Path.Combine(tDir, "XML", "LanguageUI.xml");
+            Assert.Contains("<ID>Read</ID>", File.ReadAllText(tUI));
+            Assert.Contains("<ID>Write success!</ID>", File.ReadAllText(Path.Combine(tDir, "XML", "LanguageMsg.xml")));
+
+            File.WriteAllText(tUI, Regex.Replace(File.ReadAllText(tUI), @"<Chinese>\s*</Chinese>|<Chinese />", "<Chinese>读取</Chinese>"));
+            File.WriteAllText(Path.Combine(tDir, "XML", "LanguageType.xml"), "<LanguageType><DefaultLanguage>Chinese</DefaultLanguage></LanguageType>");
+            Assert.Equal("读取", LanguageTexts(tDir)[0]);
+        }
+
+        [Fact]
+        public void Checksums_GiveTheCheckValues()
+        {
+            byte[] tBytes = Encoding.ASCII.GetBytes("123456789");
+            Assert.Equal(0x906E, FCS16.FCSGenerate(tBytes, 0, tBytes.Length));
+            Assert.Equal(0xCBF43926u, CRC32.GetCRC32("123456789"));
+        }
+
+        [Fact]
+        public void Zip_RoundTripsWithItsPassword()
+        {
+            string tDir = TempDir(), tFile = Path.Combine(tDir, "project.iec"), tZip = Path.Combine(tDir, "project.chi");
+            File.WriteAllText(tFile, "<COSEMGroup/>");
+            Zip.CreateZipFile(new[] { tFile }, tZip, "secret");
+            File.Delete(tFile);
+
+            string tOld = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(tDir);
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => Zip.UnZipFile(tZip, "wrong"));
+                Assert.Equal("<COSEMGroup/>", File.ReadAllText(Zip.UnZipFile(tZip, "secret")));
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(tOld);
+            }
+        }
+
+        [Fact]
+        public void EnumAttribute_DescribesAProtocol()
+        {
+            Assert.Equal("DLMS/COSEM", EnumAttribute.GetDescription(ProtocolType.DLMS));
+        }
+
+        [Fact]
+        public void DLMSDateTimes_RoundTripTheirHex()
+        {
+            var tDateTime = new DLMSDateTime { HexValue = "07E8021D040C1E2DFF800000" };
+            Assert.Equal("07E8021D040C1E2DFF800000", tDateTime.HexValue);
+            Assert.Equal("2024-02-29 12:30:45", tDateTime.ToString());
+
+            // Not specified: year 0xFFFF, day of week, hundredths 0xFF, deviation 0x8000.
+            tDateTime.HexValue = "FFFFFEFFFF02000000800009";
+            Assert.Equal("FFFFFEFFFF02000000800009", tDateTime.HexValue);
+            Assert.Equal(string.Empty, tDateTime.ToString());
+
+            var tDate = new DLMSDate { HexValue = "FFFF0C19FF" };
+            Assert.Equal("FFFF0C19FF", tDate.HexValue);
+            Assert.Equal("12-25", tDate.ToString());
+
+            var tTime = new DLMSTime { HexValue = "173B00FF" };
+            Assert.Equal("173B00FF", tTime.HexValue);
+            Assert.Equal("23:59:00", tTime.ToString());
+        }
+
+        internal static string TempDir()
+        {
+            string tDir = Path.Combine(Path.GetTempPath(), "BraveDor.Tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tDir);
+            return tDir;
         }
     }
 }
