@@ -271,11 +271,11 @@ namespace BraveDor.Common
             string tDestStr = Encoding.ASCII.GetString(pDestBytes);
             if (!pLast)
             {
-                return tSrcStr.IndexOf(tDestStr);
+                return tSrcStr.IndexOf(tDestStr, StringComparison.Ordinal);
             }
             else
             {
-                return tSrcStr.LastIndexOf(tDestStr);
+                return tSrcStr.LastIndexOf(tDestStr, StringComparison.Ordinal);
             }
         }
 

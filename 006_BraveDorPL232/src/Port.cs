@@ -2,7 +2,7 @@ namespace BraveDor.PL232
 {
 	using BraveDor.Common;
 	using BraveDor.Common.DeviceSettings;
-	using BraveDor.Common.Helper;
+	using static BraveDor.Common.Helper;
 	using System;
 	using System.Collections.Generic;
 	using System.IO.Ports;
@@ -160,12 +160,12 @@ namespace BraveDor.PL232
 			}
 		}
 
-		public byte[] Request(byte[] pBytes, char pChangeoverBaudRate)
+		public byte[] Request(byte[] pBytes, char pChangeoverBaudRate = ' ')
 		{
 			return this.Request(pBytes, true, pChangeoverBaudRate);
 		}
 
-		public byte[] Request(byte[] pBytes, bool pResponse, char pChangeoverBaudRate)
+		public byte[] Request(byte[] pBytes, bool pResponse, char pChangeoverBaudRate = ' ')
 		{
 			byte[] returnBytes = new byte[0];
 			this.Open();

@@ -1,5 +1,5 @@
 using BraveDor.Common.DeviceSettings;
-using BraveDor.Common.Helper;
+using static BraveDor.Common.Helper;
 using BraveDor.PL232;
 
 namespace BraveDor.PLDAL.DLMS

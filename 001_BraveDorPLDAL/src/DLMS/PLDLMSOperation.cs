@@ -1,5 +1,5 @@
 using BraveDor.Common.DeviceSettings;
-using BraveDor.Common.Helper;
+using static BraveDor.Common.Helper;
 
 namespace BraveDor.PLDAL.DLMS
 {
