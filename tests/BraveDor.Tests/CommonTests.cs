@@ -107,6 +107,26 @@ namespace BraveDor.Tests
             Assert.Equal("23:59:00", tTime.ToString());
         }
 
+        [Fact]
+        public void AesGcm_MatchesTheDlmsExampleAndRefusesATamperedTag()
+        {
+            // Suite 0 example: glo-get-request with security control 0x30, system title 4D4D4D0000BC614E, frame counter 01234567.
+            const string Key = "000102030405060708090A0B0C0D0E0F", IV = "4D4D4D0000BC614E01234567", AAD = "30D0D1D2D3D4D5D6D7D8D9DADBDCDDDEDF";
+            StringBuilder tCipher = new StringBuilder(), tTag = new StringBuilder(), tPlain = new StringBuilder();
+            Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Encrypt_StringData(Key, IV, AAD, "C0010000080000010000FF0200", 26, ref tCipher, 96, ref tTag));
+            Assert.Equal("411312FF935A47566827C467BC", tCipher.ToString());
+            Assert.Equal("7D825C3BE4A77C3FCC056B6B", tTag.ToString());
+
+            Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, AAD, "411312FF935A47566827C467BC", "7D825C3BE4A77C3FCC056B6B", tPlain));
+            Assert.Equal("C0010000080000010000FF0200", tPlain.ToString());
+            Assert.Equal(0, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, AAD, "411312FF935A47566827C467BC", "7D825C3BE4A77C3FCC056B6C", new StringBuilder()));
+
+            // Encryption only: no tag, no check.
+            tPlain.Clear();
+            Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, "", "411312FF935A47566827C467BC", 26, "", 0, ref tPlain));
+            Assert.Equal("C0010000080000010000FF0200", tPlain.ToString());
+        }
+
         internal static string TempDir()
         {
             string tDir = Path.Combine(Path.GetTempPath(), "BraveDor.Tests", Guid.NewGuid().ToString("N"));
