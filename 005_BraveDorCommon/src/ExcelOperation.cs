@@ -238,7 +238,9 @@ namespace BraveDor.Common
                 mxlApp.Quit();
                 // The generation is read before the release, while the reference is still valid.
                 int generation = System.GC.GetGeneration(mxlApp);
-                Marshal.ReleaseComObject(mxlApp);
+                // Only Excel's own application object is a COM object to release.
+                if (Marshal.IsComObject(mxlApp))
+                    Marshal.ReleaseComObject(mxlApp);
                 mxlApp = null;
                 //使用System.GC.Collect()替换成System.GC.Collect(generation)有助减少资源浪费
                 System.GC.Collect(generation);

@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using BraveDor.Common;
 using BraveDor.Common.Checksum;
 using BraveDor.Language;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 namespace BraveDor.Tests
@@ -125,6 +128,40 @@ namespace BraveDor.Tests
             tPlain.Clear();
             Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, "", "411312FF935A47566827C467BC", 26, "", 0, ref tPlain));
             Assert.Equal("C0010000080000010000FF0200", tPlain.ToString());
+        }
+
+        [Fact]
+        public void ExcelOperation_SavesATableAsXlsx()
+        {
+            string tPath = Path.Combine(TempDir(), "Energy.xlsx"), tMessage = null;
+            DataTable tTable = new DataTable("Energy");
+            tTable.Columns.Add("OBIS");
+            tTable.Columns.Add("Value");
+            tTable.Rows.Add("1.0.1.8.0.255", "000123.45");
+            tTable.Rows.Add("1.0.2.8.0.255", "0");
+
+            ExcelOperation tExcel = new ExcelOperation(tPath);
+            tExcel.MessageReceived += (pType, pMessage) => tMessage = pMessage;
+            Assert.True(tExcel.InitExcelOperation());
+            tExcel.AddValue(tTable);
+            tExcel.SaveExcel();
+            tExcel.CloseExcelOperation();
+            Assert.Null(tMessage);
+
+            using (FileStream tStream = File.OpenRead(tPath))
+            {
+                XSSFWorkbook tBook = new XSSFWorkbook(tStream);
+                Assert.Equal("Contents", tBook.GetSheetAt(0).SheetName);
+                ICell tLink = tBook.GetSheetAt(0).GetRow(2).GetCell(5);
+                Assert.Equal("1.Energy", tLink.StringCellValue);
+                Assert.Equal("'Data 1'!A1", tLink.Hyperlink.Address);
+
+                ISheet tData = tBook.GetSheet("Data 1");
+                Assert.Equal("Energy", tData.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("Value", tData.GetRow(1).GetCell(2).StringCellValue);
+                Assert.Equal("000123.45", tData.GetRow(2).GetCell(2).StringCellValue);
+                Assert.Equal("1.0.2.8.0.255", tData.GetRow(3).GetCell(1).StringCellValue);
+            }
         }
 
         internal static string TempDir()
