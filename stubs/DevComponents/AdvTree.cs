@@ -275,12 +275,12 @@ namespace DevComponents.AdvTree
                 : action == TreeViewAction.ByKeyboard ? eTreeAction.Keyboard : eTreeAction.Code;
         }
 
-        /// <summary>A click on a check box also selects its node.</summary>
+        /// <summary>A click on a check box, or with the right button, also selects its node.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             TreeViewHitTestInfo hit = HitTest(e.Location);
             mMouseCheck = hit.Location == TreeViewHitTestLocations.StateImage;
-            if (mMouseCheck && hit.Node != null) base.SelectedNode = hit.Node;
+            if ((mMouseCheck || e.Button == MouseButtons.Right) && hit.Node != null) base.SelectedNode = hit.Node;
             base.OnMouseDown(e);
         }
 
