@@ -527,11 +527,16 @@ namespace DevComponents.DotNetBar.Controls
         public RightToLeft RightToLeft { get; set; }
     }
 
-    /// <summary>A text column that shows its date values in the column's format.</summary>
+    /// <summary>A text column of dates, shown and typed in the column's format.</summary>
     public class DataGridViewDateTimeInputColumn : DataGridViewTextBoxColumn
     {
         private eDateTimePickerFormat mFormat;
         private string mCustomFormat;
+
+        public DataGridViewDateTimeInputColumn()
+        {
+            ValueType = typeof(DateTime);
+        }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eHorizontalAlignment InputHorizontalAlignment { get; set; }
@@ -547,8 +552,14 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>A text column of whole numbers.</summary>
     public class DataGridViewIntegerInputColumn : DataGridViewTextBoxColumn
     {
+        public DataGridViewIntegerInputColumn()
+        {
+            ValueType = typeof(int);
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eHorizontalAlignment InputHorizontalAlignment { get; set; }
         public int MaxValue { get; set; }
