@@ -390,9 +390,16 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
+    /// <summary>A label whose text may carry markup (&lt;b&gt;, &lt;font&gt;...): it shows the text without the tags.</summary>
     public class ReflectionLabel : Label
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            string text = System.Text.RegularExpressions.Regex.Replace(Text ?? string.Empty, "<[^>]*>", string.Empty);
+            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
     }
 
     public class SlidePanel : Panel
