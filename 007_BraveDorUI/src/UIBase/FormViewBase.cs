@@ -7,23 +7,17 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
-using COSEMModels;
+using BraveDor.COSEM.Models;
 using BraveDor.Common;
-using BraveDor.Common.Helper;
+using static BraveDor.Common.Helper;
 using BraveDor.COSEM;
 using BraveDor.COSEM.Group;
  
-using BraveDor.UI.UIMetersAccess.Profiles;
-using BraveDor.UI.UIMetersAccess.Communications;
-using BraveDor.UI.UIMetersAccess.Currents;
 using BraveDor.UI.UIMetersAccess.Groups;
-using BraveDor.UI.UIMetersAccess.IOs;
-using BraveDor.UI.UIMetersAccess.Finance;
 using BraveDor.Language;
  
 using BraveDor.UI.Support;
  
-using BraveDor.UI.UIMetersAccess.Measurements;
 
 namespace BraveDor.UI.UIBase
 {

@@ -2,7 +2,7 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using BraveDor.Common;
 using BraveDor.Common.DeviceSettings;
-using BraveDor.Protocol.IEC62056.IEC6205621;
+using static BraveDor.Protocol.IEC62056.IEC6205621;
 using BraveDor.UI.Support;
 using System;
 using System.Windows.Forms;
@@ -45,7 +45,7 @@ namespace BraveDor.UI.UIBase.Dialogs
         /// through Enum.Parse when OK is pressed.
         /// </summary>
         private readonly String[] mPWDLevels = Enum.GetNames(typeof(PasswordLevel));
-        private PasswordLevel mPasswordLevel = PasswordLevel.LLS;
+        private PasswordLevel mPasswordLevel = PasswordLevel.P1;
         private LabelX labelXFCT;
         private LabelX labelXValue;
         private IntegerInput integerInputGBKRFC;

@@ -190,7 +190,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 for (int i = 0; i < mElement.AccessRights.AttributeAccessItems.Count; i++)
                 {
-                    if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NoAccess)
+                    if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access)
                     {
                         switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                         {
@@ -220,7 +220,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 for (int i = 0; i < mElement.AccessRights.MethodAccessItems.Count; i++)
                 {
                     // Method 1 is the connect method. With no access to it, its row is removed.
-                    if (mElement.AccessRights.MethodAccessItems[i].AccessMode == MethodAccessMode.NoAccess && mElement.AccessRights.MethodAccessItems[i].MethodID == 1)
+                    if (mElement.AccessRights.MethodAccessItems[i].AccessMode == MethodAccessMode.no_access && mElement.AccessRights.MethodAccessItems[i].MethodID == 1)
                     {
                         UIGlobal.DeleteRowFromControl(tableLayoutPanelbase, groupPanelConnect);
                     }

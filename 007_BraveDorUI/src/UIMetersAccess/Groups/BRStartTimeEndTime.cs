@@ -9,7 +9,6 @@ using BraveDor.Language;
 using BraveDor.Common;
 using BraveDor.COSEM;
 using BraveDor.Protocol.DLMS;
-using BraveDor.Protocol.IEC__21;
 using BraveDor.COSEM.Group;
 
 namespace BraveDor.UI.UIMetersAccess.Groups

@@ -192,13 +192,13 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     // For demand registers the current average (attribute 2, started at attribute
                     // 7) wins; attribute 3 with its capture time at attribute 6 is used only when
                     // attribute 2 has no access. With neither, the row is left unchanged.
-                    if (element.GetAttributeAccessMode(2) != AttributeAccessMode.NONE)
+                    if (element.GetAttributeAccessMode(2) != AttributeAccessMode.no_access)
                     {
                         SetRowData(row, "ColumnData", element.GetAttributeValue(2));
                         SetRowData(row, "ColumnStartTime", CheckCaptureTime(element.GetAttributeValue(7)));
                         return;
                     }
-                    if (element.GetAttributeAccessMode(3) != AttributeAccessMode.NONE)
+                    if (element.GetAttributeAccessMode(3) != AttributeAccessMode.no_access)
                     {
                         SetRowData(row, "ColumnData", element.GetAttributeValue(3));
                         SetRowData(row, "ColumnCaptureTime", CheckCaptureTime(element.GetAttributeValue(6)));
@@ -392,10 +392,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                                 // Classes 1 and 3 take only readable or read-write value
                                 // attributes; write-only values get no row.
                                 if (pElement.AccessRights.AttributeAccessItems[i].AccessMode ==
-                                    AttributeAccessMode.READ
+                                    AttributeAccessMode.read_only
                                     ||
                                     pElement.AccessRights.AttributeAccessItems[i].AccessMode ==
-                                    AttributeAccessMode.READ_WRITE)
+                                    AttributeAccessMode.read_and_write)
                                 {
                                     var antity = new COSEMOBISCode(pElement.LogicalName);
                                     // Code text has the form {class, OBIS, data index};
@@ -440,10 +440,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                                 pElement.AccessRights.AttributeAccessItems[i].AttributeID == VALUE_ATTRIBUTE05)
                             {
                                 if (pElement.AccessRights.AttributeAccessItems[i].AccessMode ==
-                                    AttributeAccessMode.READ
+                                    AttributeAccessMode.read_only
                                     ||
                                     pElement.AccessRights.AttributeAccessItems[i].AccessMode ==
-                                    AttributeAccessMode.READ_WRITE)
+                                    AttributeAccessMode.read_and_write)
                                 {
                                     // Rights for class 4 and 5 rows always show "R", so
                                     // Save2Scheme never writes them.
@@ -476,10 +476,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                                 pElement.AccessRights.AttributeAccessItems[j].AttributeID == 6 ||
                                 pElement.AccessRights.AttributeAccessItems[j].AttributeID == 7)
                             {
-                                if (pElement.AccessRights.AttributeAccessItems[j].AccessMode == AttributeAccessMode.READ
+                                if (pElement.AccessRights.AttributeAccessItems[j].AccessMode == AttributeAccessMode.read_only
                                     ||
                                     pElement.AccessRights.AttributeAccessItems[j].AccessMode ==
-                                    AttributeAccessMode.READ_WRITE)
+                                    AttributeAccessMode.read_and_write)
                                 {
                                     dataGridViewXData.Rows.Add(new object[]
                                                                    {
@@ -552,10 +552,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             string rights = LanguageService.GetLanguageUIString("R");
             switch (pAttrMode)
             {
-                case AttributeAccessMode.WRITE:
+                case AttributeAccessMode.write_only:
                     rights = LanguageService.GetLanguageUIString("W");
                     break;
-                case AttributeAccessMode.READ_WRITE:
+                case AttributeAccessMode.read_and_write:
                     rights = LanguageService.GetLanguageUIString("RW");
                     break;
             }
@@ -643,9 +643,9 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     {
                         if (element.AccessRights.AttributeAccessItems[i].AttributeID == 2)
                         {
-                            if (element.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.READ_WRITE
+                            if (element.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_and_write
                                 ||
-                                element.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.WRITE)
+                                element.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.write_only)
                             {
                                 value = true;
                                 break;

@@ -364,7 +364,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             for (int i = 0; i < mElement.AccessRights.AttributeAccessItems.Count; i++)
             {
                 // Only attributes with NoAccess remove their row. The logical name has no row.
-                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode != COSEM.AttributeAccessMode.NoAccess)
+                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode != COSEM.AttributeAccessMode.no_access)
                 {
                     continue;
                 }

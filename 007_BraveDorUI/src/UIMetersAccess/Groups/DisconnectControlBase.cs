@@ -159,7 +159,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 // Only items with no access remove rows; read-only or write-only items keep their
                 // row.
-                if (mElement.AccessRights.AttributeAccessItems[ii].AccessMode == AttributeAccessMode.None)
+                if (mElement.AccessRights.AttributeAccessItems[ii].AccessMode == AttributeAccessMode.no_access)
                 {
                     switch (mElement.AccessRights.AttributeAccessItems[ii].AttributeID)
                     {
@@ -184,7 +184,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             if (mElement.AccessRights.MethodAccessItems.Count == 0) return;
             for (int ii = 0; ii < mElement.AccessRights.MethodAccessItems.Count; ii++)
             {
-                if (mElement.AccessRights.MethodAccessItems[ii].AccessMode == MethodAccessMode.None)
+                if (mElement.AccessRights.MethodAccessItems[ii].AccessMode == MethodAccessMode.no_access)
                 {
                     switch (mElement.AccessRights.MethodAccessItems[ii].MethodID)
                     {

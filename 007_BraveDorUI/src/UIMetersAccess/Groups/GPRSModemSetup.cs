@@ -75,7 +75,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
             for (int i = 0; i < mElement.AccessRights.AttributeAccessItems.Count; i++)
             {
-                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NoAccess)
+                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access)
                 {
                     switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                     {

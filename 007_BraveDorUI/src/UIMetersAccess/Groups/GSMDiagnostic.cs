@@ -111,7 +111,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 {
                     // Only attributes marked no-access lose their row. Readable and writable ones
                     // both stay visible.
-                    if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NoAccess)
+                    if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access)
                     {
                         switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                         {

@@ -88,7 +88,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
             for (int i = 0; i < mElement.AccessRights.AttributeAccessItems.Count; i++)
             {
-                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NotGranted)
+                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access)
                 {
                     // Attribute IDs without a row here, such as 1, are skipped.
                     switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)

@@ -71,7 +71,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups {
                 return;
 
             for (int i = 0; i < mElement.AccessRights.AttributeAccessItems.Count; ++i) {
-                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == COSEM.AttributeAccessMode.NoAccess) {
+                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == COSEM.AttributeAccessMode.no_access) {
                     // Attribute IDs 2 to 9 map to the same rows as in RefreshPermissionsInvoke and
                     // the ATTR0n scheme keys. Attribute 1 has no row here, so it is never hidden.
                     switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID) {

@@ -84,7 +84,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 {
                     // Only attributes whose access mode is NONE lose their row. Every other mode
                     // keeps the field shown.
-                    if (mElement.AccessRights.AttributeAccessItems[i].AccessMode != AttributeAccessMode.NONE)
+                    if (mElement.AccessRights.AttributeAccessItems[i].AccessMode != AttributeAccessMode.no_access)
                     {
                         continue;
                     }

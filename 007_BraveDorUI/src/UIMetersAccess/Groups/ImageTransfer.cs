@@ -85,7 +85,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 // An attribute whose access mode is READ has its group row removed from the
                 // layout. Attribute 1 has no row, so it is skipped.
-                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.READ)
+                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_only)
                 {
                     switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                     {

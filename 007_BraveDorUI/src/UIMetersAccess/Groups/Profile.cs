@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BraveDor.COSEM;
 using BraveDor.COSEM.Group;
 using BraveDor.UI.UIBase;
-using BraveDor.UI.UIMetersAccess.Property;
 using BraveDor.UI.Support;
 using BraveDor.Common;
 using DevComponents.DotNetBar;
@@ -246,7 +245,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 // Exports only elements that pass the status check and whose attribute 2 is
                 // readable, walking the collection rather than the tab list.
-                if (lElement.CheckStatus() && lElement.GetAttributeAccessMode(2) != AttributeAccessMode.No_Access)
+                if (lElement.CheckStatus() && lElement.GetAttributeAccessMode(2) != AttributeAccessMode.no_access)
                 {
                     string lKey = lElement.LogicalName + lElement.DataIndex.ToString("X4");
                     if (mSuperTabItems.ContainsKey(lKey))

@@ -891,13 +891,13 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                     {
                         case 2:
-                            isY = mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NONE ? false : true;
+                            isY = mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access ? false : true;
                             break;
                         case 3:
-                            isO = mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NONE ? false : true;
+                            isO = mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access ? false : true;
                             break;
                         case 4:
-                            isC = mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.NONE ? false : true;
+                            isC = mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access ? false : true;
                             break;
                     }
                 }

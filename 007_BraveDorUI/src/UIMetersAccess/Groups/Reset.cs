@@ -19,7 +19,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             InitializeComponent();
         }
 
-        public Reset(COSEMObjectCollection pCOSEMObjectCollection, Group.COSEMScheme pScheme,
+        public Reset(COSEMObjectCollection pCOSEMObjectCollection, COSEM.Group.COSEMScheme pScheme,
             Common.ProtocolType pProtocolType)
             : base(pCOSEMObjectCollection, pScheme, pProtocolType)
         {

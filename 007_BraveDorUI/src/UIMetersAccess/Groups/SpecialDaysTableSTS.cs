@@ -18,8 +18,7 @@ using DevComponents.Editors.DateTimeAdv;
 using DevComponents.AdvTree;
 #endregion
 using BraveDor.COSEM;
-using BraveDor.COSEM.Attribute;
-using BraveDor.COSEM.Attribute.Model;
+using BraveDor.COSEM.Attributes;
 using BraveDor.COSEM.Group;
 using BraveDor.COSEM.Models;
 using BraveDor.UI.Support;

@@ -127,7 +127,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             for (int i = 0; i < this.mElement.AccessRights.AttributeAccessItems.Count; i++)
             {
                 // Only Show Attribute Readable
-                if (this.mElement.AccessRights.AttributeAccessItems[i].AccessMode == BraveDor.COSEM.AttributeAccessMode.NoAccess)
+                if (this.mElement.AccessRights.AttributeAccessItems[i].AccessMode == BraveDor.COSEM.AttributeAccessMode.no_access)
                 {
                     switch (this.mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                     {
@@ -164,7 +164,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             for (int i = 0; i < this.mElement.AccessRights.MethodAccessItems.Count; i++)
             {
                 // Only Show Method Accessible
-                if (this.mElement.AccessRights.MethodAccessItems[i].AccessMode == MethodAccessMode.NoAccess)
+                if (this.mElement.AccessRights.MethodAccessItems[i].AccessMode == MethodAccessMode.no_access)
                 {
                     switch (this.mElement.AccessRights.MethodAccessItems[i].MethodID)
                     {

@@ -522,7 +522,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                     // Attribute 1 is never read here, and an attribute is fetched only if its
                     // access mode includes Read and it is checked. The single & evaluates both
                     // sides, which gives the same result as && for these bool operands.
-                    if (mAttributeAccessItems[j].AttributeID != 1 && (mAttributeAccessItems[j].AccessMode & AccessMode.Read) == AccessMode.Read & mAttributeAccessItems[j].Checked)
+                    if (mAttributeAccessItems[j].AttributeID != 1 && (mAttributeAccessItems[j].AccessMode & AttributeAccessMode.read_only) == AttributeAccessMode.read_only & mAttributeAccessItems[j].Checked)
                     {
                         // Class 7 attribute 2 takes a longer path. Attribute 3 is read first and
                         // parsed as capture objects, then scaler and unit are read for each
@@ -672,7 +672,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
 
                     // Only writable, checked attributes are sent. StopFlag is checked again right
                     // before each write.
-                    if ((mAttributeAccessItems[i].AccessMode & AccessMode.Write) == AccessMode.Write & mAttributeAccessItems[i].Checked)
+                    if ((mAttributeAccessItems[i].AccessMode & AttributeAccessMode.write_only) == AttributeAccessMode.write_only & mAttributeAccessItems[i].Checked)
                     {
                         if (StopFlag)
                         {
@@ -702,7 +702,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
 
                     // Methods are run only when their access mode includes the Read flag and they
                     // are checked.
-                    if ((mMethodAccessItems[j].AccessMode & AccessMode.Read) == AccessMode.Read & mMethodAccessItems[j].Checked)
+                    if ((mMethodAccessItems[j].AccessMode & MethodAccessMode.access) == MethodAccessMode.access & mMethodAccessItems[j].Checked)
                     {
                         BraveDor.Protocol.DLMS.APDU.COSEMMethodDescriptor tmpMethodDescriptor = new BraveDor.Protocol.DLMS.APDU.COSEMMethodDescriptor(pElement.ClassID, pElement.LogicalName, mMethodAccessItems[j].MethodID);
 
@@ -771,7 +771,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                                 continue;
                         }
 
-                        if ((mAttributeAccessItems[j].AccessMode & AccessMode.Read) == AccessMode.Read & mAttributeAccessItems[j].Checked)
+                        if ((mAttributeAccessItems[j].AccessMode & AttributeAccessMode.read_only) == AttributeAccessMode.read_only & mAttributeAccessItems[j].Checked)
                         {
                             BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor mDescriptor = new BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor(pElement.ClassID, pElement.LogicalName, mAttributeAccessItems[j].AttributeID);
 

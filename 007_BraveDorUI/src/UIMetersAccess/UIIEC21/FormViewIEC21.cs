@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
 using BraveDor.Common;
-using BraveDor.Common.Helper;
+using static BraveDor.Common.Helper;
 using BraveDor.COSEM;
 using BraveDor.UI.UIBase;
 using BraveDor.UI.UIBase.Dialogs;
-using BraveDor.UI.UIMetersAccess.SmartManager;
 
 using BraveDor.Protocol.IEC62056;
 using BraveDor.UI.UIMetersAccess.Groups;
@@ -260,8 +259,8 @@ namespace BraveDor.UI.UIMetersAccess.UIIEC21
         {
             this.mrProtocolIEC21.MessageReceived += new IEC6205621.MessageEventHandler(this.MessageReceived);
             this.mrProtocolIEC21.Formatted = false;
-            this.mrProtocolIEC21.CurrentPortSetting.StartBaudrate = BraveDor.UI.UIMetersAccess.Options.StartBaudrate;
-            this.mrProtocolIEC21.CurrentPortSetting.Baudrate = BraveDor.UI.UIMetersAccess.Options.StartBaudrate;
+            this.mrProtocolIEC21.CurrentPortSetting.StartBaudrate = Options.StartBaudrate;
+            this.mrProtocolIEC21.CurrentPortSetting.Baudrate = Options.StartBaudrate;
             this.mrProtocolIEC21.CurrentPortSetting.PortName = Options.PortName;
             this.mrProtocolIEC21.CurrentPortSetting.OvertTime = Options.OverTime;
             this.mrProtocolIEC21.CurrentPortSetting.DelaySend = Options.DelaySend;
@@ -414,8 +413,8 @@ namespace BraveDor.UI.UIMetersAccess.UIIEC21
                             }
                             if (pElement.ClassID == 3)
                             {
-                                if (pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.ReadOnly
-                                    || pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.ReadWrite)
+                                if (pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_only
+                                    || pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_and_write)
                                 {
                                     if (string.IsNullOrEmpty(pElement.ExtendedInfos.SchemeType)
                                         && !string.IsNullOrEmpty(tmpRet)
@@ -574,8 +573,8 @@ namespace BraveDor.UI.UIMetersAccess.UIIEC21
                             if (!string.IsNullOrEmpty(this.mrProtocolIEC21.ErrorMessage)) { break; }
                             if (pElement.ClassID == 3)
                             {
-                                if (pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.ReadOnly
-                                    || pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.ReadWrite)
+                                if (pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_only
+                                    || pElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_and_write)
                                 {
                                     if (string.IsNullOrEmpty(pElement.ExtendedInfos.SchemeType)
                                         && !string.IsNullOrEmpty(tmpRet)
