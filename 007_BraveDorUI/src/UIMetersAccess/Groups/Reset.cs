@@ -37,7 +37,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 // Each element is checked for the same access right that GetInvoke passes to
                 // SetMethodValue.
-                Element.CheckMethodAccess(new sbyte[] { (sbyte)MethodAccessRight.Access }, true);
+                Element.CheckMethodAccess(new sbyte[] { (sbyte)MethodAccessMode.access }, true);
             }
         }
 
@@ -72,7 +72,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             // Characters 4 through 15 (twelve in all) form the lookup key; the first four and last
             // four characters are not used here.
             COSEMObjectElement Element = COSEMObjectElement.Find(CurrentCOSEMObjectCollection, pCode.Substring(4, 12));
-            Element.SetMethodValue((sbyte)(MethodAccessRight.Access), pMethod);
+            Element.SetMethodValue((sbyte)(MethodAccessMode.access), pMethod);
         }
 
         protected override void Dispose(bool disposing)

@@ -436,6 +436,86 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         }
 
         /// <summary>
+        /// DLMS value -> UI: the attributes hold the hex of encoded data (token octet string,
+        /// time, description array, delivery method enum, status structure of enum and bit
+        /// string), shown as IEC21Set shows them.
+        /// </summary>
+        private void DLMSSet()
+        {
+            // Attr 2
+            if (this.checkBoxXToken.Checked)
+            {
+                string value = DLMSValue(2) as string;
+                if (value != null && value.Length == 20)
+                {
+                    this.textBoxXToken.Text = string.Format("{0}-{1}-{2}-{3}-{4}",
+                        value.Substring(0, 4), value.Substring(4, 4), value.Substring(8, 4), value.Substring(12, 4), value.Substring(16, 4));
+                }
+            }
+
+            // Attr 3
+            if (this.checkBoxXTokenTime.Checked)
+            {
+                object value = DLMSValue(3);
+                if (value is string && (value as string).Length == 24)
+                {
+                    value = new DLMSDateTime { HexValue = value as string };
+                }
+                if (value is DLMSDateTime)
+                {
+                    this.textBoxXTokenTime.Text = value.ToString();
+                }
+            }
+
+            // Attr 4
+            if (this.checkBoxXTokenDescription.Checked)
+            {
+                object[] value = DLMSValue(4) as object[];
+                if (value != null && value.Length > 0)
+                {
+                    this.textBoxXTokenDescription.Text = string.Join(" - ", Array.ConvertAll(value, x => Convert.ToString(x)));
+                }
+            }
+
+            // Attr 5
+            if (this.checkBoxXTokenDeliveryMethod.Checked)
+            {
+                EnumType value = DLMSValue(5) as EnumType;
+                if (value != null && System.Enum.IsDefined(typeof(BraveDor.COSEM.TokenDeliveryRoute), (int)value.Value))
+                {
+                    this.comboBoxExTokenDeliveryMethod.SelectedIndex = value.Value;
+                }
+            }
+
+            // Attr 6
+            if (this.checkBoxXTokenStatus.Checked)
+            {
+                StructType value = DLMSValue(6) as StructType;
+                if (value != null && value.Value.Length == 2)
+                {
+                    EnumType status = value.Value[0] as EnumType;
+                    if (status != null && System.Enum.IsDefined(typeof(BraveDor.COSEM.StatusCode), (int)status.Value))
+                    {
+                        this.comboBoxExTokenStatus.SelectedIndex = status.Value;
+                    }
+                    if (value.Value[1] is BitString)
+                    {
+                        this.textBoxXDataValue.Text = (value.Value[1] as BitString).BitStringValue;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Decodes the hex of one attribute; null when it is empty.
+        /// </summary>
+        private object DLMSValue(sbyte pAttributeID)
+        {
+            List<byte> bytes = new List<byte>(Helper.HexToBytes(this.mElement.GetAttributeValue(pAttributeID)));
+            return bytes.Count == 0 ? null : APDU.GetData(ref bytes);
+        }
+
+        /// <summary>
         /// DLMS Action UI -> Element
         /// </summary>
         private void DLMSGet()

@@ -567,9 +567,9 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                                             // The scaler/unit attribute is 4 for class 5 and 3 for
                                             // classes 3 and 4.
                                             BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor tmpObjAttrDescriptorCapture = new BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor(tmpClassId, tmpLogical, (sbyte)(tmpClassId == 5 ? 4 : 3));
-                                            object mObj = mrProtocolDLMS.COSEMGet(tmpObjAttrDescriptorCapture, string.Empty);
+                                            object mObjScalerUnit = mrProtocolDLMS.COSEMGet(tmpObjAttrDescriptorCapture, string.Empty);
                                             COSEMExtended tmpExPrg = new COSEMExtended();
-                                            tmpExPrg.ScalerUnit = mObj;
+                                            tmpExPrg.ScalerUnit = mObjScalerUnit;
                                             if (tmpExPrg.ScalerUnit != null)
                                             {
                                                 // Scaler and unit come from the parsed ScalerUnit
