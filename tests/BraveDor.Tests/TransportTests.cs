@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading.Tasks;
-using BraveDor.Common.Checksum;
 using BraveDor.Common.DeviceSettings;
 using BraveDor.PLDAL.DLMS;
 using Xunit;
@@ -12,13 +10,12 @@ using static BraveDor.Common.Helper;
 namespace BraveDor.Tests
 {
     /// <summary>
-    /// PLDLMSOperation over TCP (wrapper framing), against a peer on 127.0.0.1.
+    /// PLDLMSOperation over TCP in the IEC 62056-47 wrapper, against the stand-in meter on 127.0.0.1.
     /// </summary>
     public class TransportTests
     {
-        // Get-request of 0-0:1.0.0.255 attribute 2, client 0x11 to server 0x0001, and an answer to it.
-        static readonly byte[] Get = { 0, 1, 0, 0x11, 0, 1, 0, 13, 0xC0, 1, 0xC1, 0, 8, 0, 0, 1, 0, 0, 0xFF, 2, 0 };
-        static readonly byte[] Answer = { 0, 1, 0, 1, 0, 0x11, 0, 8, 0xC4, 1, 0xC1, 0, 9, 2, 0x12, 0x34 };
+        // AARQ, LN referencing, no authentication, from client 0x11 to server 0x0001.
+        static readonly byte[] Aarq = { 0, 1, 0, 0x11, 0, 1, 0, 31, 0x60, 0x1D, 0xA1, 9, 6, 7, 0x60, 0x85, 0x74, 5, 8, 1, 1, 0xBE, 0x10, 4, 0x0E, 1, 0, 0, 0, 6, 0x5F, 0x1F, 4, 0, 0, 0x1E, 0x1D, 0xFF, 0xFF };
 
         internal static int FreePort()
         {
@@ -36,79 +33,60 @@ namespace BraveDor.Tests
             return op;
         }
 
-        static byte[] Read(NetworkStream s)
+        /// <summary>
+        /// One whole wrapper frame from 0x0001 to 0x11 holding an AARE that accepts the association.
+        /// </summary>
+        static void AssertAccepted(byte[] frame)
         {
-            var head = new byte[8];
-            for (int n = 0; n < 8;) n += s.Read(head, n, 8 - n);
-            var frame = new byte[8 + ((head[6] << 8) | head[7])];
-            Array.Copy(head, frame, 8);
-            for (int n = 8; n < frame.Length;) n += s.Read(frame, n, frame.Length - n);
-            return frame;
+            Assert.Equal(new byte[] { 0, 1, 0, 1, 0, 0x11 }, frame.Take(6));
+            Assert.Equal(frame.Length - 8, (frame[6] << 8) | frame[7]);
+            Assert.Equal(0x61, frame[8]);
+            Assert.Equal(new byte[] { 0xA2, 3, 2, 1, 0 }, frame.Skip(8 + 13).Take(5));
         }
 
         [Fact]
-        public void ClientCarriesFrameThenTimesOutWithoutReply()
+        public void ClientCarriesFrameToMeterThenTimesOutWithoutReply()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var peer = Task.Run(() =>
+            using (var meter = new StandInMeter("--listen 0"))
             {
-                using (var c = listener.AcceptTcpClient())
-                {
-                    var s = c.GetStream();
-                    var got = Read(s);
-                    s.Write(Answer, 0, Answer.Length);
-                    Read(s);
-                    return got;
-                }
-            });
-            var op = Operation(0, ((IPEndPoint)listener.LocalEndpoint).Port);
-            Assert.Equal(Answer, op.Request(Get));
-            Assert.Equal(ErrorMessage.NONE, op.ErrorMessage);
-            Assert.Empty(op.Request(Get));
-            Assert.Equal(ErrorMessage.OVER_TIME, op.ErrorMessage);
-            Assert.Equal(Get, peer.Result);
-            op.Abort();
-            listener.Stop();
+                var op = Operation(0, meter.ListenPort);
+                AssertAccepted(op.Request(Aarq));
+                Assert.Equal(ErrorMessage.NONE, op.ErrorMessage);
+                // To wrapper address 0x0002, which the meter leaves unanswered.
+                var other = (byte[])Aarq.Clone();
+                other[5] = 2;
+                Assert.Empty(op.Request(other));
+                Assert.Equal(ErrorMessage.OVER_TIME, op.ErrorMessage);
+                op.Abort();
+            }
         }
 
         [Fact]
         public void ClientToClosedPortGivesOpenPortError()
         {
             var op = Operation(0, FreePort());
-            Assert.Empty(op.Request(Get));
+            Assert.Empty(op.Request(Aarq));
             Assert.Equal(ErrorMessage.OPEN_PORT_ERROR, op.ErrorMessage);
         }
 
         [Fact]
-        public void ServerAnswersGprsLoginThenCarriesRequest()
+        public void ServerAnswersGprsLoginThenCarriesRequestToMeter()
         {
             int port = FreePort();
             var op = Operation(1, port);
             var messages = new List<string>();
-            op.MessageReceived += (t, m) => { lock (messages) messages.Add(t + " " + m); };
-            using (var c = new TcpClient("127.0.0.1", port))
+            op.MessageReceived += (t, m) => { lock (messages) messages.Add(m); };
+            using (var meter = new StandInMeter("--connect 127.0.0.1:" + port + " --meter-no 12345678 --heartbeat 0"))
             {
-                var s = c.GetStream();
-                var apdu = new List<byte> { 3, 8 };
-                apdu.AddRange(System.Text.Encoding.ASCII.GetBytes("12345678"));
-                apdu.Add(0);
-                apdu.AddRange(BitConverter.GetBytes(FCS16.FCSGenerate(apdu.ToArray(), 0, apdu.Count)));
-                var login = new List<byte> { 0, 1, 0, 1, 0, 1, 0, (byte)(apdu.Count + 1), 0x0A };
-                login.AddRange(apdu);
-                s.Write(login.ToArray(), 0, login.Count);
-                var reply = Read(s);
-                Assert.Equal(0xAA, reply[8]);
-                Assert.Equal(0, reply[reply.Length - 3]);
-                var peer = Task.Run(() => { var got = Read(s); s.Write(Answer, 0, Answer.Length); return got; });
-                Assert.Equal(Answer, op.Request(Get));
-                Assert.Equal(Get, peer.Result);
+                Assert.NotNull(meter.WaitFor("-- login accepted"));
+                AssertAccepted(op.Request(Aarq));
             }
+
             op.CloseSocket();
             lock (messages)
             {
-                Assert.Contains(messages, m => m.Contains("Add a socket:"));
-                Assert.Contains(messages, m => m.Contains("Meter No. 12345678 is on line!"));
+                Assert.Contains(messages, m => m.StartsWith("Add a socket:"));
+                Assert.Contains("Meter No. 12345678 is on line!", messages);
             }
         }
     }

@@ -1609,8 +1609,9 @@ namespace Communications.Channels {
                 // DoConnectAsync; a true result means only that the attempt has started, and State
                 // stays Connecting until then.
                 Socket.Bind(new System.Net.IPEndPoint(IPAddress.Any, Int32.Parse(LocalPort)));
-                Socket.BeginConnect(RemoteEndPoint, new AsyncCallback(DoConnectAsync), Socket);
+                // Set before the attempt starts: the callback may finish and set Connected first.
                 _State = ChannelState.Connecting;
+                Socket.BeginConnect(RemoteEndPoint, new AsyncCallback(DoConnectAsync), Socket);
             } catch {
                 return false;
             }
