@@ -244,9 +244,21 @@ namespace DevComponents.DotNetBar.Controls
         public string WatermarkText { get; set; }
     }
 
+    /// <summary>A combo box that draws its own items when the designer makes it owner-drawn.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>
