@@ -743,6 +743,11 @@ namespace BraveDor.UI.UIBase
                                 // Controls are created hidden. ShowControl makes only one visible
                                 // at a time.
                                 tmpControl.Visible = false;
+                                // The handle is made now, on the interface thread, so that
+                                // InvokeRequired is true on the worker threads of a read while the
+                                // control is hidden (Mono answers false for a control that has no
+                                // handle).
+                                IntPtr tmpHandle = tmpControl.Handle;
                                 // Exactly one control is kept per GROUP node. Each GROUP node is
                                 // visited once, so Add never sees a duplicate key.
                                 mControls.Add(pNode, tmpControl);
@@ -940,10 +945,12 @@ namespace BraveDor.UI.UIBase
         {
             // Called from worker threads. Re-enters itself on the list view's thread before
             // touching any items.
-            if (newListViewCommunicationLog.InvokeRequired)
+            // The view is asked, not the list: a list on a tab never shown has no handle yet, and
+            // Mono then answers false on every thread.
+            if (InvokeRequired)
             {
                 CommunicationLogCallback tmpEvent = new CommunicationLogCallback(CommunicationLog);
-                newListViewCommunicationLog.Invoke(tmpEvent, new object[] { pType, pMsg });
+                Invoke(tmpEvent, new object[] { pType, pMsg });
             }
             else
             {
@@ -978,10 +985,10 @@ namespace BraveDor.UI.UIBase
         /// </summary>
         private void CommandLog(CustomMessage pType, string pMsg)
         {
-            if (newListViewCommandLog.InvokeRequired)
+            if (InvokeRequired)
             {
                 CommandLogCallback tmpEvent = new CommandLogCallback(CommandLog);
-                newListViewCommandLog.Invoke(tmpEvent, new object[] { pType, pMsg });
+                Invoke(tmpEvent, new object[] { pType, pMsg });
             }
             else
             {
