@@ -303,7 +303,7 @@ namespace BraveDor.UI.UIBase
                 {
                     foreach (MethodAccessItem item in Element.AccessRights.MethodAccessItems)
                     {
-                        if (item.MethodID == pId && item.AccessMode == MethodAccessMode.Access)
+                        if (item.MethodID == pId && item.AccessMode == MethodAccessMode.access)
                         {
                             imageIndex = 8;
                             break;
@@ -321,13 +321,13 @@ namespace BraveDor.UI.UIBase
                     {
                         if (item.AttributeID == pId)
                         {
-                            if (item.AccessMode == AttributeAccessMode.Read)
+                            if (item.AccessMode == AttributeAccessMode.read_only)
                             {
                                 imageIndex = 5;
                                 break;
                             }
-                            else if (item.AccessMode == AttributeAccessMode.Write
-                                ||item.AccessMode== AttributeAccessMode.ReadAndWrite)
+                            else if (item.AccessMode == AttributeAccessMode.write_only
+                                ||item.AccessMode== AttributeAccessMode.read_and_write)
                             {
                                 imageIndex = 6;
                                 break;
