@@ -1,4 +1,5 @@
 using BraveDor.Language;
+using DevComponents.DotNetBar;
 using BraveDor.UI.UIBase;
 using System;
 using System.Collections.Generic;
@@ -53,7 +54,11 @@ namespace BraveDor.UI.Support
                 pControl.Text = LanguageService.GetLanguageUIString(pControl.Text);
             }
 
-            if (pControl is ToolStrip)
+            if (pControl is Bar)
+            {
+                InitiMultiLanguages(((Bar)pControl).Items);
+            }
+            else if (pControl is ToolStrip)
             {
                 InitiMultiLanguages(((ToolStrip)pControl).Items);
             }
@@ -61,6 +66,19 @@ namespace BraveDor.UI.Support
             foreach (Control child in pControl.Controls)
             {
                 InitiMultiLanguages(child);
+            }
+        }
+
+        private static void InitiMultiLanguages(IEnumerable<BaseItem> pItems)
+        {
+            foreach (BaseItem item in pItems)
+            {
+                if (!string.IsNullOrEmpty(item.Text))
+                {
+                    item.Text = LanguageService.GetLanguageUIString(item.Text);
+                }
+
+                InitiMultiLanguages(item.SubItems);
             }
         }
 
