@@ -56,7 +56,7 @@ namespace BraveDor.Protocol
                 _IEC6205621Remote.CurrentPortSetting.OvertTime = CurrentDLMSPortSetting.OvertTime;
                 _IEC6205621Remote.CurrentPortSetting.SocketFlag = CurrentDLMSPortSetting.SocketFlag;
                 _IEC6205621Remote.MessageReceived += this.SendCustomMessage;
-                _Tels = _IEC6205621Remote.ReadoutA(String.Empty);
+                _Tels = _IEC6205621Remote.ReadoutC(String.Empty);
                 if (!String.IsNullOrEmpty(_IEC6205621Remote.ErrorMessage))
                     SendCustomMessage(Helper.CustomMessage.IECMessage, _IEC6205621Remote.ErrorMessage);
             }
@@ -66,7 +66,7 @@ namespace BraveDor.Protocol
                 _IEC6205621.CurrentPortSetting.Baudrate = CurrentDLMSPortSetting.StartBaudrate;
                 _IEC6205621.CurrentPortSetting.PortName = CurrentDLMSPortSetting.PortName;
                 _IEC6205621.MessageReceived += SendCustomMessage;
-                _Tels = _IEC6205621.ReadoutA(String.Empty);
+                _Tels = _IEC6205621.ReadoutC(String.Empty);
                 if (!String.IsNullOrEmpty(_IEC6205621.ErrorMessage))
                     SendCustomMessage(Helper.CustomMessage.IECMessage, _IEC6205621.ErrorMessage);
             }
@@ -448,9 +448,9 @@ namespace BraveDor.Protocol
             String _FcT = Helper.BytesToHex(_FcR);
             String _GCMType = pBytes[0].ToString("X2");
             String _IV = pKeys.Server_system_title + _FcT;
-            // The additional data uses the frame's own security byte and the stored challenge, so
-            // it must match what GMACEncrypt signed on the other side.
-            string _AD = _GCMType + pKeys.AuthenticationKey + pKeys.ChallengeStoC;
+            // The additional data uses the frame's own security byte and the client's challenge,
+            // which the meter signs.
+            string _AD = _GCMType + pKeys.AuthenticationKey + pKeys.ChallengeCtoS;
             string _CD = string.Empty;
             string _AuthenticationTag = Helper.BytesToHex(_Tag);
             StringBuilder _CipherData = new StringBuilder();

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using BraveDor.Protocol.ANSI.ANSITableStruct;
+using static BraveDor.Protocol.ANSI.ANSITableStruct;
 
 namespace BraveDor.Protocol.ANSI
 {

@@ -6,6 +6,14 @@ using System.Collections.Generic;
 namespace BraveDor.Protocol.ANSI
 {
     /// <summary>
+    /// A 24-bit unsigned value.
+    /// </summary>
+    public struct UInt24
+    {
+        public uint Value;
+    }
+
+    /// <summary>
     /// Pairs a 24-bit table offset with the bytes to read or write there, for partial table access.
     /// </summary>
     public class OffsetData

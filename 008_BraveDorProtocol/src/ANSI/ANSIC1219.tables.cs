@@ -1,5 +1,5 @@
 using BraveDor.Common;
-using BraveDor.Protocol.ANSI.ANSITableStruct;
+using static BraveDor.Protocol.ANSI.ANSITableStruct;
 namespace BraveDor.Protocol.ANSI
 {
     /// <summary>

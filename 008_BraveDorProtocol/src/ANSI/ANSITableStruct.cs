@@ -833,6 +833,11 @@ namespace BraveDor.Protocol.ANSI
 
             public ED_MODE_BFLD ED_MODE;
             public ED_STD_STATUS1_BFLD ED_STD_STATUS1;
+            public struct ED_STD_STATUS2_BFLD
+            {
+                public byte Value;
+            }
+
             public byte ED_STD_STATUS2;
             [ANSIField(18, "Manufacturer status")]
             public List<bool> ED_MFG_STATUS;
@@ -1044,6 +1049,10 @@ namespace BraveDor.Protocol.ANSI
             }
         }
 
+        public struct MFG_PARM_RCD
+        {
+        }
+
         #endregion
 
         #region Procedure Response
@@ -1206,6 +1215,10 @@ namespace BraveDor.Protocol.ANSI
                 }
             }
 
+        }
+
+        public struct MFG_RESP_RCD
+        {
         }
 
         #endregion
@@ -2498,6 +2511,10 @@ namespace BraveDor.Protocol.ANSI
             }
         }
         #endregion
+
+        public struct CALENDAR_RCD
+        {
+        }
 
         #region Time Offset Table
         public struct TIME_OFFSET_RCD

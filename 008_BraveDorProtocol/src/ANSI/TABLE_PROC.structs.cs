@@ -4,7 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Reflection;
 using BraveDor.Common;
-using BraveDor.Protocol.ANSI.ANSITableStruct;
+using static BraveDor.Protocol.ANSI.ANSITableStruct;
 
 
 namespace BraveDor.Protocol.ANSI
@@ -80,6 +80,14 @@ namespace BraveDor.Protocol.ANSI
                 }
             }
             return ret;
+        }
+
+        /// <summary>
+        /// Procedure 3: no parameters.
+        /// </summary>
+        [Procedure(3,"Clear data")]
+        public struct CLEAR_DATA_PROC
+        {
         }
 
         /// <summary>
@@ -169,10 +177,8 @@ namespace BraveDor.Protocol.ANSI
                         for (int i = ANSIC1219.GEN_CONFIG_TBL.DIM_MFG_STATUS_USED; i > 0; i--)
                         {
 
-                            // Reads from index 4 onward, last byte first; with the length check
-                            // above the top index is 3 past the end, so a non-zero count throws
-                            // IndexOutOfRangeException.
-                            byte tempByte = value[4 + i - 1];
+                            // Reads the bytes last first.
+                            byte tempByte = value[i - 1];
                             for (int j = 0; j < 8; j++)
                             {
                                 // Bit j mask, LSB first: j = 3 gives 8.

@@ -5,8 +5,7 @@ using BraveDor.PLDAL.DLMS;
 using BraveDor.Common.Checksum;
 using BraveDor.Common;
 using BraveDor.Common.DeviceSettings;
-using BraveDor.Common.Helper;
-using BraveDor.Common.Log;
+using static BraveDor.Common.Helper;
 
 namespace BraveDor.Protocol.DLMS {
     /// <summary>

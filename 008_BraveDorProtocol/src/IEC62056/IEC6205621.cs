@@ -281,7 +281,7 @@ namespace BraveDor.Protocol.IEC62056
             {
                 Thread.Sleep(200);//等待端口稳定
                 List<char> ls = new List<char>();
-                ls.Add(Convert.ToChar(MessageContents.Backslash));
+                ls.Add(Convert.ToChar(MessageContents.OBLIQUE));
                 ls.Add(Convert.ToChar(MessageContents.QuestionMark));
                 ls.AddRange(pDeviceAddress.ToCharArray());
                 ls.Add(Convert.ToChar(MessageContents.ExclamationPoint));
@@ -444,7 +444,7 @@ namespace BraveDor.Protocol.IEC62056
             {
                 Thread.Sleep(200);
                 List<char> ls = new List<char>();
-                ls.Add(Convert.ToChar(MessageContents.Backslash));
+                ls.Add(Convert.ToChar(MessageContents.OBLIQUE));
                 ls.Add(Convert.ToChar(MessageContents.QuestionMark));
                 ls.AddRange(pDeviceAddress.ToCharArray());
                 ls.Add(Convert.ToChar(MessageContents.ExclamationPoint));
@@ -676,7 +676,7 @@ namespace BraveDor.Protocol.IEC62056
         /// <param name="pBlock">是否认为要读取超大量</param>
         /// <param name="pAccessSelector">传入第一块的起始值字节数组，Read会将其转换成合适的字符串</param>
         /// <returns>返回格式化后的数据（可能需要清除空行）</returns>
-        public string Read(string pDeviceAddress, string pDevicePassword, string pCode, bool pReConnect, bool pBlock, byte[] pAccessSelector)
+        public string Read(string pDeviceAddress, string pDevicePassword, string pCode, bool pReConnect, bool pBlock, byte[] pAccessSelector = null)
         {
             // Block mode is cleared before login and set again only once the read frame is built.
             // The login exchange therefore runs as single frames.
@@ -940,7 +940,7 @@ namespace BraveDor.Protocol.IEC62056
                 List<char> ls = new List<char>();
                 // Sign-on request "/?address!CR LF". The meter answers with its identification
                 // line, which starts with '/' and ends with CR LF.
-                ls.Add(Convert.ToChar(MessageContents.Backslash));
+                ls.Add(Convert.ToChar(MessageContents.OBLIQUE));
                 ls.Add(Convert.ToChar(MessageContents.QuestionMark));
                 ls.AddRange(pDeviceAddress.ToCharArray());
                 ls.Add(Convert.ToChar(MessageContents.ExclamationPoint));

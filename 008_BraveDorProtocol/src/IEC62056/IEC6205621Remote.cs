@@ -5,7 +5,7 @@ using System.Text;
 using System.Threading;
 using BraveDor.Common.Checksum;
 using BraveDor.Common.DeviceSettings;
-using BraveDor.Common.Helper;
+using static BraveDor.Common.Helper;
 using BraveDor.Common.Protocol;
 using BraveDor.PLSocket;
 using DeviceError = BraveDor.Common.Helper.ErrorMessage;
