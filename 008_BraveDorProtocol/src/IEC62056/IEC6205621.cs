@@ -281,7 +281,7 @@ namespace BraveDor.Protocol.IEC62056
             {
                 Thread.Sleep(200);//等待端口稳定
                 List<char> ls = new List<char>();
-                ls.Add(Convert.ToChar(MessageContents.OBLIQUE));
+                ls.Add(Convert.ToChar(MessageContents.Backslash));
                 ls.Add(Convert.ToChar(MessageContents.QuestionMark));
                 ls.AddRange(pDeviceAddress.ToCharArray());
                 ls.Add(Convert.ToChar(MessageContents.ExclamationPoint));
@@ -444,7 +444,7 @@ namespace BraveDor.Protocol.IEC62056
             {
                 Thread.Sleep(200);
                 List<char> ls = new List<char>();
-                ls.Add(Convert.ToChar(MessageContents.OBLIQUE));
+                ls.Add(Convert.ToChar(MessageContents.Backslash));
                 ls.Add(Convert.ToChar(MessageContents.QuestionMark));
                 ls.AddRange(pDeviceAddress.ToCharArray());
                 ls.Add(Convert.ToChar(MessageContents.ExclamationPoint));
@@ -940,7 +940,7 @@ namespace BraveDor.Protocol.IEC62056
                 List<char> ls = new List<char>();
                 // Sign-on request "/?address!CR LF". The meter answers with its identification
                 // line, which starts with '/' and ends with CR LF.
-                ls.Add(Convert.ToChar(MessageContents.OBLIQUE));
+                ls.Add(Convert.ToChar(MessageContents.Backslash));
                 ls.Add(Convert.ToChar(MessageContents.QuestionMark));
                 ls.AddRange(pDeviceAddress.ToCharArray());
                 ls.Add(Convert.ToChar(MessageContents.ExclamationPoint));
