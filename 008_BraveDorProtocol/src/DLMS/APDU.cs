@@ -815,7 +815,7 @@ namespace BraveDor.Protocol.DLMS
                     str.Add(Convert.ToByte(ResponseAllowed));
                     str.Add(QualityService);
                     str.Add(DlmsVersion);
-                    var value = new ASN1.TAG(ASN1.TagClass.Application, ASN1.TagEncoding.Primitive, 31).GetValue();
+                    var value = new ASN1.TAG(ASN1.TagClass.APPLICATION, ASN1.TagEncoding.PRIMITIVE, 31).GetValue();
                     str.Add(value);
                     str.Add(0x1f);
                     str.Add(0x04);
@@ -936,7 +936,7 @@ namespace BraveDor.Protocol.DLMS
             public Byte[] GetBytes()
             {
                 var str = new List<byte>();
-                var value = new ASN1.TAG(ASN1.TagClass.Context, ASN1.TagEncoding.Constructed, 1).GetValue();
+                var value = new ASN1.TAG(ASN1.TagClass.CONTEXT_SPECIFIC, ASN1.TagEncoding.CONSTRUCTED, 1).GetValue();
                 str.Add(value);
                 str.Add(Convert.ToByte(mObjectIdentifier.Length + 3));
                 str.Add(0x06);
@@ -968,7 +968,7 @@ namespace BraveDor.Protocol.DLMS
             public Byte[] GetBytes()
             {
                 var str = new List<byte>();
-                var value = new ASN1.TAG(ASN1.TagClass.Context, ASN1.TagEncoding.Primitive, 11).GetValue();
+                var value = new ASN1.TAG(ASN1.TagClass.CONTEXT_SPECIFIC, ASN1.TagEncoding.PRIMITIVE, 11).GetValue();
                 str.Add(value);
                 str.Add((byte)(mObjectIdentifier.Length + 1));
                 str.AddRange(mObjectIdentifier);
