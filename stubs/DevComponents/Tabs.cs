@@ -19,7 +19,27 @@ namespace DevComponents.DotNetBar
     {
         private Control mAttached;
 
-        public Control AttachedControl { get { return mAttached; } set { mAttached = value; Apply(); } }
+        /// <summary>The tab's text is the page's text, so a page translated in place keeps its text.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                if (mAttached != null) mAttached.Text = value;
+            }
+        }
+
+        public Control AttachedControl
+        {
+            get { return mAttached; }
+            set
+            {
+                mAttached = value;
+                if (value != null && Text != null) value.Text = Text;
+                Apply();
+            }
+        }
 
         protected override void Apply()
         {
@@ -55,9 +75,7 @@ namespace DevComponents.DotNetBar
                 foreach (TabItemBase item in ItemList)
                 {
                     TabPage page = item.AttachedControl as TabPage;
-                    if (page == null) continue;
-                    page.Text = item.Text;
-                    if (item.Visible) pages.Add(page);
+                    if (page != null && item.Visible) pages.Add(page);
                 }
                 bool same = pages.Count == TabPages.Count;
                 for (int i = 0; same && i < pages.Count; i++) same = TabPages[i] == pages[i];
