@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using BraveDor.UI.Support;
 using BraveDor.UI.UIOthers.EcuadorReader;
 using BraveDor.Common;
-using BraveDor.UI.UIManager;
 using BraveDor.Language;
 namespace BraveDor.UI.UIOthers.EcuadorManagement
 {
