@@ -676,7 +676,7 @@ namespace BraveDor.Protocol.IEC62056
         /// <param name="pBlock">是否认为要读取超大量</param>
         /// <param name="pAccessSelector">传入第一块的起始值字节数组，Read会将其转换成合适的字符串</param>
         /// <returns>返回格式化后的数据（可能需要清除空行）</returns>
-        public string Read(string pDeviceAddress, string pDevicePassword, string pCode, bool pReConnect, bool pBlock, byte[] pAccessSelector)
+        public string Read(string pDeviceAddress, string pDevicePassword, string pCode, bool pReConnect, bool pBlock, byte[] pAccessSelector = null)
         {
             // Block mode is cleared before login and set again only once the read frame is built.
             // The login exchange therefore runs as single frames.
