@@ -62,14 +62,17 @@ namespace BraveDor.UI.UIMetersAccess
             }
         }
 
-        protected override void OnKeyDown(KeyEventArgs e)
+        /// <summary>
+        /// F1..F9 go to the view whichever control has the focus.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (mView != null && e.KeyCode >= Keys.F1 && e.KeyCode <= Keys.F9)
+            if (mView != null && keyData >= Keys.F1 && keyData <= Keys.F9)
             {
-                mView.ShortcutKey(e.KeyCode);
-                e.Handled = true;
+                mView.ShortcutKey(keyData);
+                return true;
             }
-            base.OnKeyDown(e);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void InitializeComponent()
@@ -103,7 +106,6 @@ namespace BraveDor.UI.UIMetersAccess
             // 
             this.ClientSize = new System.Drawing.Size(1166, 680);
             this.Controls.Add(this.menuStripMain);
-            this.KeyPreview = true;
             this.MainMenuStrip = this.menuStripMain;
             this.Name = "FormViewManagement";
             this.StartPosition = FormStartPosition.CenterScreen;

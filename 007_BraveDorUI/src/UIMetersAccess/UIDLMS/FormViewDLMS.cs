@@ -420,6 +420,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
             // the enum values. SaveSecuritySetup casts them back to byte.
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GCM_SC = (DeviceBaseSettings.GCMAESKeys.SC)Options.SecurityPolicy;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Security_level = (DeviceBaseSettings.GCMAESKeys.SecurityLevel)Options.AccessLevel;
+            mrProtocolDLMS.CurrentDLMSPortSettings.DevicePassword = Options.LLSPWD;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.UseDedicated = Options.DedicatedKeyFlag;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Pre_established = Options.PreExextablishedFlag;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GlobalUnicastKey = Options.GCMGUKey;
@@ -485,6 +486,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
         {
             Options.SecurityPolicy = (byte)mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GCM_SC;
             Options.AccessLevel = (byte)mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Security_level;
+            Options.LLSPWD = mrProtocolDLMS.CurrentDLMSPortSettings.DevicePassword;
             Options.DedicatedKeyFlag = mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.UseDedicated;
             Options.PreExextablishedFlag = mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Pre_established;
             Options.GCMGUKey = mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GlobalUnicastKey;
