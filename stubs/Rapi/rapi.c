@@ -24,8 +24,9 @@ typedef uint16_t WCHAR;
 #define MAX_FILES 64
 
 /* Mono's embedding API, served by the running mono executable. */
-void *mono_get_root_domain(void);
-void *mono_thread_attach(void *domain);
+void *mono_threads_enter_gc_unsafe_region(void **stack_mark);
+void mono_threads_exit_gc_unsafe_region(void *cookie, void **stack_mark);
+void *mono_domain_get(void);
 void *mono_get_corlib(void);
 void *mono_class_from_name(void *image, const char *name_space, const char *name);
 void *mono_class_get_method_from_name(void *klass, const char *name, int param_count);
@@ -35,7 +36,7 @@ void *mono_object_unbox(void *obj);
 uint32_t mono_gchandle_new(void *obj, int pinned);
 
 static FILE *files[MAX_FILES];
-static void *connected_event, *waiting_event;
+static void *events_domain, *connected_event, *waiting_event;
 
 static const char *pda_dir(void)
 {
@@ -74,11 +75,9 @@ static char *local_path(const WCHAR *device_path)
     return path;
 }
 
-/* The handle of a new ManualResetEvent, kept alive for the life of the process. */
-static void *new_event(int signalled)
+/* The handle of a new ManualResetEvent of the domain, kept alive for the domain's life. */
+static void *new_event(void *domain, int signalled)
 {
-    void *domain = mono_get_root_domain();
-    mono_thread_attach(domain);
     void *corlib = mono_get_corlib();
     void *klass = mono_class_from_name(corlib, "System.Threading", "ManualResetEvent");
     void *event = mono_object_new(domain, klass);
@@ -94,11 +93,16 @@ static void *new_event(int signalled)
 /* RAPIINIT as the caller lays it out: cbSize at 0, the event handle at 4. */
 uint32_t CeRapiInitEx(uint8_t *init)
 {
-    if (!connected_event)
+    /* Objects are made in the caller's domain, with the thread back in the runtime's hands. */
+    void *stack_mark, *cookie = mono_threads_enter_gc_unsafe_region(&stack_mark);
+    void *domain = mono_domain_get();
+    if (events_domain != domain)
     {
-        connected_event = new_event(1);
-        waiting_event = new_event(0);
+        connected_event = new_event(domain, 1);
+        waiting_event = new_event(domain, 0);
+        events_domain = domain;
     }
+    mono_threads_exit_gc_unsafe_region(cookie, &stack_mark);
     void *event = connected() ? connected_event : waiting_event;
     memcpy(init + 4, &event, sizeof event);
     return 0;

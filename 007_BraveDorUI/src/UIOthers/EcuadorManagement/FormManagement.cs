@@ -580,6 +580,7 @@ namespace BraveDor.UI.UIOthers.EcuadorManagement
                     meterInfo.MeterNo = Convert.ToString(this.dataGridViewXMeters.Rows[i].Cells[2].Value);
                     meterInfo.CustomerName = Convert.ToString(this.dataGridViewXMeters.Rows[i].Cells[4].Value);
                     meterInfo.CustomerAddress = Convert.ToString(this.dataGridViewXMeters.Rows[i].Cells[5].Value);
+                    meterInfo.Type = (MeterInfo.MeterType)Enum.Parse(typeof(MeterInfo.MeterType), this.dataGridViewXMeters.Rows[i].Cells[3].Value.ToString());
                     // Every meter in a generated task starts with status Primary.
                     meterInfo.Status = MeterInfo.MeterStatus.Primary;
                     list.Add(meterInfo);
