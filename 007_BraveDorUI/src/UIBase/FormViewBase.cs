@@ -1115,9 +1115,10 @@ namespace BraveDor.UI.UIBase
             // Removes the placeholder node added in InitializeComponent, so the root added by
             // AddToTree becomes Nodes[0].
             cosemTreeBase.Nodes.Clear();
-            // The worker thread only marshals LoadFile back to the UI thread. LoadFile therefore
-            // runs on the UI thread after the Load handler has returned.
-            new Thread(new ThreadStart(delegate { Invoke(new MethodInvoker(delegate { LoadFile(); })); })).Start();
+            // LoadFile is posted to the UI thread and runs there after the Load handler has
+            // returned. (Invoked from a new thread, it could run on that thread under Mono, which
+            // may not yet know the control's thread while Load runs.)
+            BeginInvoke(new MethodInvoker(delegate { LoadFile(); }));
         }
         private void cosemTreeBase_AfterNodeSelect(object sender, DevComponents.AdvTree.AdvTreeNodeEventArgs e)
         {
