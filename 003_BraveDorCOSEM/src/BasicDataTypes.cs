@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Text;
 
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 
 namespace BraveDor.COSEM
 {
@@ -188,6 +188,19 @@ namespace BraveDor.COSEM
         public sbyte Scaler
         {
             get { return mScaler; }
+        }
+
+        /// <summary>
+        /// Returns the unit text of the register (the Unit attribute of its unit); empty when unknown.
+        /// </summary>
+        public string Unit
+        {
+            get
+            {
+                System.Reflection.FieldInfo unitField = typeof(PhysicalUnit).GetField(mUnit.ToString());
+                object[] units = unitField == null ? new object[0] : unitField.GetCustomAttributes(typeof(BraveDor.Protocol.DLMS.UnitAttribute), false);
+                return units.Length > 0 ? ((BraveDor.Protocol.DLMS.UnitAttribute)units[0]).Unit : string.Empty;
+            }
         }
 
         /// <summary>

@@ -7,9 +7,10 @@ using System.Text;
 using BraveDor.Common;
 using BraveDor.Common.DeviceSettings;
 using BraveDor.COSEM.Attributes;
+using BraveDor.Protocol;
 using BraveDor.Protocol.DLMS;
-using BraveDor.Protocol.DLMS.APDU;
-using BraveDor.Protocol.DLMS.APDU.GetRequest;
+using static BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU.GetRequest;
 using CustomMessage = BraveDor.Common.Helper.CustomMessage;
 
 namespace BraveDor.COSEM
@@ -79,8 +80,8 @@ namespace BraveDor.COSEM
             // These settings sit in a static field, so every new instance resets the invoke ID and
             // priority shared by all instances.
             msInvokeIdPriority.InvokeID = 1;
-            msInvokeIdPriority.ServiceClass = InvokeIdAndPriority.SerivceClassEnum.Confirmed;
-            msInvokeIdPriority.Priority = InvokeIdAndPriority.PriorityEnum.High;
+            msInvokeIdPriority.ServiceClass = InvokeIdAndPriority.SerivceClassEnum.CONFIRMED;
+            msInvokeIdPriority.Priority = InvokeIdAndPriority.PriorityEnum.HIGH;
 
             mPLBase.MessageReceived += new PLBase.MessageEventHandler(this.ALMessageReceived);
         }
@@ -675,7 +676,7 @@ namespace BraveDor.COSEM
             if (_object is GetDataResult)
             {
                 GetDataResult _data = (GetDataResult)_object;
-                if (_data.Result == DataAccessResult.Success)
+                if (_data.Result == DataAccessResult.SUCCESS)
                 {
                     if (_data.Data == null)
                     {
@@ -703,7 +704,7 @@ namespace BraveDor.COSEM
             else if (_object is Protocol.DLMS.APDU.DataBlockG.DataBlockGResult)
             {
                 Protocol.DLMS.APDU.DataBlockG.DataBlockGResult _data = (Protocol.DLMS.APDU.DataBlockG.DataBlockGResult)_object;
-                if (_data.DataAccess == DataAccessResult.Success)
+                if (_data.DataAccess == DataAccessResult.SUCCESS)
                 {
                     if (_data.RawData.Length > 0)
                     {
@@ -753,8 +754,9 @@ namespace BraveDor.COSEM
                     {
                         AttributeAccessItem _item = pElement.AccessRights.AttributeAccessItems[_rightIndex];
                         // A read is made only when the access item is checked and its mode
-                        // includes the read_only flag. A null value leaves the property as it is.
-                        if (_item.Checked && (_item.AccessMode & AttributeAccessMode.read_only) == AttributeAccessMode.read_only)
+                        // grants reading (the modes are sequential values, not flags). A null
+                        // value leaves the property as it is.
+                        if (_item.Checked && _item.AccessMode != AttributeAccessMode.no_access && _item.AccessMode != AttributeAccessMode.write_only && _item.AccessMode != AttributeAccessMode.authenticated_write_only)
                         {
                             COSEMAttributeDescriptor _descriptor = new COSEMAttributeDescriptor(
                                 pElement.ClassID,
@@ -776,6 +778,50 @@ namespace BraveDor.COSEM
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Set object attribute value.
+        /// </summary>
+        /// <returns>Empty on success, else the error text.</returns>
+        protected virtual String SetAttribute(COSEMAttributeDescriptor pAttribute, Byte[] pBytes)
+        {
+            SetRequest.SetRequestNormal _normal = new SetRequest.SetRequestNormal();
+            _normal.InvokeIdPriority = msInvokeIdPriority;
+            _normal.Descriptor = pAttribute;
+            _normal.Value = pBytes;
+
+            SetRequest _request = new SetRequest();
+            _request.Value = _normal;
+
+            // A broadcast gets no reply: the request is sent once and counts as done.
+            if (CurrentDLMSPortSettings.IsBroadCast)
+            {
+                mPLBase.SetService(_request);
+                return String.Empty;
+            }
+
+            Object _object = null;
+            for (int _retryCount = 0; _retryCount < CurrentDLMSPortSettings.Retries && _object == null; _retryCount++)
+            {
+                if (CurrentDLMSPortSettings.StopFlag)
+                    return String.Empty;
+
+                List<Object> _responses = mPLBase.SetService(_request);
+                if (_responses.Count > 0) _object = _responses[0];
+            }
+
+            String _errorMessage = "No response";
+            if (_object is SetResponse.SetResponseNormal)
+            {
+                DataAccessResult _result = ((SetResponse.SetResponseNormal)_object).Result;
+                if (_result == DataAccessResult.SUCCESS) return String.Empty;
+                _errorMessage = _result.ToString().Replace("_", " ");
+            }
+
+            Log.Output(String.Format("Set service error:{0}", _errorMessage));
+            ALMessageReceived(CustomMessage.Error, _errorMessage);
+            return _errorMessage;
         }
 
         /// <summary>
@@ -801,8 +847,8 @@ namespace BraveDor.COSEM
                     {
                         AttributeAccessItem _item = pElement.AccessRights.AttributeAccessItems[_rightIndex];
                         // An attribute is written only when its access item is checked and its
-                        // mode includes the write_only flag.
-                        if (_item.Checked && (_item.AccessMode & AttributeAccessMode.write_only) == AttributeAccessMode.write_only)
+                        // mode grants writing.
+                        if (_item.Checked && _item.AccessMode != AttributeAccessMode.no_access && _item.AccessMode != AttributeAccessMode.read_only && _item.AccessMode != AttributeAccessMode.authenticated_read_only)
                         {
                             COSEMAttributeDescriptor _descriptor = new COSEMAttributeDescriptor(
                                 pElement.ClassID,
@@ -826,7 +872,7 @@ namespace BraveDor.COSEM
         /// </summary>
         protected virtual Boolean ActionAttribute(COSEMMethodDescriptor pMethod, Byte[] pBytes)
         {
-            ActionResult _result = ActionResult.Success;
+            ActionResult _result = ActionResult.SUCCESS;
             return ActionAttribute(pMethod, pBytes, ref _result);
         }
 
@@ -846,6 +892,76 @@ namespace BraveDor.COSEM
         {
             Byte[] _bytes = APDU.GetBytes(pObject);
             return this.ActionAttribute(pMethod, _bytes, out pResultBytes);
+        }
+
+        /// <summary>
+        /// Action attribute; pResult gets the action result of the reply.
+        /// </summary>
+        protected virtual Boolean ActionAttribute(COSEMMethodDescriptor pMethod, Byte[] pBytes, ref ActionResult pResult)
+        {
+            Byte[] _resultBytes;
+            return ActionAttribute(pMethod, pBytes, ref pResult, out _resultBytes);
+        }
+
+        /// <summary>
+        /// Action attribute; pResultBytes gets the encoded return parameters, or null.
+        /// </summary>
+        protected virtual Boolean ActionAttribute(COSEMMethodDescriptor pMethod, Byte[] pBytes, out Byte[] pResultBytes)
+        {
+            ActionResult _result = ActionResult.SUCCESS;
+            return ActionAttribute(pMethod, pBytes, ref _result, out pResultBytes);
+        }
+
+        private Boolean ActionAttribute(COSEMMethodDescriptor pMethod, Byte[] pBytes, ref ActionResult pResult, out Byte[] pResultBytes)
+        {
+            pResultBytes = null;
+            ActionRequest.ActionRequestNormal _normal = new ActionRequest.ActionRequestNormal();
+            _normal.InvokeIdPriority = msInvokeIdPriority;
+            _normal.Descriptor = pMethod;
+            _normal.MethodInvocationParameters = pBytes;
+
+            ActionRequest _request = new ActionRequest();
+            _request.Value = _normal;
+
+            // A broadcast gets no reply: the request is sent once and counts as done.
+            if (CurrentDLMSPortSettings.IsBroadCast)
+            {
+                mPLBase.ActionService(_request);
+                return true;
+            }
+
+            Object _object = null;
+            for (int _retryCount = 0; _retryCount < CurrentDLMSPortSettings.Retries && _object == null; _retryCount++)
+            {
+                if (CurrentDLMSPortSettings.StopFlag)
+                    return false;
+
+                List<Object> _responses = mPLBase.ActionService(_request);
+                if (_responses.Count > 0) _object = _responses[0];
+            }
+
+            String _errorMessage = "No response";
+            if (_object is ActionResponse.ActionResponseNormal)
+            {
+                ActionResponseWithOptionalData _response = ((ActionResponse.ActionResponseNormal)_object).SingleResponse;
+                pResult = _response.Result;
+                if (pResult == ActionResult.SUCCESS)
+                {
+                    if (_response.ReturnParameters.Result == DataAccessResult.SUCCESS)
+                        pResultBytes = _response.ReturnParameters.Data;
+                    return true;
+                }
+                _errorMessage = pResult.ToString().Replace("_", " ");
+            }
+            else if (_object is ExceptionResponse)
+            {
+                ExceptionResponse _exception = (ExceptionResponse)_object;
+                _errorMessage = String.Format("{0}, {1}", _exception.state_error, _exception.service_error).Replace("_", " ");
+            }
+
+            Log.Output(String.Format("Action service error:{0}", _errorMessage));
+            ALMessageReceived(CustomMessage.Error, _errorMessage);
+            return false;
         }
 
         /// <summary>
@@ -870,7 +986,7 @@ namespace BraveDor.COSEM
                         // Every permitted method is invoked, each with no arguments, and the
                         // result of the last one invoked wins. Attributed methods must take no
                         // parameters and return Boolean.
-                        if (_item.Checked && (_item.AccessMode & MethodAccessMode.access) == MethodAccessMode.access)
+                        if (_item.Checked && _item.AccessMode != MethodAccessMode.no_access)
                             _return = (Boolean)_methods[_index].Invoke(this, new object[] { });
                     }
                 }
@@ -895,7 +1011,7 @@ namespace BraveDor.COSEM
                     if (_rightIndex != -1)
                     {
                         MethodAccessItem _item = pElement.AccessRights.MethodAccessItems[_rightIndex];
-                        if (_item.Checked && (_item.AccessMode & MethodAccessMode.access) == MethodAccessMode.access)
+                        if (_item.Checked && _item.AccessMode != MethodAccessMode.no_access)
                             _return = (Boolean)_methods[_index].Invoke(pCOSEMObject, new object[] { });
                     }
                 }

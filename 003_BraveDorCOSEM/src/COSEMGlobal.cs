@@ -4,7 +4,7 @@ using System.Reflection;
 using System.Text;
 using BraveDor.Common;
 using BraveDor.COSEM.Attributes;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 
 namespace BraveDor.COSEM
 {

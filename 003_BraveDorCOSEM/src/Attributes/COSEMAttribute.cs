@@ -11,10 +11,10 @@ namespace BraveDor.COSEM.Attributes
     [AttributeUsage(AttributeTargets.Method)]
     public class COSEMMethodAttribute : Attribute
     {
-        public COSEMMethodAttribute(sbyte pID, string pDescription)
+        public COSEMMethodAttribute(sbyte methodIndex, string name)
         {
-            ID = pID;
-            Description = pDescription;
+            ID = methodIndex;
+            Description = name;
         } 
 
         /// <summary>
@@ -53,10 +53,10 @@ namespace BraveDor.COSEM.Attributes
     [AttributeUsage(AttributeTargets.Property)]
     public class COSEMPropertyAttribute : Attribute
     {
-        public COSEMPropertyAttribute(sbyte pID, string pDescription)
+        public COSEMPropertyAttribute(sbyte attributeIndex, string name)
         {
-            ID = pID;
-            Description = pDescription;
+            ID = attributeIndex;
+            Description = name;
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
 using BraveDor.COSEM.Attributes;
 using BraveDor.Protocol.DLMS;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 
 namespace BraveDor.COSEM.Models
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BraveDor.COSEM.Attributes;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 
 namespace BraveDor.COSEM.Models
 {

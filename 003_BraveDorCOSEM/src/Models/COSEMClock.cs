@@ -3,7 +3,6 @@ using System.Diagnostics;
 using BraveDor.Protocol.DLMS;
 using BraveDor.COSEM.Attributes;
 using BraveDor.Protocol;
-using BraveDor.Protocol.DLMS.Security;
 
 using BraveDor.Common;
 

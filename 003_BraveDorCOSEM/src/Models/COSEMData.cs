@@ -1,5 +1,4 @@
 using System;
-using BraveDor.Common.Attribute;
 using BraveDor.COSEM.Attributes;
 
 namespace BraveDor.COSEM.Models

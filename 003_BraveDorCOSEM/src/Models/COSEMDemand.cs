@@ -3,11 +3,9 @@ using System.Diagnostics;
 using System.ComponentModel;
 
 using BraveDor.COSEM.Attributes;
-using BraveDor.DLMS;
 using BraveDor.Protocol;
-using BraveDor.Protocol.DLMS.Security;
 using BraveDor.Protocol.DLMS;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 
 
 namespace BraveDor.COSEM.Models

@@ -1,7 +1,6 @@
 using System;
 using BraveDor.Common;
-using BraveDor.Common.Attribute;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 using BraveDor.Protocol.DLMS;
 using BraveDor.COSEM.Attributes;
 

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using BraveDor.Common;
-using BraveDor.Common.Attribute;
 using BraveDor.COSEM.Attributes;
 using BraveDor.Protocol.DLMS;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 
 namespace BraveDor.COSEM.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BraveDor.COSEM.Attributes;
-using BraveDor.COSEM.Meters;
 using BraveDor.Protocol.DLMS;
 using System.Diagnostics;
 

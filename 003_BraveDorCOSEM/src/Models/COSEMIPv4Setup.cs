@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BraveDor.Common.Attribute;
 using BraveDor.COSEM.Attributes;
 using BraveDor.Protocol.DLMS;
 

@@ -5,10 +5,8 @@ using System.Text;
 using BraveDor.Common;
 using BraveDor.Protocol.DLMS;
 using BraveDor.COSEM.Attributes;
-using BraveDor.Protocol.DLMS.APDU;
-using BraveDor.Protocol.META;
+using static BraveDor.Protocol.DLMS.APDU;
 using System.Xml.Serialization;
-using BraveDor.Protocol.DLMS.DataReading;
 
 namespace BraveDor.COSEM.Models
 {
@@ -123,7 +121,7 @@ namespace BraveDor.COSEM.Models
 	/// A class which instantiates Profile instances and defines their properties and methods.
 	/// </summary>
 	[COSEMClass(ClassID = 7, Version = 0, Description = "Profile")]
-	public class COSEMProfile : BraveDor.COSEM.Models.COSEMBase, BraveDor.COSEM.Models.ICOSEMProfile
+	public class COSEMProfile : BraveDor.COSEM.COSEMBase, BraveDor.COSEM.ICOSEMProfile
 	{
 		#region Profile Properties
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -450,7 +448,7 @@ namespace BraveDor.COSEM.Models
 	/// A class which instantiates ImageTransfer instances and defines their properties and methods.
 	/// </summary>
 	[COSEMClass(ClassID = 18, Version = 0, Description = "Image transfer")]
-	public class COSEMImageTransfer : BraveDor.COSEM.Models.COSEMBase
+	public class COSEMImageTransfer : BraveDor.COSEM.COSEMBase
 	{
 		#region ImageTransfer Properties
 		private UInt32 image_block_size;
@@ -545,13 +543,13 @@ namespace BraveDor.COSEM.Models
             set { activate_info_list = value; }
         }
 
-        private TransferInitiate mTransferInitiate = null;
+        private TransferInitiate mTransferInitiate;
         public TransferInitiate TransferInitiateValue
         {
             set { mTransferInitiate = value; }
         }
 
-        private BlockTransfer mBlockTransfer = null;
+        private BlockTransfer mBlockTransfer;
         public BlockTransfer BlockTransferValue
         {
             set { mBlockTransfer = value; }
@@ -774,7 +772,7 @@ namespace BraveDor.COSEM.Models
     /// A class which instantiates TokenGateway instances and defines their properties and methods.
     /// </summary>
     [COSEMClass(ClassID = 115, Version = 0, Description = "Token gateway")]
-    public class COSEMTokenGateway : BraveDor.COSEM.Models.COSEMBase
+    public class COSEMTokenGateway : BraveDor.COSEM.COSEMBase
     {
         #region TokenGateway Properties
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -1,6 +1,5 @@
 using System;
-using BraveDor.Common.Attribute;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 using BraveDor.COSEM.Attributes;
 using BraveDor.Protocol.DLMS;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.ComponentModel;
 using BraveDor.COSEM.Attributes;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 using BraveDor.Protocol.DLMS;
 
 namespace BraveDor.COSEM.Models

@@ -2,7 +2,7 @@ namespace BraveDor.COSEM.Models
 {
     using BraveDor.Common.DeviceSettings;
     using BraveDor.COSEM.Attributes;
-    using BraveDor.Protocol.DLMS.APDU;
+    using static BraveDor.Protocol.DLMS.APDU;
     using System;
     using System.Collections.Generic;
 

@@ -3,7 +3,7 @@ using System.IO.Ports;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using BraveDor.Protocol.DLMS;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
 using BraveDor.COSEM.Attributes;
 using BraveDor.Common.DeviceSettings;
 
