@@ -234,6 +234,21 @@ namespace BraveDor.COSEM
         }
 
         /// <summary>
+        /// Fits a decoded value to the property that takes it: string properties get the ToString
+        /// form (received values may be octet strings), and an enum value is given as the
+        /// property's enum or number type.
+        /// </summary>
+        internal static Object ToPropertyValue(PropertyInfo pProperty, Object pValue)
+        {
+            Type _type = pProperty.PropertyType;
+            if (_type == typeof(String))
+                return pValue.ToString();
+            if (pValue is EnumType && !_type.IsInstanceOfType(pValue))
+                return _type.IsEnum ? Enum.ToObject(_type, ((EnumType)pValue).Value) : Convert.ChangeType(((EnumType)pValue).Value, _type);
+            return pValue;
+        }
+
+        /// <summary>
         /// Set value for variable object.
         /// </summary>
         /// <param name="pObjectValue">The value of object.</param>
@@ -766,14 +781,7 @@ namespace BraveDor.COSEM
                             Object _value = GetAttribute(_descriptor, pParameters);
 
                             if (_value != null)
-                            {
-                                // String properties get the ToString form of the value, because
-                                // received values may be other types such as octet strings.
-                                if (_propertyInfos[_index].PropertyType == typeof(String))
-                                    _propertyInfos[_index].SetValue(this, _value.ToString(), null);
-                                else
-                                    _propertyInfos[_index].SetValue(this, _value, null);
-                            }
+                                _propertyInfos[_index].SetValue(this, ToPropertyValue(_propertyInfos[_index], _value), null);
                         }
                     }
                 }

@@ -416,12 +416,9 @@ namespace BraveDor.COSEM
                                         Object attributeValue = APDU.GetData(ref dataList);
 
                                         // String properties receive the decoded value's text, and
-                                        // other properties receive the decoded object as it is.
+                                        // enum values are given as the property's type.
                                         if (attributeValue != null)
-                                            if (properties[j].PropertyType == typeof(String))
-                                                properties[j].SetValue(value, attributeValue.ToString(), null);
-                                            else
-                                                properties[j].SetValue(value, attributeValue, null);
+                                            properties[j].SetValue(value, COSEMBase.ToPropertyValue(properties[j], attributeValue), null);
                                     }
                                 }
                             }

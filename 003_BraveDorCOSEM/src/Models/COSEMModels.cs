@@ -570,8 +570,8 @@ namespace BraveDor.COSEM.Models
         [COSEMMethod(methodIndex: 1, name: "Image transfer initiate")]
         public bool ImageTransferInitiate()
         {
-            // mTransferInitiate starts null and must be set through TransferInitiateValue before
-            // this call. How a null encodes depends on APDU.GetBytes.
+            // mTransferInitiate starts empty and must be set through TransferInitiateValue before
+            // this call.
             byte[] data = APDU.GetBytes(mTransferInitiate);
             COSEMMethodDescriptor meth = new COSEMMethodDescriptor(18, LogicalName, 1);
             return ActionAttribute(meth, data);
