@@ -232,7 +232,7 @@ namespace BraveDor.Protocol.DLMS
         /// </summary>
         /// <param name="pObject"></param>
         /// <returns></returns>
-        public static Byte[] GetBytes(Object pObject)
+        public static Byte[] GetBytes(this Object pObject)
         {
             List<byte> byteList = new List<byte>();
             if (pObject != null)
