@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using BraveDor.Common;
 using BraveDor.Common.Checksum;
 using BraveDor.Language;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
 using Xunit;
 
 namespace BraveDor.Tests
@@ -105,6 +108,60 @@ namespace BraveDor.Tests
             var tTime = new DLMSTime { HexValue = "173B00FF" };
             Assert.Equal("173B00FF", tTime.HexValue);
             Assert.Equal("23:59:00", tTime.ToString());
+        }
+
+        [Fact]
+        public void AesGcm_MatchesTheDlmsExampleAndRefusesATamperedTag()
+        {
+            // Suite 0 example: glo-get-request with security control 0x30, system title 4D4D4D0000BC614E, frame counter 01234567.
+            const string Key = "000102030405060708090A0B0C0D0E0F", IV = "4D4D4D0000BC614E01234567", AAD = "30D0D1D2D3D4D5D6D7D8D9DADBDCDDDEDF";
+            StringBuilder tCipher = new StringBuilder(), tTag = new StringBuilder(), tPlain = new StringBuilder();
+            Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Encrypt_StringData(Key, IV, AAD, "C0010000080000010000FF0200", 26, ref tCipher, 96, ref tTag));
+            Assert.Equal("411312FF935A47566827C467BC", tCipher.ToString());
+            Assert.Equal("7D825C3BE4A77C3FCC056B6B", tTag.ToString());
+
+            Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, AAD, "411312FF935A47566827C467BC", "7D825C3BE4A77C3FCC056B6B", tPlain));
+            Assert.Equal("C0010000080000010000FF0200", tPlain.ToString());
+            Assert.Equal(0, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, AAD, "411312FF935A47566827C467BC", "7D825C3BE4A77C3FCC056B6C", new StringBuilder()));
+
+            // Encryption only: no tag, no check.
+            tPlain.Clear();
+            Assert.Equal(1, AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(Key, IV, "", "411312FF935A47566827C467BC", 26, "", 0, ref tPlain));
+            Assert.Equal("C0010000080000010000FF0200", tPlain.ToString());
+        }
+
+        [Fact]
+        public void ExcelOperation_SavesATableAsXlsx()
+        {
+            string tPath = Path.Combine(TempDir(), "Energy.xlsx"), tMessage = null;
+            DataTable tTable = new DataTable("Energy");
+            tTable.Columns.Add("OBIS");
+            tTable.Columns.Add("Value");
+            tTable.Rows.Add("1.0.1.8.0.255", "000123.45");
+            tTable.Rows.Add("1.0.2.8.0.255", "0");
+
+            ExcelOperation tExcel = new ExcelOperation(tPath);
+            tExcel.MessageReceived += (pType, pMessage) => tMessage = pMessage;
+            Assert.True(tExcel.InitExcelOperation());
+            tExcel.AddValue(tTable);
+            tExcel.SaveExcel();
+            tExcel.CloseExcelOperation();
+            Assert.Null(tMessage);
+
+            using (FileStream tStream = File.OpenRead(tPath))
+            {
+                XSSFWorkbook tBook = new XSSFWorkbook(tStream);
+                Assert.Equal("Contents", tBook.GetSheetAt(0).SheetName);
+                ICell tLink = tBook.GetSheetAt(0).GetRow(2).GetCell(5);
+                Assert.Equal("1.Energy", tLink.StringCellValue);
+                Assert.Equal("'Data 1'!A1", tLink.Hyperlink.Address);
+
+                ISheet tData = tBook.GetSheet("Data 1");
+                Assert.Equal("Energy", tData.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("Value", tData.GetRow(1).GetCell(2).StringCellValue);
+                Assert.Equal("000123.45", tData.GetRow(2).GetCell(2).StringCellValue);
+                Assert.Equal("1.0.2.8.0.255", tData.GetRow(3).GetCell(1).StringCellValue);
+            }
         }
 
         internal static string TempDir()
