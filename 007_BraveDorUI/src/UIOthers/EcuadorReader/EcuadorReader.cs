@@ -166,7 +166,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
             mIEC21.CurrentPortSetting.StartBaudrate = 9600;
             mIEC21.CurrentPortSetting.Baudrate = 9600;
             mIEC21.CurrentPortSetting.DelayChangeBaudrate = 30;
-            mIEC21.CurrentPasswordLevel = IEC6205621.PasswordLevel.Level2;
+            mIEC21.CurrentPasswordLevel = IEC6205621.PasswordLevel.P2;
             mIEC21.CurrentPortSetting.DevicePassword = Options.IEC21Password;
             mIEC21.Formatted = false;
             mIEC21.WakeupFlag = 4;
