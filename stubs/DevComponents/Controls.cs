@@ -28,6 +28,20 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public StringAlignment TextLineAlignment { get; set; }
         public bool WordWrap { get; set; }
+
+        // Drawn here rather than by Label: a label scaled lower than its font's line draws no text
+        // at all under Mono, and the designers' labels sit tight around their text.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Image != null)
+                e.Graphics.DrawImage(Image, 0, (Height - Image.Height) / 2);
+            TextFormatFlags flags = TextFormatFlags.NoClipping | TextFormatFlags.VerticalCenter
+                | (WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+            int column = (int)TextAlign & 0x777;
+            if ((column & 0x222) != 0) flags |= TextFormatFlags.HorizontalCenter;
+            else if ((column & 0x444) != 0) flags |= TextFormatFlags.Right;
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
     }
 
     public class ButtonX : Button
