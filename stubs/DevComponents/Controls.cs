@@ -28,6 +28,20 @@ namespace DevComponents.DotNetBar
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public StringAlignment TextLineAlignment { get; set; }
         public bool WordWrap { get; set; }
+
+        // Drawn here rather than by Label: a label scaled lower than its font's line draws no text
+        // at all under Mono, and the designers' labels sit tight around their text.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (Image != null)
+                e.Graphics.DrawImage(Image, 0, (Height - Image.Height) / 2);
+            TextFormatFlags flags = TextFormatFlags.NoClipping | TextFormatFlags.VerticalCenter
+                | (WordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine);
+            int column = (int)TextAlign & 0x777;
+            if ((column & 0x222) != 0) flags |= TextFormatFlags.HorizontalCenter;
+            else if ((column & 0x444) != 0) flags |= TextFormatFlags.Right;
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
+        }
     }
 
     public class ButtonX : Button
@@ -244,9 +258,21 @@ namespace DevComponents.DotNetBar.Controls
         public string WatermarkText { get; set; }
     }
 
+    /// <summary>A combo box that draws its own items when the designer makes it owner-drawn.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>
@@ -390,9 +416,16 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
+    /// <summary>A label whose text may carry markup (&lt;b&gt;, &lt;font&gt;...): it shows the text without the tags.</summary>
     public class ReflectionLabel : Label
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            string text = System.Text.RegularExpressions.Regex.Replace(Text ?? string.Empty, "<[^>]*>", string.Empty);
+            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
     }
 
     public class SlidePanel : Panel
@@ -527,11 +560,16 @@ namespace DevComponents.DotNetBar.Controls
         public RightToLeft RightToLeft { get; set; }
     }
 
-    /// <summary>A text column that shows its date values in the column's format.</summary>
+    /// <summary>A text column of dates, shown and typed in the column's format.</summary>
     public class DataGridViewDateTimeInputColumn : DataGridViewTextBoxColumn
     {
         private eDateTimePickerFormat mFormat;
         private string mCustomFormat;
+
+        public DataGridViewDateTimeInputColumn()
+        {
+            ValueType = typeof(DateTime);
+        }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eHorizontalAlignment InputHorizontalAlignment { get; set; }
@@ -547,8 +585,14 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>A text column of whole numbers.</summary>
     public class DataGridViewIntegerInputColumn : DataGridViewTextBoxColumn
     {
+        public DataGridViewIntegerInputColumn()
+        {
+            ValueType = typeof(int);
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eHorizontalAlignment InputHorizontalAlignment { get; set; }
         public int MaxValue { get; set; }
