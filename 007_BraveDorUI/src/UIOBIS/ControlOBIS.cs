@@ -135,8 +135,8 @@ namespace BraveDor.UI.UIOBIS
                             // Mode codes are padded to three characters so descriptions line up,
                             // e.g. "2  RW   description". Any other mode shows "No ". An ID with
                             // no described property throws KeyNotFoundException.
-                            label1.Text = string.Format("{0}  {1}  {2}", access.AttributeID, access.AccessMode == AttributeAccessMode.Read ?
-                                 "R  " : access.AccessMode == AttributeAccessMode.Write ? "W  " : access.AccessMode == AttributeAccessMode.ReadAndWrite ? "RW " : "No ", attributes[access.AttributeID]);
+                            label1.Text = string.Format("{0}  {1}  {2}", access.AttributeID, access.AccessMode == AttributeAccessMode.read_only ?
+                                 "R  " : access.AccessMode == AttributeAccessMode.write_only ? "W  " : access.AccessMode == AttributeAccessMode.read_and_write ? "RW " : "No ", attributes[access.AttributeID]);
                             // Rows are appended after the heading. Earlier rows stay, so setting
                             // Element again adds to them.
                             this.flowLayoutPanelAttributeId.Controls.Add(label1);
@@ -165,7 +165,7 @@ namespace BraveDor.UI.UIOBIS
                         Label label = new Label();
                         label.AutoSize = true;
                         // A method ID with no described method throws KeyNotFoundException.
-                        label.Text = string.Format("{0}  {1}  {2}", access.MethodID, access.AccessMode == MethodAccessMode.Access ?
+                        label.Text = string.Format("{0}  {1}  {2}", access.MethodID, access.AccessMode == MethodAccessMode.access ?
                              "Yes" : "No ", pfs[access.MethodID]);
                         this.flowLayoutPanelMethods.Controls.Add(label);
                     }

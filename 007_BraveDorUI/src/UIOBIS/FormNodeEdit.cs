@@ -7,7 +7,6 @@ using BraveDor.Language;
 using BraveDor.COSEM;
 using BraveDor.COSEM.Group;
 using System.Reflection;
-using BraveDor.Protocols;
 using BraveDor.COSEM.Attributes;
 using BraveDor.UI.Support;
 
@@ -284,7 +283,7 @@ namespace BraveDor.UI.UIOBIS
                 // Attribute 1 is written first and always as Read, since the grid never shows it.
                 AttributeAccessItem itemLDN = new AttributeAccessItem();
                 itemLDN.AttributeID = 1;
-                itemLDN.AccessMode = AttributeAccessMode.Read;
+                itemLDN.AccessMode = AttributeAccessMode.read_only;
                 this.mCurrentElement.AccessRights.AttributeAccessItems.Add(itemLDN);
 
                 for (int i = 0; i < dataGridViewXAttributes.Rows.Count; i++)
@@ -365,7 +364,7 @@ namespace BraveDor.UI.UIOBIS
                     {
                         // A matching item without Access does not stop the scan, so a later Access
                         // item for the same ID still counts.
-                        if (item.MethodID == pID && item.AccessMode == MethodAccessMode.Access)
+                        if (item.MethodID == pID && item.AccessMode == MethodAccessMode.access)
                         {
                             temp = mMethodAccess[0];
                             break;
@@ -383,17 +382,17 @@ namespace BraveDor.UI.UIOBIS
                     {
                         if (item.AttributeID == pID)
                         {
-                            if (item.AccessMode == AttributeAccessMode.Read)
+                            if (item.AccessMode == AttributeAccessMode.read_only)
                             {
                                 temp = mAttributeAccess[0];
                                 break;
                             }
-                            else if (item.AccessMode == AttributeAccessMode.Write)
+                            else if (item.AccessMode == AttributeAccessMode.write_only)
                             {
                                 temp = mAttributeAccess[1];
                                 break;
                             }
-                            else if (item.AccessMode == AttributeAccessMode.ReadWrite)
+                            else if (item.AccessMode == AttributeAccessMode.read_and_write)
                             {
                                 temp = mAttributeAccess[2];
                                 break;
@@ -416,22 +415,22 @@ namespace BraveDor.UI.UIOBIS
         /// </summary>
         private AttributeAccessMode GetAttributeAccessMode(string pAccessStr)
         {
-            AttributeAccessMode mode = AttributeAccessMode.None;
+            AttributeAccessMode mode = AttributeAccessMode.no_access;
             if (pAccessStr == mAttributeAccess[0])
             {
-                mode = AttributeAccessMode.Read;
+                mode = AttributeAccessMode.read_only;
             }
             else if (pAccessStr == mAttributeAccess[1])
             {
-                mode = AttributeAccessMode.Write;
+                mode = AttributeAccessMode.write_only;
             }
             else if (pAccessStr == mAttributeAccess[2])
             {
-                mode = AttributeAccessMode.ReadWrite;
+                mode = AttributeAccessMode.read_and_write;
             }
             else
             {
-                mode = AttributeAccessMode.None;
+                mode = AttributeAccessMode.no_access;
             }
 
             return mode;
@@ -439,14 +438,14 @@ namespace BraveDor.UI.UIOBIS
 
         private MethodAccessMode GetMethodAccessMode(string pAccessStr)
         {
-            MethodAccessMode mode = MethodAccessMode.None;
+            MethodAccessMode mode = MethodAccessMode.no_access;
             if (pAccessStr == mMethodAccess[0])
             {
-                mode = MethodAccessMode.Access;
+                mode = MethodAccessMode.access;
             }
             else
             {
-                mode = MethodAccessMode.None;
+                mode = MethodAccessMode.no_access;
             }
 
             return mode;

@@ -524,7 +524,7 @@ public class FormOBISManager : Form
             // ClassID 5 contributes attributes 2 and 7 when attribute 2 is accessible. Otherwise
             // it contributes 3 and 6 when attribute 3 is accessible, and nothing when neither is
             // accessible.
-            if (pNode.Element.GetAttributeAccessMode(2) != AttributeAccessMode.noaccess)
+            if (pNode.Element.GetAttributeAccessMode(2) != AttributeAccessMode.no_access)
             {
                 string key3 = $"{((ObjectListElement)pNode.Element).ClassID:X4}{((ObjectListElement)pNode.Element).LogicalName}02{((ObjectListElement)pNode.Element).DataIndex:X4}";
                 string value3 = pPathName + (string.IsNullOrEmpty(pNode.Element.Description) ? ((ObjectListElement)pNode.Element).LogicalName : pNode.Element.Description);
@@ -541,7 +541,7 @@ public class FormOBISManager : Form
             }
             else
             {
-                if (pNode.Element.GetAttributeAccessMode(3) == AttributeAccessMode.noaccess)
+                if (pNode.Element.GetAttributeAccessMode(3) == AttributeAccessMode.no_access)
                 {
                     return;
                 }
