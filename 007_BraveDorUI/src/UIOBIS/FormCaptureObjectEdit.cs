@@ -80,7 +80,9 @@ namespace BraveDor.UI.UIOBIS
 
         protected override void NewScheme()
         {
-            AddSchemePage().Set(mTreeCaptureObjectList);
+            ControlCaptureObjectScheme control = AddSchemePage();
+            control.Set(new COSEMSchemeCaptureObject());
+            control.Set(mTreeCaptureObjectList);
         }
 
         protected override bool SaveSchemes()

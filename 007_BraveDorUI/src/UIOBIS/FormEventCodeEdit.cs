@@ -21,6 +21,7 @@ namespace BraveDor.UI.UIOBIS
         {
             dataGridViewXCodes = new DataGridViewX();
             dataGridViewXCodes.Dock = DockStyle.Fill;
+            dataGridViewXCodes.BackgroundColor = System.Drawing.Color.White;
             dataGridViewXCodes.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dataGridViewXCodes.Columns.Add("ColumnCode", LanguageService.GetLanguageUIString("Event code"));
             dataGridViewXCodes.Columns.Add("ColumnDescription", LanguageService.GetLanguageUIString("Description"));
