@@ -5,10 +5,8 @@ using System.Text;
 using BraveDor.Common;
 using BraveDor.Protocol.DLMS;
 using BraveDor.COSEM.Attributes;
-using BraveDor.Protocol.DLMS.APDU;
-using BraveDor.Protocol.META;
+using static BraveDor.Protocol.DLMS.APDU;
 using System.Xml.Serialization;
-using BraveDor.Protocol.DLMS.DataReading;
 
 namespace BraveDor.COSEM.Models
 {
@@ -123,7 +121,7 @@ namespace BraveDor.COSEM.Models
 	/// A class which instantiates Profile instances and defines their properties and methods.
 	/// </summary>
 	[COSEMClass(ClassID = 7, Version = 0, Description = "Profile")]
-	public class COSEMProfile : BraveDor.COSEM.Models.COSEMBase, BraveDor.COSEM.Models.ICOSEMProfile
+	public class COSEMProfile : BraveDor.COSEM.COSEMBase, BraveDor.COSEM.ICOSEMProfile
 	{
 		#region Profile Properties
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -450,7 +448,7 @@ namespace BraveDor.COSEM.Models
 	/// A class which instantiates ImageTransfer instances and defines their properties and methods.
 	/// </summary>
 	[COSEMClass(ClassID = 18, Version = 0, Description = "Image transfer")]
-	public class COSEMImageTransfer : BraveDor.COSEM.Models.COSEMBase
+	public class COSEMImageTransfer : BraveDor.COSEM.COSEMBase
 	{
 		#region ImageTransfer Properties
 		private UInt32 image_block_size;
@@ -545,13 +543,13 @@ namespace BraveDor.COSEM.Models
             set { activate_info_list = value; }
         }
 
-        private TransferInitiate mTransferInitiate = null;
+        private TransferInitiate mTransferInitiate;
         public TransferInitiate TransferInitiateValue
         {
             set { mTransferInitiate = value; }
         }
 
-        private BlockTransfer mBlockTransfer = null;
+        private BlockTransfer mBlockTransfer;
         public BlockTransfer BlockTransferValue
         {
             set { mBlockTransfer = value; }
@@ -572,8 +570,8 @@ namespace BraveDor.COSEM.Models
         [COSEMMethod(methodIndex: 1, name: "Image transfer initiate")]
         public bool ImageTransferInitiate()
         {
-            // mTransferInitiate starts null and must be set through TransferInitiateValue before
-            // this call. How a null encodes depends on APDU.GetBytes.
+            // mTransferInitiate starts empty and must be set through TransferInitiateValue before
+            // this call.
             byte[] data = APDU.GetBytes(mTransferInitiate);
             COSEMMethodDescriptor meth = new COSEMMethodDescriptor(18, LogicalName, 1);
             return ActionAttribute(meth, data);
@@ -774,7 +772,7 @@ namespace BraveDor.COSEM.Models
     /// A class which instantiates TokenGateway instances and defines their properties and methods.
     /// </summary>
     [COSEMClass(ClassID = 115, Version = 0, Description = "Token gateway")]
-    public class COSEMTokenGateway : BraveDor.COSEM.Models.COSEMBase
+    public class COSEMTokenGateway : BraveDor.COSEM.COSEMBase
     {
         #region TokenGateway Properties
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
