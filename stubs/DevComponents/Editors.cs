@@ -27,10 +27,17 @@ namespace DevComponents.Editors
         public int MinValue { get { return (int)Minimum; } set { Minimum = value; } }
         public int MaxValue { get { return (int)Maximum; } set { Maximum = value; } }
 
+        /// <summary>Typed text counts once read, as on Windows (Mono marks no typing as a user edit).</summary>
         public new int Value
         {
-            get { return (int)base.Value; }
+            get { if (UserEdit) ValidateEditText(); return (int)base.Value; }
             set { base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
+        }
+
+        protected override void OnTextBoxKeyPress(object source, KeyPressEventArgs e)
+        {
+            base.OnTextBoxKeyPress(source, e);
+            if (!e.Handled) UserEdit = true;
         }
 
         public eHorizontalAlignment InputHorizontalAlignment
