@@ -4,7 +4,8 @@ using System.Text;
 using System.IO;
 using BraveDor.COSEM.Models;
 using BraveDor.COSEM;
-using BraveDor.Protocol.DLMS.APDU;
+using static BraveDor.Protocol.DLMS.APDU;
+using BraveDor.Protocol;
 using BraveDor.Protocol.DLMS;
 using BraveDor.Common;
 using BraveDor.Common.DeviceSettings;
@@ -138,7 +139,7 @@ namespace BraveDor.UI.Support
             {
                 if (mImageTransfer.CurrentDLMSPortSettings.SocketFlag)
                 {
-                    if (mImageTransfer.CurrentDLMSPortSettings.SocketType == SocketType.CLIENT)
+                    if (mImageTransfer.CurrentDLMSPortSettings.SocketType == 0)
                     {
                         return string.Format("{0}:{1}", mImageTransfer.CurrentDLMSPortSettings.RemoteIP, mImageTransfer.CurrentDLMSPortSettings.RemotePort);
                     }
@@ -440,7 +441,7 @@ namespace BraveDor.UI.Support
                 // The meter already has a transfer in progress. It is resumed only if the
                 // identification it holds matches this image's version; otherwise a new transfer
                 // is started.
-                case ImageTransferStatus.Image_transfer_initiated:
+                case ImageTransferStatus.Initiated:
                     if (!mContinueTransfer)
                     {
                         mImageTransfer.GetActivateInfo();
@@ -450,7 +451,7 @@ namespace BraveDor.UI.Support
                             ImageToActivateInfo mTransferredInfo = mTransferredInfos[0];
                             if (mImageVN != Encoding.ASCII.GetString(Helper.HexToBytes(mTransferredInfo.image_identification)))
                             {
-                                goto case ImageTransferStatus.Image_transfer_not_initiated;
+                                goto case ImageTransferStatus.NotInitiated;
                             }
                         }
                     }
@@ -514,7 +515,7 @@ namespace BraveDor.UI.Support
                     ret = mImageTransfer.ImageVerify(ref ar);
                     // A temporary failure means the meter is still verifying, so it is polled
                     // rather than treated as an error.
-                    if (ret || (!ret && ar == ActionResult.Temporary_failure))
+                    if (ret || (!ret && ar == ActionResult.TEMPORARY_FAILURE))
                     {
                         int count = 0;
                         while (true)
@@ -528,11 +529,11 @@ namespace BraveDor.UI.Support
                             // Polls every 3 s for up to 20 tries, about 60 s.
                             Thread.Sleep(3000);
                             mImageTransfer.GetTransferStatus();
-                            if ((ImageTransferStatus)mImageTransfer.TransferStatus == ImageTransferStatus.Image_verification_successful)
+                            if ((ImageTransferStatus)mImageTransfer.TransferStatus == ImageTransferStatus.VerificationSuccessful)
                             {
-                                goto case ImageTransferStatus.Image_verification_successful;
+                                goto case ImageTransferStatus.VerificationSuccessful;
                             }
-                            else if ((ImageTransferStatus)mImageTransfer.TransferStatus != ImageTransferStatus.Image_verification_initiated)
+                            else if ((ImageTransferStatus)mImageTransfer.TransferStatus != ImageTransferStatus.VerificationInitiated)
                             {
                                 SendMessage(MessageType.OVER, "Meter verification failed.");
                                 mImageTransfer.COSEMRelease();
@@ -557,7 +558,7 @@ namespace BraveDor.UI.Support
                     }
                 // Before activating, the meter's record must agree with the image on byte size,
                 // hex of the ASCII version, and CRC string.
-                case ImageTransferStatus.Image_verification_successful:
+                case ImageTransferStatus.VerificationSuccessful:
                     mImageTransfer.GetActivateInfo();
                     if (mImageTransfer.ImageToActivateInfo.Count > 0)
                     {
@@ -570,7 +571,7 @@ namespace BraveDor.UI.Support
                             {
                                 mRetransfer = false;
                                 SendMessage(MessageType.NOTE, "Meter verification successful, image to activate info error, retry one time.");
-                                goto case ImageTransferStatus.Image_transfer_not_initiated;
+                                goto case ImageTransferStatus.NotInitiated;
                             }
                             SendMessage(MessageType.OVER, "Meter verification successful, image to activate info error, retry still error.");
                             mImageTransfer.COSEMRelease();
@@ -581,7 +582,7 @@ namespace BraveDor.UI.Support
                         SendMessage(MessageType.NOTE, "Active image, please wait...");
                         ActionResult lActivateResult = 0;
                         ret = mImageTransfer.ImageActivate(ref lActivateResult);
-                        if (!ret && lActivateResult != ActionResult.Temporary_failure)
+                        if (!ret && lActivateResult != ActionResult.TEMPORARY_FAILURE)
                         {
                             SendMessage(MessageType.OVER, "Meter image active error.");
                             mImageTransfer.COSEMRelease();
@@ -645,12 +646,12 @@ namespace BraveDor.UI.Support
                     }
                 // Any other known state restarts the transfer from the beginning. The image
                 // identifier is the hex of the ASCII version, matching the checks above.
-                case ImageTransferStatus.Image_transfer_not_initiated:
-                case ImageTransferStatus.Image_verification_initiated:
-                case ImageTransferStatus.Image_verification_failed:
-                case ImageTransferStatus.Image_activation_initiated:
-                case ImageTransferStatus.Image_activation_successful:
-                case ImageTransferStatus.Image_activation_failed:
+                case ImageTransferStatus.NotInitiated:
+                case ImageTransferStatus.VerificationInitiated:
+                case ImageTransferStatus.VerificationFailed:
+                case ImageTransferStatus.ActivationInitiated:
+                case ImageTransferStatus.ActivationSuccessful:
+                case ImageTransferStatus.ActivationFailed:
                     TransferInitiate ti = new TransferInitiate();
                     ti.image_identifier = Helper.BytesToHex(Encoding.ASCII.GetBytes(mImageVN));
                     ti.image_size = mDataLen;
@@ -659,7 +660,7 @@ namespace BraveDor.UI.Support
                     if (ret)
                     {
                         mImageTransfer.GetTransferStatus();
-                        if ((ImageTransferStatus)mImageTransfer.TransferStatus == ImageTransferStatus.Image_transfer_initiated)
+                        if ((ImageTransferStatus)mImageTransfer.TransferStatus == ImageTransferStatus.Initiated)
                         {
                             for (UInt32 i = 0; i < lTotal; i++)
                             {
@@ -693,7 +694,7 @@ namespace BraveDor.UI.Support
                             mContinueTransfer = true;
                             // After a full send, control goes back through the resume branch. That
                             // re-reads the block bitmap, resends any gaps, and then verifies.
-                            goto case ImageTransferStatus.Image_transfer_initiated;
+                            goto case ImageTransferStatus.Initiated;
                         }
                         else
                         {

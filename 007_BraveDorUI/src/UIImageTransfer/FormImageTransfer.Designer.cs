@@ -14,6 +14,7 @@ namespace BraveDor.UI.UIImageTransfer
     using BraveDor.Protocol.DLMS;
     using BraveDor.Common;
     using BraveDor.Common.DeviceSettings;
+    using Checksum = BraveDor.Common.Checksum;
     using BraveDor.UI.UIBase.Dialogs;
 	
 	public class FormImageTransfer : Form

@@ -5,7 +5,6 @@ namespace BraveDor.UI.UIImageTransfer
     using BraveDor.Common;
     using BraveDor.Language;
     using BraveDor.UI.Support;
-    using Protocols;
     using System;
     using System.ComponentModel;
     using System.Drawing;
