@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BraveDor.Common;
+using BraveDor.COSEM;
+using BraveDor.COSEM.Group;
+using BraveDor.UI.Support;
+using BraveDor.UI.UIBase;
+using BraveDor.UI.UIMetersAccess;
+using BraveDor.UI.UIMetersAccess.Groups;
+using BraveDor.UI.UIMetersAccess.UIDLMS;
+using BraveDor.UI.UIMetersAccess.UIIEC21;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace BraveDor.Tests
+{
+    /// <summary>
+    /// Meters Access: FormViewManagement opens a .chi project, and its DLMS view reads the stand-in meter.
+    /// </summary>
+    public class MetersAccessTests
+    {
+        static COSEMObjectElement Element(ushort pClassID, string pLogicalName, int pAttributes)
+        {
+            var element = new COSEMObjectElement { ClassID = pClassID, LogicalName = pLogicalName, Description = pLogicalName };
+            element.AccessRights = new AccessRight { AttributeAccessItems = new List<AttributeAccessItem>(), MethodAccessItems = new List<MethodAccessItem>() };
+            for (sbyte i = 1; i <= pAttributes; i++)
+                element.AccessRights.AttributeAccessItems.Add(new AttributeAccessItem { AttributeID = i, AccessMode = AttributeAccessMode.read_and_write });
+            return element;
+        }
+
+        /// <summary>
+        /// A project of two groups: the clock 0-0:1.0.0.255 and the register 1-0:1.8.0.255.
+        /// </summary>
+        static string Project(byte pProtocol)
+        {
+            var project = new COSEMGroupList { Protocol = pProtocol };
+            var clock = new COSEMGroupAssigment { GroupName = "Clock", InterfaceName = "Clock" };
+            clock.COSEMObjectList.Add(Element(8, "0000010000FF", 9));
+            var energy = new COSEMGroupAssigment { GroupName = "Energy", InterfaceName = "BaseRegisters" };
+            energy.COSEMObjectList.Add(Element(3, "0100010800FF", 3));
+            project.COSEMGroupAssigmentList.Add(clock);
+            project.COSEMGroupAssigmentList.Add(energy);
+            string path = Path.Combine(CommonTests.TempDir(), "meter.chi");
+            COSEMGroupList.SaveObjectList(path, project);
+            return path;
+        }
+
+        /// <summary>
+        /// The settings a user gives with F5 and F6 (socket client, wrapper), kept in Options.
+        /// </summary>
+        static void Channel(int pPort, string pPassword)
+        {
+            Type options = typeof(FormViewManagement).Assembly.GetType("BraveDor.Options");
+            foreach (var setting in new Dictionary<string, object> { { "SocketFlag", true }, { "SocketType", 0 }, { "RemoteIP", "127.0.0.1" },
+                { "RemotePort", pPort }, { "ProtocolLayer", (byte)1 }, { "ServerAddress", "0001" }, { "AccessLevel", (byte)1 }, { "SecurityPolicy", (byte)0 }, { "LLSPWD", pPassword } })
+                options.GetProperty(setting.Key).SetValue(null, setting.Value);
+        }
+
+        static IEnumerable<Control> All(Control pParent)
+        {
+            foreach (Control child in pParent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        static T Find<T>(Control pParent, string pName = null) where T : Control
+        {
+            return All(pParent).OfType<T>().First(c => pName == null || c.Name == pName);
+        }
+
+        static bool Pump(Func<bool> pDone)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!pDone() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return pDone();
+        }
+
+        static FormViewManagement Open(string pProject)
+        {
+            COSEMGlobal.GetControllers();
+            UIGlobal.GetControls();
+            var form = new FormViewManagement();
+            form.Show();
+            form.OpenProject(pProject);
+            return form;
+        }
+
+        /// <summary>
+        /// F1 pressed on the window, as the keyboard sends it; waits until the view has stopped.
+        /// </summary>
+        static void Read(Form pForm, FormViewBase pView)
+        {
+            var message = new Message();
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pForm, new object[] { message, Keys.F1 });
+            var commands = Find<ListView>(pView, "newListViewCommandLog");
+            Assert.True(Pump(() => commands.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text == "Stop communication!")));
+        }
+
+        /// <summary>
+        /// Checks every object of the project, and the Time box of the clock panel.
+        /// </summary>
+        static FormViewDLMS CheckAll(Form pForm)
+        {
+            var view = Find<FormViewDLMS>(pForm);
+            var tree = Find<COSEMTree>(view);
+            Assert.True(Pump(() => tree.Nodes.Count == 1 && All(view).OfType<BaseRegisters>().Any()));
+            foreach (DevComponents.AdvTree.Node group in tree.Nodes[0].Nodes)
+                foreach (DevComponents.AdvTree.Node node in group.Nodes)
+                {
+                    // A click selects the node and ticks it.
+                    tree.SelectedNode = node;
+                    node.Checked = true;
+                }
+            Find<CheckBox>(Find<Clock>(view), "checkBoxXTime").Checked = true;
+            return view;
+        }
+
+        [Fact]
+        public void ReadShowsTheMetersValuesAndFramesAndExportsThem()
+        {
+            using (var meter = new StandInMeter("--listen 0"))
+            {
+                Channel(meter.ListenPort, "12345678");
+                var form = Open(Project(1));
+                try
+                {
+                    var view = CheckAll(form);
+                    var time = Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(Find<Clock>(view), "dateTimeInputDateTime");
+                    time.Value = new DateTime(2000, 1, 1);
+                    var registers = Find<BaseRegisters>(view);
+                    var data = Find<DataGridView>(registers).Rows[0].Cells["ColumnData"];
+
+                    Read(form, view);
+                    Assert.Equal("123.456 kWh", data.Value);
+                    Assert.True(Math.Abs((time.Value - DateTime.Now).TotalMinutes) < 1);
+                    var log = Find<ListView>(view, "newListViewCommunicationLog").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToList();
+                    Assert.Contains("WRITE", log);
+                    Assert.Contains("READ", log);
+
+                    string path = Path.Combine(CommonTests.TempDir(), "read.xlsx");
+                    var excel = new ExcelOperation(path);
+                    excel.InitExcelOperation();
+                    registers.Save2XLSX(excel, "Energy");
+                    excel.SaveExcel();
+                    excel.CloseExcelOperation();
+                    using (FileStream stream = File.OpenRead(path))
+                        Assert.Equal("123.456 kWh", new XSSFWorkbook(stream).GetSheet("Data 1").GetRow(2).GetCell(4).StringCellValue);
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordEndsInTheRefusalShownInTheLog()
+        {
+            using (var meter = new StandInMeter("--listen 0"))
+            {
+                Channel(meter.ListenPort, "87654321");
+                var form = Open(Project(1));
+                try
+                {
+                    var view = CheckAll(form);
+                    Read(form, view);
+                    var log = Find<ListView>(view, "newListViewCommunicationLog");
+                    Assert.Contains(log.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "ERROR" && i.SubItems[3].Text.Contains("authentication failure"));
+                }
+                finally
+                {
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void OpenProjectHostsTheViewOfItsProtocol()
+        {
+            var form = Open(Project(0));
+            try
+            {
+                Assert.IsType<FormViewIEC21>(All(form).OfType<FormViewBase>().Single());
+                form.OpenProject(Project(1));
+                Assert.IsType<FormViewDLMS>(All(form).OfType<FormViewBase>().Single());
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
