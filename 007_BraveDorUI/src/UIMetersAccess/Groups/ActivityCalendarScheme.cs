@@ -87,6 +87,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         {
             pGrid.Dock = DockStyle.Fill;
             pGrid.RowHeadersVisible = false;
+            pGrid.BackgroundColor = System.Drawing.Color.White;
             pGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             foreach (string tColumn in pColumns)
             {
