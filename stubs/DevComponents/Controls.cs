@@ -244,9 +244,21 @@ namespace DevComponents.DotNetBar.Controls
         public string WatermarkText { get; set; }
     }
 
+    /// <summary>A combo box that draws its own items when the designer makes it owner-drawn.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>
@@ -390,9 +402,16 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
     }
 
+    /// <summary>A label whose text may carry markup (&lt;b&gt;, &lt;font&gt;...): it shows the text without the tags.</summary>
     public class ReflectionLabel : Label
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            string text = System.Text.RegularExpressions.Regex.Replace(Text ?? string.Empty, "<[^>]*>", string.Empty);
+            TextRenderer.DrawText(e.Graphics, text, Font, ClientRectangle, ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+        }
     }
 
     public class SlidePanel : Panel
@@ -527,11 +546,16 @@ namespace DevComponents.DotNetBar.Controls
         public RightToLeft RightToLeft { get; set; }
     }
 
-    /// <summary>A text column that shows its date values in the column's format.</summary>
+    /// <summary>A text column of dates, shown and typed in the column's format.</summary>
     public class DataGridViewDateTimeInputColumn : DataGridViewTextBoxColumn
     {
         private eDateTimePickerFormat mFormat;
         private string mCustomFormat;
+
+        public DataGridViewDateTimeInputColumn()
+        {
+            ValueType = typeof(DateTime);
+        }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eHorizontalAlignment InputHorizontalAlignment { get; set; }
@@ -547,8 +571,14 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>A text column of whole numbers.</summary>
     public class DataGridViewIntegerInputColumn : DataGridViewTextBoxColumn
     {
+        public DataGridViewIntegerInputColumn()
+        {
+            ValueType = typeof(int);
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eHorizontalAlignment InputHorizontalAlignment { get; set; }
         public int MaxValue { get; set; }
