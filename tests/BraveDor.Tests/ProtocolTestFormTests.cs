@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using BraveDor.Common;
+using BraveDor.Protocol.DLMS;
+using BraveDor.UI.UIOthers.ProtocolTest;
+using Xunit;
+
+namespace BraveDor.Tests
+{
+    /// <summary>
+    /// Protocol Test: the data editors of FormDataDetail and the form against the stand-in meter.
+    /// </summary>
+    public class ProtocolTestFormTests
+    {
+        /// <summary>
+        /// Each editor, loaded from A-XDR as FormDataDetail loads it, shows the value and gives back
+        /// the same A-XDR, which APDU decodes to a value that it codes back alike. Input of another
+        /// type leaves the editor at its empty value.
+        /// </summary>
+        [Fact]
+        public void EditorsGiveBackTheAXDRThatAPDUDecodes()
+        {
+            var tCases = new List<object[]>
+            {
+                new object[] { new ControlBoolean("0301"), "0301", "True" },
+                new object[] { new ControlBitString("040A8040"), "040A8040", "1000000001" },
+                new object[] { new ControlDoubleLong("0580000000"), "0580000000", "-2147483648" },
+                new object[] { new ControlDoubleLongUnsigned("06FFFFFFFF"), "06FFFFFFFF", "4294967295" },
+                new object[] { new ControlOctetString("09060000010000FF"), "09060000010000FF", "0000010000FF" },
+                new object[] { new ControlVisibleString("0A03414243"), "0A03414243", "ABC" },
+                new object[] { new ControlInteger("0F80"), "0F80", "-128" },
+                new object[] { new ControlLong("10FFFE"), "10FFFE", "-2" },
+                new object[] { new ControlUnsigned("11FF"), "11FF", "255" },
+                new object[] { new ControlLongUnsigned("12FFFF"), "12FFFF", "65535" },
+                new object[] { new ControlEnum("1603"), "1603", "3" },
+                new object[] { new ControlDate("1A07E8020D02"), "1A07E8020D02", "2024-02-13" },
+                new object[] { new ControlTime("1B0C1E2D00"), "1B0C1E2D00", "12:30:45" },
+                new object[] { new ControlArray("01020F010F02"), "01020F010F02", "" },
+                new object[] { new ControlStructure("0202090400010203120005"), "0202090400010203120005", "" },
+                new object[] { new ControlBase(), "00", "" },
+                new object[] { new ControlOctetString("0301"), "0900", "" },
+                new object[] { new ControlStructure("0100"), "0200", "" },
+            };
+            foreach (object[] tCase in tCases)
+            {
+                ControlBase tEditor = (ControlBase)tCase[0];
+                Assert.Equal(tCase[1], tEditor.GetDataAXDR());
+                Assert.Equal(tCase[2], tEditor.GetData());
+                List<byte> tBytes = new List<byte>(Helper.HexToBytes(tEditor.GetDataAXDR()));
+                Assert.Equal(tCase[1], Helper.BytesToHex(APDU.GetBytes(APDU.GetData(ref tBytes))));
+            }
+        }
+    }
+}
