@@ -420,6 +420,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
             // the enum values. SaveSecuritySetup casts them back to byte.
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GCM_SC = (DeviceBaseSettings.GCMAESKeys.SC)Options.SecurityPolicy;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Security_level = (DeviceBaseSettings.GCMAESKeys.SecurityLevel)Options.AccessLevel;
+            mrProtocolDLMS.CurrentDLMSPortSettings.DevicePassword = Options.LLSPWD;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.UseDedicated = Options.DedicatedKeyFlag;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Pre_established = Options.PreExextablishedFlag;
             mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GlobalUnicastKey = Options.GCMGUKey;
@@ -485,6 +486,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
         {
             Options.SecurityPolicy = (byte)mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GCM_SC;
             Options.AccessLevel = (byte)mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Security_level;
+            Options.LLSPWD = mrProtocolDLMS.CurrentDLMSPortSettings.DevicePassword;
             Options.DedicatedKeyFlag = mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.UseDedicated;
             Options.PreExextablishedFlag = mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.Pre_established;
             Options.GCMGUKey = mrProtocolDLMS.CurrentDLMSPortSettings.SystemGCMAESKeys.GlobalUnicastKey;
@@ -522,7 +524,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                     // Attribute 1 is never read here, and an attribute is fetched only if its
                     // access mode includes Read and it is checked. The single & evaluates both
                     // sides, which gives the same result as && for these bool operands.
-                    if (mAttributeAccessItems[j].AttributeID != 1 && (mAttributeAccessItems[j].AccessMode & AccessMode.Read) == AccessMode.Read & mAttributeAccessItems[j].Checked)
+                    if (mAttributeAccessItems[j].AttributeID != 1 && (mAttributeAccessItems[j].AccessMode & AttributeAccessMode.read_only) == AttributeAccessMode.read_only & mAttributeAccessItems[j].Checked)
                     {
                         // Class 7 attribute 2 takes a longer path. Attribute 3 is read first and
                         // parsed as capture objects, then scaler and unit are read for each
@@ -567,9 +569,9 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                                             // The scaler/unit attribute is 4 for class 5 and 3 for
                                             // classes 3 and 4.
                                             BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor tmpObjAttrDescriptorCapture = new BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor(tmpClassId, tmpLogical, (sbyte)(tmpClassId == 5 ? 4 : 3));
-                                            object mObj = mrProtocolDLMS.COSEMGet(tmpObjAttrDescriptorCapture, string.Empty);
+                                            object mObjScalerUnit = mrProtocolDLMS.COSEMGet(tmpObjAttrDescriptorCapture, string.Empty);
                                             COSEMExtended tmpExPrg = new COSEMExtended();
-                                            tmpExPrg.ScalerUnit = mObj;
+                                            tmpExPrg.ScalerUnit = mObjScalerUnit;
                                             if (tmpExPrg.ScalerUnit != null)
                                             {
                                                 // Scaler and unit come from the parsed ScalerUnit
@@ -672,7 +674,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
 
                     // Only writable, checked attributes are sent. StopFlag is checked again right
                     // before each write.
-                    if ((mAttributeAccessItems[i].AccessMode & AccessMode.Write) == AccessMode.Write & mAttributeAccessItems[i].Checked)
+                    if ((mAttributeAccessItems[i].AccessMode & AttributeAccessMode.write_only) == AttributeAccessMode.write_only & mAttributeAccessItems[i].Checked)
                     {
                         if (StopFlag)
                         {
@@ -702,7 +704,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
 
                     // Methods are run only when their access mode includes the Read flag and they
                     // are checked.
-                    if ((mMethodAccessItems[j].AccessMode & AccessMode.Read) == AccessMode.Read & mMethodAccessItems[j].Checked)
+                    if ((mMethodAccessItems[j].AccessMode & MethodAccessMode.access) == MethodAccessMode.access & mMethodAccessItems[j].Checked)
                     {
                         BraveDor.Protocol.DLMS.APDU.COSEMMethodDescriptor tmpMethodDescriptor = new BraveDor.Protocol.DLMS.APDU.COSEMMethodDescriptor(pElement.ClassID, pElement.LogicalName, mMethodAccessItems[j].MethodID);
 
@@ -771,7 +773,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                                 continue;
                         }
 
-                        if ((mAttributeAccessItems[j].AccessMode & AccessMode.Read) == AccessMode.Read & mAttributeAccessItems[j].Checked)
+                        if ((mAttributeAccessItems[j].AccessMode & AttributeAccessMode.read_only) == AttributeAccessMode.read_only & mAttributeAccessItems[j].Checked)
                         {
                             BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor mDescriptor = new BraveDor.Protocol.DLMS.APDU.COSEMAttributeDescriptor(pElement.ClassID, pElement.LogicalName, mAttributeAccessItems[j].AttributeID);
 
