@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using BraveDor.COSEM;
 using BraveDor.Common;
+using BraveDor.Common.DeviceSettings;
 using BraveDor.Protocol.DLMS;
 using BraveDor.UI.UIOthers.ProtocolTest;
 using Xunit;
@@ -47,6 +52,44 @@ namespace BraveDor.Tests
                 Assert.Equal(tCase[2], tEditor.GetData());
                 List<byte> tBytes = new List<byte>(Helper.HexToBytes(tEditor.GetDataAXDR()));
                 Assert.Equal(tCase[1], Helper.BytesToHex(APDU.GetBytes(APDU.GetData(ref tBytes))));
+            }
+        }
+    
+        private static object Member(object pObject, string pName)
+        {
+            return pObject.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pObject);
+        }
+
+        /// <summary>
+        /// On the DLMS tab, pointed at the meter over the socket (as the channel dialog hands it the
+        /// settings), Read with the default code (clock 0.0.1.0.0.255, attribute 2) shows the
+        /// meter's clock, an octet-string of 12 bytes, in the data box.
+        /// </summary>
+        [Fact]
+        public void ReadShowsTheMetersClock()
+        {
+            using (var tMeter = new StandInMeter("--listen 0"))
+            using (var tForm = new FormProtocolTest())
+            {
+                tForm.Show();
+                ((DevComponents.DotNetBar.TabControl)Member(tForm, "tabControlPortSettings")).SelectedTabIndex = 1;
+                COSEMBase tCOSEM = (COSEMBase)Member(tForm, "mProtocolDLMS");
+                DLMSPortSettings tSettings = tCOSEM.CurrentDLMSPortSettings;
+                tSettings.SocketFlag = true;
+                tSettings.SocketType = 0;
+                tSettings.RemoteIP = "127.0.0.1";
+                tSettings.RemotePort = tMeter.ListenPort;
+                tCOSEM.CurrentDLMSPortSettings = tSettings;
+                var tRead = (DevComponents.DotNetBar.ButtonItem)Member(tForm, "buttonItemRead");
+                typeof(FormProtocolTest).GetMethod("buttonItemRead_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tForm, new object[] { tRead, EventArgs.Empty });
+                for (DateTime tEnd = DateTime.Now.AddSeconds(20); !tRead.Enabled && DateTime.Now < tEnd; )
+                {
+                    Application.DoEvents();
+                }
+                string tData = ((Control)Member(tForm, "textBoxXDLMSData")).Text;
+                Assert.StartsWith("090C" + DateTime.Now.Year.ToString("X4"), tData);
+                Assert.Equal(28, tData.Length);
+                tForm.Close();
             }
         }
     }
