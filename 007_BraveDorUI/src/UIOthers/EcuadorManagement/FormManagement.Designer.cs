@@ -257,7 +257,7 @@ namespace BraveDor.UI.UIOthers.EcuadorManagement
             this.buttonXCollection.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.buttonXCollection.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonXCollection.Enabled = false;
+            this.buttonXCollection.Enabled = true;
             this.buttonXCollection.Image = BraveDor.Properties.Resources.Collection;
             this.buttonXCollection.ImageFixedSize = new System.Drawing.Size(48, 48);
             this.buttonXCollection.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
@@ -275,7 +275,7 @@ namespace BraveDor.UI.UIOthers.EcuadorManagement
             this.buttonXCheck.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.buttonXCheck.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonXCheck.Enabled = false;
+            this.buttonXCheck.Enabled = true;
             this.buttonXCheck.Image = BraveDor.Properties.Resources.Check;
             this.buttonXCheck.ImageFixedSize = new System.Drawing.Size(48, 48);
             this.buttonXCheck.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
@@ -293,7 +293,7 @@ namespace BraveDor.UI.UIOthers.EcuadorManagement
             this.buttonXSync.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.buttonXSync.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.buttonXSync.Enabled = false;
+            this.buttonXSync.Enabled = true;
             this.buttonXSync.Image = BraveDor.Properties.Resources.Sync;
             this.buttonXSync.ImageFixedSize = new System.Drawing.Size(48, 48);
             this.buttonXSync.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
