@@ -63,7 +63,7 @@ namespace BraveDor.Tests
         /// <summary>
         /// On the DLMS tab, pointed at the meter over the socket (as the channel dialog hands it the
         /// settings), Read with the default code (clock 0.0.1.0.0.255, attribute 2) shows the
-        /// meter's clock, an octet-string of 12 bytes, in the data box.
+        /// meter's clock, an octet-string of 12 bytes, in the data box; the log's frames turn to text.
         /// </summary>
         [Fact]
         public void ReadShowsTheMetersClock()
@@ -89,6 +89,14 @@ namespace BraveDor.Tests
                 string tData = ((Control)Member(tForm, "textBoxXDLMSData")).Text;
                 Assert.StartsWith("090C" + DateTime.Now.Year.ToString("X4"), tData);
                 Assert.Equal(28, tData.Length);
+                // Data(Ascii) shows the written and read frames of the log as text, and back.
+                ListView tLog = (ListView)Member(tForm, "newListViewCommLog");
+                MethodInfo tHexAscii = typeof(FormProtocolTest).GetMethod("buttonItemHexASII_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                tHexAscii.Invoke(tForm, new object[] { null, EventArgs.Empty });
+                foreach (ListViewItem tRow in tLog.Items)
+                {
+                    Assert.Equal(tRow.BackColor == System.Drawing.Color.LightGreen || tRow.BackColor == System.Drawing.Color.LightBlue, tRow.SubItems[3].Text.StartsWith("~"));
+                }
                 tForm.Close();
             }
         }
