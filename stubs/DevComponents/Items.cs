@@ -292,6 +292,8 @@ namespace DevComponents.DotNetBar
         {
             Items = new SubItemsCollection(this);
             GripStyle = ToolStripGripStyle.Hidden;
+            // Items that don't fit go on to a further row, rather than behind an overflow button.
+            LayoutStyle = ToolStripLayoutStyle.Flow;
         }
 
         public new SubItemsCollection Items { get; }
