@@ -2,7 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BraveDor.COSEM;
+using BraveDor.COSEM.Group;
+using BraveDor.Common;
+using BraveDor.UI.Support;
 using BraveDor.UI.UIBase.Dialogs;
+using BraveDor.UI.UIMetersAccess.Groups;
 using Xunit;
 
 namespace BraveDor.Tests
@@ -48,6 +53,21 @@ namespace BraveDor.Tests
                 Assert.False(FormLicense.VerificationLicense(tPath));
             }
             Assert.Equal(0, FormLicense.BraveDorFuns);
+        }
+
+        /// <summary>Meters Access creates a group's control from its interface name with these three arguments.</summary>
+        [Fact]
+        public void GetControls_RegistersTheGroupControlsUnderTheirInterfaceNames()
+        {
+            UIGlobal.GetControls();
+            Assert.Equal(18, UIGlobal.GroupControls.Count);
+            Assert.Equal(typeof(BaseRegisters), UIGlobal.GroupControls["BaseRegisters"]);
+            Assert.Equal(typeof(IECHDLCSetup), UIGlobal.GroupControls["IEC HDLC setup"]);
+            Assert.Equal(new ushort[] { 1, 3, 4, 5 }, UIGlobal.GroupControlClassIds["BaseRegisters"]);
+            foreach (Type tType in UIGlobal.GroupControls.Values)
+            {
+                Assert.NotNull(tType.GetConstructor(new[] { typeof(COSEMObjectCollection), typeof(COSEMScheme), typeof(ProtocolType) }));
+            }
         }
     }
 }
