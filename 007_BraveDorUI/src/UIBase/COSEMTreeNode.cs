@@ -288,7 +288,7 @@ namespace BraveDor.UI.UIBase
 
         /// <summary>
         /// Picks a child icon from Element.AccessRights. Methods get 8 when some item for that ID
-        /// has MethodAccessMode.Access, and 9 otherwise. Attributes get 5 for Read, 6 for Write or
+        /// has MethodAccessMode.access, and 9 otherwise. Attributes get 5 for Read, 6 for Write or
         /// ReadAndWrite, and 7 when no item matches or there are no rights. The first matching item
         /// with a recognised mode wins.
         /// </summary>

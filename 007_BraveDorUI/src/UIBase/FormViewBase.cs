@@ -7,23 +7,17 @@ using System.Threading;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
-using COSEMModels;
+using BraveDor.COSEM.Models;
 using BraveDor.Common;
-using BraveDor.Common.Helper;
+using static BraveDor.Common.Helper;
 using BraveDor.COSEM;
 using BraveDor.COSEM.Group;
  
-using BraveDor.UI.UIMetersAccess.Profiles;
-using BraveDor.UI.UIMetersAccess.Communications;
-using BraveDor.UI.UIMetersAccess.Currents;
 using BraveDor.UI.UIMetersAccess.Groups;
-using BraveDor.UI.UIMetersAccess.IOs;
-using BraveDor.UI.UIMetersAccess.Finance;
 using BraveDor.Language;
  
 using BraveDor.UI.Support;
  
-using BraveDor.UI.UIMetersAccess.Measurements;
 
 namespace BraveDor.UI.UIBase
 {
@@ -749,6 +743,11 @@ namespace BraveDor.UI.UIBase
                                 // Controls are created hidden. ShowControl makes only one visible
                                 // at a time.
                                 tmpControl.Visible = false;
+                                // The handle is made now, on the interface thread, so that
+                                // InvokeRequired is true on the worker threads of a read while the
+                                // control is hidden (Mono answers false for a control that has no
+                                // handle).
+                                IntPtr tmpHandle = tmpControl.Handle;
                                 // Exactly one control is kept per GROUP node. Each GROUP node is
                                 // visited once, so Add never sees a duplicate key.
                                 mControls.Add(pNode, tmpControl);
@@ -946,10 +945,12 @@ namespace BraveDor.UI.UIBase
         {
             // Called from worker threads. Re-enters itself on the list view's thread before
             // touching any items.
-            if (newListViewCommunicationLog.InvokeRequired)
+            // The view is asked, not the list: a list on a tab never shown has no handle yet, and
+            // Mono then answers false on every thread.
+            if (InvokeRequired)
             {
                 CommunicationLogCallback tmpEvent = new CommunicationLogCallback(CommunicationLog);
-                newListViewCommunicationLog.Invoke(tmpEvent, new object[] { pType, pMsg });
+                Invoke(tmpEvent, new object[] { pType, pMsg });
             }
             else
             {
@@ -969,7 +970,7 @@ namespace BraveDor.UI.UIBase
                 // Clear Log.
                 ListViewItem tmpListItem = new ListViewItem(new string[]{ Convert.ToString(newListViewCommunicationLog.Items.Count + 1),
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    Enum.GetName(typeof(CustomMessage), pType), pMsg});
+                    ActionName(pType), pMsg});
                 // Colours: read is light blue, write is light green, everything else is light
                 // yellow.
                 tmpListItem.BackColor = pType == CustomMessage.MSG_READ_COMMUNICATION ? Color.LightBlue : 
@@ -984,16 +985,16 @@ namespace BraveDor.UI.UIBase
         /// </summary>
         private void CommandLog(CustomMessage pType, string pMsg)
         {
-            if (newListViewCommandLog.InvokeRequired)
+            if (InvokeRequired)
             {
                 CommandLogCallback tmpEvent = new CommandLogCallback(CommandLog);
-                newListViewCommandLog.Invoke(tmpEvent, new object[] { pType, pMsg });
+                Invoke(tmpEvent, new object[] { pType, pMsg });
             }
             else
             {
                 ListViewItem tmpListItem = new ListViewItem(new string[]{ Convert.ToString(newListViewCommandLog.Items.Count + 1),
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    Enum.GetName(typeof(CustomMessage), pType), pMsg});
+                    ActionName(pType), pMsg});
                 // Shown messages are red. All other command-log entries are light yellow.
                 tmpListItem.BackColor = pType == CustomMessage.MSG_SHOW_MESSAGE ? Color.Red : Color.LightYellow;
                 newListViewCommandLog.Items.Add(tmpListItem);
@@ -1001,6 +1002,20 @@ namespace BraveDor.UI.UIBase
             }
         }
  
+        /// <summary>
+        /// The first name declared for the message type (WRITE, READ, ...): the type has several
+        /// names a value, and Enum.GetName may return any of them.
+        /// </summary>
+        private static string ActionName(CustomMessage pType)
+        {
+            foreach (FieldInfo tField in typeof(CustomMessage).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if ((CustomMessage)tField.GetValue(null) == pType)
+                    return tField.Name;
+            }
+            return pType.ToString();
+        }
+
         /// <summary>
         /// pHex must hold whole hex byte pairs with no separators. For example, "4142" gives "AB".
         /// </summary>
@@ -1100,9 +1115,10 @@ namespace BraveDor.UI.UIBase
             // Removes the placeholder node added in InitializeComponent, so the root added by
             // AddToTree becomes Nodes[0].
             cosemTreeBase.Nodes.Clear();
-            // The worker thread only marshals LoadFile back to the UI thread. LoadFile therefore
-            // runs on the UI thread after the Load handler has returned.
-            new Thread(new ThreadStart(delegate { Invoke(new MethodInvoker(delegate { LoadFile(); })); })).Start();
+            // LoadFile is posted to the UI thread and runs there after the Load handler has
+            // returned. (Invoked from a new thread, it could run on that thread under Mono, which
+            // may not yet know the control's thread while Load runs.)
+            BeginInvoke(new MethodInvoker(delegate { LoadFile(); }));
         }
         private void cosemTreeBase_AfterNodeSelect(object sender, DevComponents.AdvTree.AdvTreeNodeEventArgs e)
         {
