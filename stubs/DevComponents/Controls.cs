@@ -261,7 +261,25 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A combo box that draws its own items when the designer makes it owner-drawn.</summary>
     public class ComboBoxEx : ComboBox
     {
+        private string mRaisedText;
+
         public eDotNetBarStyle Style { get; set; }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            mRaisedText = Text;
+            base.OnTextChanged(e);
+        }
+
+        /// <summary>
+        /// A new selection changes the text, and Windows says so; Mono raises no TextChanged for a
+        /// drop-down list, so it is raised here once for the new text.
+        /// </summary>
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (Text != mRaisedText) OnTextChanged(EventArgs.Empty);
+        }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
