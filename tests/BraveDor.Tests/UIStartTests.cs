@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BraveDor.COSEM;
 using BraveDor.COSEM.Group;
@@ -41,6 +42,22 @@ namespace BraveDor.Tests
             };
             tTimer.Start();
             return tTimer;
+        }
+
+        [Fact]
+        public void StartScreen_WithoutLicence_KeepsEveryTileHidden()
+        {
+            using (CloseDialogs())
+            using (FormMain tForm = new FormMain())
+            {
+                tForm.Show();
+                Application.DoEvents();
+                foreach (string tTile in new[] { "MetersAccess", "OBISManagement", "ProtocolTest", "ImageTransfer", "EcuadorPDA", "EcuadorReader" })
+                {
+                    var tItem = (DevComponents.DotNetBar.BaseItem)typeof(FormMain).GetField("metroTileItem" + tTile, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tForm);
+                    Assert.False(tItem.Visible, tTile);
+                }
+            }
         }
 
         [Fact]
