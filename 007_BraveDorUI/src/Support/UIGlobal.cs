@@ -4,6 +4,7 @@ using BraveDor.UI.UIBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace BraveDor.UI.Support
@@ -130,6 +131,20 @@ namespace BraveDor.UI.Support
 
             pPanel.RowCount--;
             pPanel.ResumeLayout();
+        }
+
+        /// <summary>
+        /// The first name declared for the message type (WRITE, READ, ...), as the logs show it:
+        /// the type has several names a value, and Enum.GetName may return any of them.
+        /// </summary>
+        public static string ActionName(BraveDor.Common.Helper.CustomMessage pType)
+        {
+            foreach (FieldInfo tField in typeof(BraveDor.Common.Helper.CustomMessage).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if ((BraveDor.Common.Helper.CustomMessage)tField.GetValue(null) == pType)
+                    return tField.Name;
+            }
+            return pType.ToString();
         }
 
         /// <summary>

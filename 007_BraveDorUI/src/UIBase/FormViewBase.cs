@@ -970,7 +970,7 @@ namespace BraveDor.UI.UIBase
                 // Clear Log.
                 ListViewItem tmpListItem = new ListViewItem(new string[]{ Convert.ToString(newListViewCommunicationLog.Items.Count + 1),
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    ActionName(pType), pMsg});
+                    UIGlobal.ActionName(pType), pMsg});
                 // Colours: read is light blue, write is light green, everything else is light
                 // yellow.
                 tmpListItem.BackColor = pType == CustomMessage.MSG_READ_COMMUNICATION ? Color.LightBlue : 
@@ -994,7 +994,7 @@ namespace BraveDor.UI.UIBase
             {
                 ListViewItem tmpListItem = new ListViewItem(new string[]{ Convert.ToString(newListViewCommandLog.Items.Count + 1),
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                    ActionName(pType), pMsg});
+                    UIGlobal.ActionName(pType), pMsg});
                 // Shown messages are red. All other command-log entries are light yellow.
                 tmpListItem.BackColor = pType == CustomMessage.MSG_SHOW_MESSAGE ? Color.Red : Color.LightYellow;
                 newListViewCommandLog.Items.Add(tmpListItem);
@@ -1002,20 +1002,6 @@ namespace BraveDor.UI.UIBase
             }
         }
  
-        /// <summary>
-        /// The first name declared for the message type (WRITE, READ, ...): the type has several
-        /// names a value, and Enum.GetName may return any of them.
-        /// </summary>
-        private static string ActionName(CustomMessage pType)
-        {
-            foreach (FieldInfo tField in typeof(CustomMessage).GetFields(BindingFlags.Public | BindingFlags.Static))
-            {
-                if ((CustomMessage)tField.GetValue(null) == pType)
-                    return tField.Name;
-            }
-            return pType.ToString();
-        }
-
         /// <summary>
         /// pHex must hold whole hex byte pairs with no separators. For example, "4142" gives "AB".
         /// </summary>

@@ -283,7 +283,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				{
 					Convert.ToString(this.newListViewCommLog.Items.Count + 1),
 					DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-					Enum.GetName(typeof(Helper.CustomMessage), pType),
+					UIGlobal.ActionName(pType),
 					pMsg
 				});
 				// Colour coding: red for errors, light green for transmitted frames, light blue
@@ -331,9 +331,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				this.buttonItemHexASII.Text = LanguageService.GetLanguageUIString("Data(Hex)");
 				for (int i = 0; i < this.newListViewCommLog.Items.Count; i++)
 				{
-					// Existing rows are converted only when their action column names a written or
-					// read frame (WRITE or READ under any of their names, as Enum.GetName gave one).
-					if (Enum.TryParse(this.newListViewCommLog.Items[i].SubItems[2].Text, true, out Helper.CustomMessage iType) && (iType == Helper.CustomMessage.WRITE || iType == Helper.CustomMessage.READ))
+					// Existing rows are converted only when their action column reads "WRITE" or
+					// "READ", compared case-insensitively. This is a different test from the one
+					// CommunicationLog uses for new rows.
+					if (this.newListViewCommLog.Items[i].SubItems[2].Text.ToUpper() == "WRITE" || this.newListViewCommLog.Items[i].SubItems[2].Text.ToUpper() == "READ")
 					{
 						string text = this.newListViewCommLog.Items[i].SubItems[3].Text;
 						text = text.Replace(" ", "");
@@ -347,7 +348,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				this.buttonItemHexASII.Text = LanguageService.GetLanguageUIString("Data(Ascii)");
 				for (int j = 0; j < this.newListViewCommLog.Items.Count; j++)
 				{
-					if (Enum.TryParse(this.newListViewCommLog.Items[j].SubItems[2].Text, true, out Helper.CustomMessage jType) && (jType == Helper.CustomMessage.WRITE || jType == Helper.CustomMessage.READ))
+					if (this.newListViewCommLog.Items[j].SubItems[2].Text.ToUpper() == "WRITE" || this.newListViewCommLog.Items[j].SubItems[2].Text.ToUpper() == "READ")
 					{
 						string pASCII = this.newListViewCommLog.Items[j].SubItems[3].Text;
 						this.newListViewCommLog.Items[j].SubItems[3].Text = this.ASCIIToHex(pASCII);
