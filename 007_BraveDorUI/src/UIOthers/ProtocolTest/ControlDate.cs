@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using BraveDor.COSEM;
 using BraveDor.Common;
+using BraveDor.Protocol.DLMS;
 using BraveDor.UI.Support;
 
 namespace BraveDor.UI.UIOthers.ProtocolTest
@@ -42,7 +43,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
         {
             DateComplex lDate = new DateComplex();
             lDate.DateTimeValue = dateTimeInputValue.Value;
-            return ((byte)26).ToString("X2") + lDate.HexValue;
+            return Helper.BytesToHex(APDU.GetBytes(new DLMSDate { HexValue = lDate.HexValue }));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using BraveDor.COSEM;
 using BraveDor.Common;
+using BraveDor.Protocol.DLMS;
 using BraveDor.UI.Support;
 
 namespace BraveDor.UI.UIOthers.ProtocolTest
@@ -43,7 +44,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
         {
             TimeComplex lTime = new TimeComplex();
             lTime.DateTimeValue = dateTimeInputValue.Value;
-            return ((byte)27).ToString("X2") + lTime.HexValue;
+            return Helper.BytesToHex(APDU.GetBytes(new DLMSTime { HexValue = lTime.HexValue }));
         }
     }
 }
