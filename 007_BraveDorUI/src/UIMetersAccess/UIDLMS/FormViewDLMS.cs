@@ -702,7 +702,7 @@ namespace BraveDor.UI.UIMetersAccess.UIDLMS
                         break;
                     }
 
-                    // Methods are run only when their access mode includes the Read flag and they
+                    // Methods are run only when their access mode includes the access flag and they
                     // are checked.
                     if ((mMethodAccessItems[j].AccessMode & MethodAccessMode.access) == MethodAccessMode.access & mMethodAccessItems[j].Checked)
                     {
