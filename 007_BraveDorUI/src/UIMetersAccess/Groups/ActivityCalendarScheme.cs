@@ -80,7 +80,6 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             Controls.Add(tabControlTables);
             Controls.Add(tPanelName);
             Size = new System.Drawing.Size(736, 399);
-            Scheme = mScheme;
         }
 
         private static void InitiGrid(DataGridView pGrid, string[] pColumns)
