@@ -201,5 +201,20 @@ namespace BraveDor.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void DLMSActivityCalendarShowsAndWritesBackItsPassiveName()
+        {
+            // The DLMS view hands its protocol to the calendar, whose values are A-XDR.
+            var element = COSEMTests.Element(20, "00000D0000FF", (6, AttributeAccessMode.read_and_write, "0903414243"),
+                (7, AttributeAccessMode.read_and_write, "0100"), (8, AttributeAccessMode.read_and_write, "0100"), (9, AttributeAccessMode.read_and_write, "0100"));
+            using (var calendar = new ActivityCalendarBase(element, new COSEMScheme(), ProtocolType.DLMS))
+            {
+                calendar.UpdateDataToInterface(false);
+                element.SetAttributeValue(6, string.Empty);
+                calendar.GetPassiveCalendarName();
+                Assert.Equal("0903414243", element.GetAttributeValue(6));
+            }
+        }
     }
 }

@@ -71,7 +71,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
         public void GetPassiveCalendarName()
         {
-            // DLT645_2007 keeps plain strings in the element and IEC62056_21 keeps the hex of an
+            // DLT645_2007 keeps plain strings in the element; DLMS and IEC62056_21 keep the hex of an
             // APDU-encoded value. The remaining protocols leave the element untouched in every
             // method here.
             switch (mProtocolType)
@@ -79,6 +79,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 case ProtocolType.DLT645_2007:
                     mElement.SetAttributeValue(6, activityCalendarSchemePassive.GetCalendarName());
                     break;
+                case ProtocolType.DLMS:
                 case ProtocolType.IEC62056_21:
                     // The name goes out as ASCII bytes in an octet string; UpdatePassiveInterface
                     // reverses this.
@@ -102,6 +103,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     tString = Helper.BytesToHex(APDU.GetBytes((sbyte)0));
                     mElement.SetMethodValue(1, tString);
                     break;
+                case ProtocolType.DLMS:
                 case ProtocolType.IEC62056_21:
                     if (superTabControlBase.SelectedTabIndex == 3)
                     {
@@ -141,6 +143,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 case ProtocolType.DLT645_2007:
                     mElement.SetAttributeValue(10, timeString);
                     break;
+                case ProtocolType.DLMS:
                 case ProtocolType.IEC62056_21:
                     // UpdateActivatePassiveCalendarTime accepts this encoded form by its length.
                     OctetString t = new OctetString(timeString);
@@ -169,6 +172,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     }
                     mElement.SetAttributeValue(7, tStr);
                     break;
+                case ProtocolType.DLMS:
                 case ProtocolType.IEC62056_21:
                     mElement.SetAttributeValue(7, Helper.BytesToHex(APDU.GetBytes(plistSeasonProfile)));
                     break;
@@ -198,6 +202,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     }
                     mElement.SetAttributeValue(8, tStr);
                     break;
+                case ProtocolType.DLMS:
                 case ProtocolType.IEC62056_21:
                     mElement.SetAttributeValue(8, Helper.BytesToHex(APDU.GetBytes(plistSeasonProfile)));
                     break;
@@ -228,6 +233,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     }
                     mElement.SetAttributeValue(9, tStr);
                     break;
+                case ProtocolType.DLMS:
                 case ProtocolType.IEC62056_21:
                     mElement.SetAttributeValue(9, Helper.BytesToHex(APDU.GetBytes(plistDayProfile)));
                     break;
@@ -390,6 +396,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                         activityCalendarSchemeActive.SetWeekProfile(AnalysisWeekProfileStr(tWeekProfileActive));
                         activityCalendarSchemeActive.SetSeasonProfile(AnalysisSeasonProfileStr(tSeasonProfileActive));
                         break;
+                    case ProtocolType.DLMS:
                     case ProtocolType.IEC62056_21:
                         COSEMActivityCalendar tActiveData = new COSEMActivityCalendar();
                         List<byte> tLstByte = new List<byte>();
@@ -441,6 +448,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                         activityCalendarSchemePassive.SetWeekProfile(AnalysisWeekProfileStr(tWeekProfilePassive));
                         activityCalendarSchemePassive.SetSeasonProfile(AnalysisSeasonProfileStr(tSeasonProfilePassive));
                         break;
+                    case ProtocolType.DLMS:
                     case ProtocolType.IEC62056_21:
                         COSEMActivityCalendar tActiveData = new COSEMActivityCalendar();
                         List<byte> tLstByte = new List<byte>();
@@ -485,6 +493,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
                 switch (mProtocolType)
                 {
+                    case ProtocolType.DLMS:
                     case ProtocolType.IEC62056_21:
                         // The IEC62056_21 value carries 4 extra hex chars in front of the 24-char
                         // time; they are dropped by position.
@@ -537,6 +546,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 switch (mProtocolType)
                 {
+                    case ProtocolType.DLMS:
                     case ProtocolType.IEC62056_21:
                         // The method value is read and discarded.
                         mElement.GetMethodValue(1);
