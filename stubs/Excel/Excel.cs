@@ -3,7 +3,6 @@
 // their names and order, cell values, merged cells and hyperlinks reach the .xlsx; fonts, colours,
 // borders, alignment and column widths are taken and not written.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
@@ -46,20 +45,15 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbooks
     {
-        private readonly List<Workbook> mOpen = new List<Workbook>();
-
         /// <summary>A new workbook of one empty worksheet.</summary>
         public Workbook Add(object pTemplate)
         {
-            Workbook tBook = new Workbook();
-            mOpen.Add(tBook);
-            return tBook;
+            return new Workbook();
         }
 
-        /// <summary>Drops the open workbooks; what was not saved is lost.</summary>
+        /// <summary>The workbooks live in memory only: what was not saved is lost.</summary>
         public void Close()
         {
-            mOpen.Clear();
         }
     }
 
