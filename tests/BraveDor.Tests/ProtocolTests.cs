@@ -61,7 +61,7 @@ namespace BraveDor.Tests
         }
 
         private static byte[] Bytes(string pHex) { return Helper.HexToBytes(pHex.Replace(" ", "")); }
-        private static string Hex(IEnumerable<byte> pBytes) { return BitConverter.ToString(pBytes.ToArray()).Replace("-", ""); }
+        private static string Hex(IEnumerable<byte> pBytes) { return Helper.BytesToHex(pBytes.ToArray()); }
 
         private static byte[] Wrapper(string pApdu)
         {
