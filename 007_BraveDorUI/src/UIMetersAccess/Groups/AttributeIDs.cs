@@ -1,12 +1,10 @@
 namespace BraveDor.UI.UIMetersAccess.Groups
 {
     /// <summary>
-    /// Attribute ids shared by the value interface classes (Data, Register): 1 logical name,
-    /// 2 value.
+    /// Attribute ids shared by the value interface classes (Data, Register): 2 value.
     /// </summary>
     public enum Attributes
     {
-        LogicalName = 1,
         Value = 2,
     }
 
@@ -15,7 +13,6 @@ namespace BraveDor.UI.UIMetersAccess.Groups
     /// </summary>
     public enum AutoConnectAttribute
     {
-        LogicalName = 1,
         Auto_connect_mode = 2,
         Repetitions = 3,
         Repetition_delay = 4,
