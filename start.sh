@@ -6,10 +6,6 @@ out=007_BraveDorUI/bin/Debug
 if [ ! -f "$out/BraveDor.exe" ]; then
   dotnet build BraveDor.sln -nologo -v q -clp:ErrorsOnly
 fi
-if [ ! -f "$out/BraveDor.exe" ]; then
-  echo "The UI (007_BraveDorUI) is not built yet: see \"Parts not built yet\" in README.md."
-  exit 1
-fi
 cd "$out"
 export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
