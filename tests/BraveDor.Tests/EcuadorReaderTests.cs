@@ -13,11 +13,6 @@ namespace BraveDor.Tests
 {
     public class EcuadorReaderTests
     {
-        private static T Field<T>(object pForm, string pName)
-        {
-            return (T)pForm.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pForm);
-        }
-
         private static Control Find(Control pParent, Type pType)
         {
             foreach (Control tChild in pParent.Controls)
@@ -44,7 +39,7 @@ namespace BraveDor.Tests
             using (var tReader = new EcuadorReader())
             {
                 tReader.Show();
-                var tGrid = Field<SuperGridControl>(tReader, "superGridControlMeters");
+                var tGrid = OBISManagerTests.Field<SuperGridControl>(tReader, "superGridControlMeters");
                 tGrid.PrimaryGrid.SetActiveRow(tGrid.PrimaryGrid.Rows[0] as GridRow);
                 // The dialog is modal: fill it in and save from a timer inside its loop.
                 var tTimer = new System.Windows.Forms.Timer { Interval = 200 };

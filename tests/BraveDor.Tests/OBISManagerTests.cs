@@ -16,7 +16,7 @@ namespace BraveDor.Tests
 {
     public class OBISManagerTests
     {
-        private static T Field<T>(object pObject, string pName)
+        internal static T Field<T>(object pObject, string pName)
         {
             return (T)pObject.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pObject);
         }

@@ -54,11 +54,6 @@ namespace BraveDor.Tests
                 Assert.Equal(tCase[1], Helper.BytesToHex(APDU.GetBytes(APDU.GetData(ref tBytes))));
             }
         }
-    
-        private static object Member(object pObject, string pName)
-        {
-            return pObject.GetType().GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pObject);
-        }
 
         /// <summary>
         /// On the DLMS tab, pointed at the meter over the socket (as the channel dialog hands it the
@@ -72,25 +67,25 @@ namespace BraveDor.Tests
             using (var tForm = new FormProtocolTest())
             {
                 tForm.Show();
-                ((DevComponents.DotNetBar.TabControl)Member(tForm, "tabControlPortSettings")).SelectedTabIndex = 1;
-                COSEMBase tCOSEM = (COSEMBase)Member(tForm, "mProtocolDLMS");
+                OBISManagerTests.Field<DevComponents.DotNetBar.TabControl>(tForm, "tabControlPortSettings").SelectedTabIndex = 1;
+                COSEMBase tCOSEM = OBISManagerTests.Field<COSEMBase>(tForm, "mProtocolDLMS");
                 DLMSPortSettings tSettings = tCOSEM.CurrentDLMSPortSettings;
                 tSettings.SocketFlag = true;
                 tSettings.SocketType = 0;
                 tSettings.RemoteIP = "127.0.0.1";
                 tSettings.RemotePort = tMeter.ListenPort;
                 tCOSEM.CurrentDLMSPortSettings = tSettings;
-                var tRead = (DevComponents.DotNetBar.ButtonItem)Member(tForm, "buttonItemRead");
+                var tRead = OBISManagerTests.Field<DevComponents.DotNetBar.ButtonItem>(tForm, "buttonItemRead");
                 typeof(FormProtocolTest).GetMethod("buttonItemRead_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tForm, new object[] { tRead, EventArgs.Empty });
                 for (DateTime tEnd = DateTime.Now.AddSeconds(20); !tRead.Enabled && DateTime.Now < tEnd; )
                 {
                     Application.DoEvents();
                 }
-                string tData = ((Control)Member(tForm, "textBoxXDLMSData")).Text;
+                string tData = OBISManagerTests.Field<Control>(tForm, "textBoxXDLMSData").Text;
                 Assert.StartsWith("090C" + DateTime.Now.Year.ToString("X4"), tData);
                 Assert.Equal(28, tData.Length);
                 // Data(Ascii) shows the written and read frames of the log as text, and back.
-                ListView tLog = (ListView)Member(tForm, "newListViewCommLog");
+                ListView tLog = OBISManagerTests.Field<ListView>(tForm, "newListViewCommLog");
                 MethodInfo tHexAscii = typeof(FormProtocolTest).GetMethod("buttonItemHexASII_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 tHexAscii.Invoke(tForm, new object[] { null, EventArgs.Empty });
                 foreach (ListViewItem tRow in tLog.Items)
