@@ -61,7 +61,7 @@ namespace BraveDor.Tests
                 options.GetProperty(setting.Key).SetValue(null, setting.Value);
         }
 
-        static IEnumerable<Control> All(Control pParent)
+        internal static IEnumerable<Control> All(Control pParent)
         {
             foreach (Control child in pParent.Controls)
             {
@@ -71,7 +71,7 @@ namespace BraveDor.Tests
             }
         }
 
-        static T Find<T>(Control pParent, string pName = null) where T : Control
+        internal static T Find<T>(Control pParent, string pName = null) where T : Control
         {
             return All(pParent).OfType<T>().First(c => pName == null || c.Name == pName);
         }

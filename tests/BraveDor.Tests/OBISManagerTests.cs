@@ -125,8 +125,15 @@ namespace BraveDor.Tests
                 AddNode(tForm, tClock, Object("8", "0000010000FF", "RW", "R"));
                 COSEMTreeNode tEnergy = AddNode(tForm, tRoot, tDialog => Field<TextBoxX>(tDialog, "textBoxXPathName").Text = "Energy");
                 COSEMTreeNode tTotal = AddNode(tForm, tEnergy, Group("Total", "Profile"));
-                AddNode(tForm, tTotal, Object("7", "0100630100FF", "R", "R", "RW", "None", "None", "R", "R", "Access"));
+                Dictionary<string, string> tTreeObjects = null;
+                AddNode(tForm, tTotal, tDialog =>
+                {
+                    tTreeObjects = Field<Dictionary<string, string>>(tDialog, "mTreeCaptureObjectList");
+                    Object("7", "0100630100FF", "R", "R", "RW", "None", "None", "R", "R", "Access")(tDialog);
+                });
                 Assert.Equal(ControlLevel.PATH, tEnergy.NodeLevel);
+                // "Add tree objects" of the new profile lists the tree's clock.
+                Assert.Contains("00080000010000FF020000", tTreeObjects.Keys);
                 CheckAll(Field<COSEMTree>(tForm, "cosemTreeFunctions").Nodes);
                 tBuilt = Describe(tForm);
                 Call(tForm, "SaveScheme", tFile);

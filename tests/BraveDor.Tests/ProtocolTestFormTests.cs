@@ -53,6 +53,18 @@ namespace BraveDor.Tests
                 List<byte> tBytes = new List<byte>(Helper.HexToBytes(tEditor.GetDataAXDR()));
                 Assert.Equal(tCase[1], Helper.BytesToHex(APDU.GetBytes(APDU.GetData(ref tBytes))));
             }
+            // A number typed and not yet validated is what the editor codes.
+            ControlEnum tEnum = new ControlEnum("1600");
+            NumericUpDown tNumber = MetersAccessTests.Find<NumericUpDown>(tEnum);
+            MetersAccessTests.Find<TextBox>(tNumber).Text = "7";
+            Assert.Equal("1607", tEnum.GetDataAXDR());
+            // null chosen after another type gives null-data.
+            using (FormDataDetail tDetail = new FormDataDetail(new Dictionary<byte, string> { { 0, "null" }, { 1, "array" } }))
+            {
+                tDetail.SetModifyMode("array", "01020F010F02");
+                tDetail.SetModifyMode("null", "01020F010F02");
+                Assert.Equal("00", tDetail.GetDataAXDR);
+            }
         }
 
         /// <summary>

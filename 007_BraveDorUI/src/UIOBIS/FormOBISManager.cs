@@ -733,6 +733,7 @@ public class FormOBISManager : Form
             FormNodeEdit obisForm = new FormNodeEdit();
             obisForm.FormType = FormNodeEdit.NodeEditType.AddOBIS;
             obisForm.Scheme = mScheme;
+            obisForm.TreeCaptureObjectList = GetTreeCaptureObject();
             obisForm.GroupInterface = node.GroupInterface;
             if (obisForm.ShowDialog() != DialogResult.OK)
             {

@@ -14,13 +14,13 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
     {
         private readonly byte mTag;
         private readonly Type mType;
-        private NumericUpDown numericUpDownValue;
+        private NumberInput numericUpDownValue;
 
         protected ControlNumeric(string pDataAXDR, byte pTag, Type pType, decimal pMin, decimal pMax)
         {
             mTag = pTag;
             mType = pType;
-            this.numericUpDownValue = AddEditor(new NumericUpDown());
+            this.numericUpDownValue = AddEditor(new NumberInput());
             this.numericUpDownValue.Minimum = pMin;
             this.numericUpDownValue.Maximum = pMax;
             UIGlobal.InitiMultiLanguages(this);
@@ -51,6 +51,19 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
                 ? new EnumType { Value = (byte)numericUpDownValue.Value }
                 : Convert.ChangeType(numericUpDownValue.Value, mType);
             return Helper.BytesToHex(APDU.GetBytes(lValue));
+        }
+
+        /// <summary>
+        /// A NumericUpDown whose Value takes in the typed text first, as on Windows (Mono's counts
+        /// typed text only once it is validated).
+        /// </summary>
+        private class NumberInput : NumericUpDown
+        {
+            public new decimal Value
+            {
+                get { ValidateEditText(); return base.Value; }
+                set { base.Value = value; }
+            }
         }
     }
 }

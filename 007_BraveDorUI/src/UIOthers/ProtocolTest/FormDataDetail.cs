@@ -97,6 +97,9 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
             // 0xFF and falls to default.
             switch (GetTag)
             {
+                case 0x00:
+                    mControlBase = new ControlBase();
+                    break;
                 case 0x01:
                     // Each editor is built from mDataAXDR, so in modify mode the encoded value set
                     // by SetModifyMode is loaded into whichever type is chosen.
@@ -147,8 +150,6 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
                 case 0x1B:
                     mControlBase = new ControlTime(mDataAXDR);
                     break;
-                // Tags with no editor leave the previous mControlBase in place, so it is re-added
-                // to the panel and GetData keeps returning its value.
                 default:
                     break;
             }
