@@ -16,20 +16,16 @@ namespace SDC
     /// </summary>
     public class LicenseKey
     {
-        private LicenseKey(byte[] content)
+        private LicenseKey()
         {
-            Content = content;
         }
-
-        public byte[] Content { get; private set; }
 
         /// <summary>
         /// Reads the file; an empty file holds no key and gives null.
         /// </summary>
         public static LicenseKey Load(string path)
         {
-            byte[] content = File.ReadAllBytes(path);
-            return content.Length == 0 ? null : new LicenseKey(content);
+            return File.ReadAllBytes(path).Length == 0 ? null : new LicenseKey();
         }
     }
 

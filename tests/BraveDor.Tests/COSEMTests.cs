@@ -16,7 +16,7 @@ namespace BraveDor.Tests
     {
         internal static COSEMObjectElement Element(ushort classId, string logicalName, params (sbyte id, AttributeAccessMode mode, string hex)[] attributes)
         {
-            var e = new COSEMObjectElement { ClassID = classId, LogicalName = logicalName, AccessRights = new AccessRight { AttributeAccessItems = new List<AttributeAccessItem>(), MethodAccessItems = new List<MethodAccessItem>() } };
+            var e = new COSEMObjectElement { ClassID = classId, LogicalName = logicalName, Description = logicalName, AccessRights = new AccessRight { AttributeAccessItems = new List<AttributeAccessItem>(), MethodAccessItems = new List<MethodAccessItem>() } };
             foreach (var a in attributes)
                 e.AccessRights.AttributeAccessItems.Add(new AttributeAccessItem { AttributeID = a.id, AccessMode = a.mode, Value = a.hex, Checked = true });
             return e;

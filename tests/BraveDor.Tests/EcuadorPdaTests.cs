@@ -88,7 +88,7 @@ namespace BraveDor.Tests
                 string altered = Path.Combine(data, "Profile", "Profile_10000002.html");
                 File.WriteAllText(altered, File.ReadAllText(altered).Replace("12.7", "12.8"));
                 RunJob(form, "CheckData", data);
-                var log = ((ListView)typeof(FormManagement).GetField("listViewExLog", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))
+                var log = OBISManagerTests.Field<ListView>(form, "listViewExLog")
                     .Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToList();
                 Assert.Contains("Can not find Event10000002.html", log);
                 Assert.Equal(new[] { "Error, " + altered }, log.Where(l => l.StartsWith("Error")));

@@ -13,16 +13,6 @@ namespace BraveDor.Tests
 {
     public class EcuadorReaderTests
     {
-        private static Control Find(Control pParent, Type pType)
-        {
-            foreach (Control tChild in pParent.Controls)
-            {
-                Control tFound = pType.IsInstanceOfType(tChild) ? tChild : Find(tChild, pType);
-                if (tFound != null) return tFound;
-            }
-            return null;
-        }
-
         [Fact]
         public void ManualReadWritesEnergyCsvAndTheTaskKeepsTheStatuses()
         {
@@ -48,8 +38,8 @@ namespace BraveDor.Tests
                     Form tDialog = Application.OpenForms.OfType<FormManualRead>().FirstOrDefault();
                     if (tDialog == null) return;
                     tTimer.Stop();
-                    Find(tDialog, typeof(TextBox)).Text = "1234.56";
-                    ((Button)Find(tDialog, typeof(Button))).PerformClick();
+                    MetersAccessTests.Find<TextBox>(tDialog).Text = "1234.56";
+                    MetersAccessTests.Find<Button>(tDialog).PerformClick();
                 };
                 tTimer.Start();
                 tReader.GetType().GetMethod("pictureBoxManualRead_Click", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -24,25 +24,17 @@ namespace BraveDor.Tests
     /// </summary>
     public class MetersAccessTests
     {
-        static COSEMObjectElement Element(ushort pClassID, string pLogicalName, int pAttributes)
-        {
-            var element = new COSEMObjectElement { ClassID = pClassID, LogicalName = pLogicalName, Description = pLogicalName };
-            element.AccessRights = new AccessRight { AttributeAccessItems = new List<AttributeAccessItem>(), MethodAccessItems = new List<MethodAccessItem>() };
-            for (sbyte i = 1; i <= pAttributes; i++)
-                element.AccessRights.AttributeAccessItems.Add(new AttributeAccessItem { AttributeID = i, AccessMode = AttributeAccessMode.read_and_write });
-            return element;
-        }
-
         /// <summary>
         /// A project of two groups: the clock 0-0:1.0.0.255 and the register 1-0:1.8.0.255.
         /// </summary>
         static string Project(byte pProtocol)
         {
+            var rights = Enumerable.Range(1, 9).Select(i => ((sbyte)i, AttributeAccessMode.read_and_write, string.Empty)).ToArray();
             var project = new COSEMGroupList { Protocol = pProtocol };
             var clock = new COSEMGroupAssigment { GroupName = "Clock", InterfaceName = "Clock" };
-            clock.COSEMObjectList.Add(Element(8, "0000010000FF", 9));
+            clock.COSEMObjectList.Add(COSEMTests.Element(8, "0000010000FF", rights));
             var energy = new COSEMGroupAssigment { GroupName = "Energy", InterfaceName = "BaseRegisters" };
-            energy.COSEMObjectList.Add(Element(3, "0100010800FF", 3));
+            energy.COSEMObjectList.Add(COSEMTests.Element(3, "0100010800FF", rights.Take(3).ToArray()));
             project.COSEMGroupAssigmentList.Add(clock);
             project.COSEMGroupAssigmentList.Add(energy);
             string path = Path.Combine(CommonTests.TempDir(), "meter.chi");

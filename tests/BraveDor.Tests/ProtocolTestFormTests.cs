@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BraveDor.COSEM;
@@ -100,6 +101,8 @@ namespace BraveDor.Tests
                 ListView tLog = OBISManagerTests.Field<ListView>(tForm, "newListViewCommLog");
                 MethodInfo tHexAscii = typeof(FormProtocolTest).GetMethod("buttonItemHexASII_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                 tHexAscii.Invoke(tForm, new object[] { null, EventArgs.Empty });
+                Assert.Contains(tLog.Items.Cast<ListViewItem>(), r => r.BackColor == System.Drawing.Color.LightGreen);
+                Assert.Contains(tLog.Items.Cast<ListViewItem>(), r => r.BackColor == System.Drawing.Color.LightBlue);
                 foreach (ListViewItem tRow in tLog.Items)
                 {
                     Assert.Equal(tRow.BackColor == System.Drawing.Color.LightGreen || tRow.BackColor == System.Drawing.Color.LightBlue, tRow.SubItems[3].Text.StartsWith("~"));

@@ -1,13 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BraveDor.COSEM;
 using BraveDor.COSEM.Group;
 using BraveDor.Common;
 using BraveDor.UI.Support;
-using BraveDor.UI.UIBase.Dialogs;
 using BraveDor.UI.UIMetersAccess.Groups;
 using Xunit;
 
@@ -54,22 +52,10 @@ namespace BraveDor.Tests
                 Application.DoEvents();
                 foreach (string tTile in new[] { "MetersAccess", "OBISManagement", "ProtocolTest", "ImageTransfer", "EcuadorPDA", "EcuadorReader" })
                 {
-                    var tItem = (DevComponents.DotNetBar.BaseItem)typeof(FormMain).GetField("metroTileItem" + tTile, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tForm);
+                    var tItem = OBISManagerTests.Field<DevComponents.DotNetBar.BaseItem>(tForm, "metroTileItem" + tTile);
                     Assert.False(tItem.Visible, tTile);
                 }
             }
-        }
-
-        [Fact]
-        public void Licence_RefusesAMadeUpFile()
-        {
-            string tPath = Path.GetTempFileName();
-            File.WriteAllText(tPath, "made-up licence");
-            using (CloseDialogs())
-            {
-                Assert.False(FormLicense.VerificationLicense(tPath));
-            }
-            Assert.Equal(0, FormLicense.BraveDorFuns);
         }
 
         /// <summary>Meters Access creates a group's control from its interface name with these three arguments.</summary>

@@ -432,7 +432,7 @@ namespace BraveDor.Protocol.DLMS
                                                     string lTagBytesString = Common.Helper.BytesToHex(lTagBytes);
                                                     System.Text.StringBuilder lPlaintext = new System.Text.StringBuilder();
                                                     lPlaintext.Capacity = lAdditional_authenticated_data.Length;
-                                                    int lResult_flag = Common.AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(pKeys.GlobalUnicastKey, lInitialization_vector, lAuthenticated_ciphertext, lAdditional_authenticated_data, lAdditional_authenticated_data.Length, Common.Helper.BytesToHex(lTagBytes), lTagBytes.Length * 8, ref lPlaintext);
+                                                    int lResult_flag = Common.AES_GCMAES_DLL.New_GCMAES_Decrypt_StringData(pKeys.GlobalUnicastKey, lInitialization_vector, lAuthenticated_ciphertext, lAdditional_authenticated_data, lAuthenticated_ciphertext.Length, Common.Helper.BytesToHex(lTagBytes), lTagBytes.Length * 8, ref lPlaintext);
                                                     // Only flag values 1 and 0 are mapped. Any other
                                                     // return value leaves lResult empty, which the
                                                     // caller reads as success.
