@@ -123,6 +123,13 @@ namespace DevComponents.Editors.DateTimeAdv
             set { base.Value = value < MinDate ? MinDate : value > MaxDate ? MaxDate : value; }
         }
 
+        /// <summary>A changed value changes the text too, as on Windows (Mono's picker raises no TextChanged).</summary>
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            OnTextChanged(EventArgs.Empty);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -139,11 +139,15 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Hyperlinks(this); }
         }
 
-        /// <summary>The range of a cell name ("B3") or a cell range, or the block from pCell1 to pCell2.</summary>
+        /// <summary>
+        /// The range of a cell name ("B3") or a cell range, or the block between pCell1 and pCell2, its
+        /// corners ordered as Excel orders them (B1 to A1 is A1:B1).
+        /// </summary>
         public Range get_Range(object pCell1, object pCell2 = null)
         {
             Range tFirst = ToRange(pCell1), tLast = ToRange(pCell2) ?? tFirst;
-            return new Range(this, tFirst.Row1, tFirst.Column1, tLast.Row2, tLast.Column2);
+            return new Range(this, Math.Min(tFirst.Row1, tLast.Row1), Math.Min(tFirst.Column1, tLast.Column1),
+                Math.Max(tFirst.Row2, tLast.Row2), Math.Max(tFirst.Column2, tLast.Column2));
         }
 
         public void Activate()

@@ -90,14 +90,16 @@ namespace BraveDor.Tests
         }
 
         /// <summary>
-        /// F1 pressed on the window, as the keyboard sends it; waits until the view has stopped.
+        /// A key (F1 read, F3 write) pressed on the window, as the keyboard sends it; waits until the view has stopped.
         /// </summary>
-        static void Read(Form pForm, FormViewBase pView)
+        static void Press(Form pForm, FormViewBase pView, Keys pKey = Keys.F1)
         {
             var message = new Message();
-            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pForm, new object[] { message, Keys.F1 });
             var commands = Find<ListView>(pView, "newListViewCommandLog");
-            Assert.True(Pump(() => commands.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text == "Stop communication!")));
+            Func<int> stops = () => commands.Items.Cast<ListViewItem>().Count(i => i.SubItems[3].Text == "Stop communication!");
+            int before = stops();
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pForm, new object[] { message, pKey });
+            Assert.True(Pump(() => stops() > before));
         }
 
         /// <summary>
@@ -130,13 +132,19 @@ namespace BraveDor.Tests
                 {
                     var view = CheckAll(form);
                     var time = Find<DevComponents.Editors.DateTimeAdv.DateTimeInput>(Find<Clock>(view), "dateTimeInputDateTime");
+                    var face = Find<DevComponents.DotNetBar.Controls.AnalogClockControl>(Find<Clock>(view));
+                    var written = new DateTime(2024, 2, 29, 12, 30, 45);
+                    time.Value = written;
+                    Press(form, view, Keys.F3);
                     time.Value = new DateTime(2000, 1, 1);
                     var registers = Find<BaseRegisters>(view);
                     var data = Find<DataGridView>(registers).Rows[0].Cells["ColumnData"];
 
-                    Read(form, view);
+                    Press(form, view);
                     Assert.Equal("123.456 kWh", data.Value);
-                    Assert.True(Math.Abs((time.Value - DateTime.Now).TotalMinutes) < 1);
+                    // The meter's clock runs on from the written time; the clock face shows what the panel shows.
+                    Assert.True(Math.Abs((time.Value - written).TotalMinutes) < 1);
+                    Assert.Equal(time.Value, face.Value);
                     var log = Find<ListView>(view, "newListViewCommunicationLog").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToList();
                     Assert.Contains("WRITE", log);
                     Assert.Contains("READ", log);
@@ -167,7 +175,7 @@ namespace BraveDor.Tests
                 try
                 {
                     var view = CheckAll(form);
-                    Read(form, view);
+                    Press(form, view);
                     var log = Find<ListView>(view, "newListViewCommunicationLog");
                     Assert.Contains(log.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "ERROR" && i.SubItems[3].Text.Contains("authentication failure"));
                 }

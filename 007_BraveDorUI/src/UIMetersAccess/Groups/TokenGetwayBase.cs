@@ -445,7 +445,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             // Attr 2
             if (this.checkBoxXToken.Checked)
             {
-                string value = DLMSValue(2) as string;
+                string value = (DLMSValue(2) as OctetString)?.Value;
                 if (value != null && value.Length == 20)
                 {
                     this.textBoxXToken.Text = string.Format("{0}-{1}-{2}-{3}-{4}",
@@ -457,9 +457,9 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             if (this.checkBoxXTokenTime.Checked)
             {
                 object value = DLMSValue(3);
-                if (value is string && (value as string).Length == 24)
+                if (value is OctetString && (value as OctetString).Value.Length == 24)
                 {
-                    value = new DLMSDateTime { HexValue = value as string };
+                    value = new DLMSDateTime { HexValue = (value as OctetString).Value };
                 }
                 if (value is DLMSDateTime)
                 {
