@@ -53,7 +53,7 @@ namespace BraveDor.Tests
                 options.GetProperty(setting.Key).SetValue(null, setting.Value);
         }
 
-        internal static IEnumerable<Control> All(Control pParent)
+        static IEnumerable<Control> All(Control pParent)
         {
             foreach (Control child in pParent.Controls)
             {

@@ -56,8 +56,7 @@ namespace BraveDor.Tests
             }
             // A number typed and not yet validated is what the editor codes.
             ControlEnum tEnum = new ControlEnum("1600");
-            NumericUpDown tNumber = MetersAccessTests.Find<NumericUpDown>(tEnum);
-            MetersAccessTests.Find<TextBox>(tNumber).Text = "7";
+            MetersAccessTests.Find<TextBox>(tEnum).Text = "7";
             Assert.Equal("1607", tEnum.GetDataAXDR());
             // null chosen after another type gives null-data.
             using (FormDataDetail tDetail = new FormDataDetail(new Dictionary<byte, string> { { 0, "null" }, { 1, "array" } }))

@@ -457,9 +457,9 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             if (this.checkBoxXTokenTime.Checked)
             {
                 object value = DLMSValue(3);
-                if (value is OctetString && (value as OctetString).Value.Length == 24)
+                if (value is OctetString octet && octet.Value.Length == 24)
                 {
-                    value = new DLMSDateTime { HexValue = (value as OctetString).Value };
+                    value = new DLMSDateTime { HexValue = octet.Value };
                 }
                 if (value is DLMSDateTime)
                 {
