@@ -704,6 +704,7 @@ namespace Communications.Channels {
         /// <param name="e">包含设备本身信息的参数</param>
         protected override void OnDataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e) {
             Receiving = true;
+            try {
             string dp = "";
             while (SerialPort.BytesToRead > 0) {
                 string tmp = "";
@@ -749,7 +750,9 @@ namespace Communications.Channels {
                     }
                 }
             }
-            Receiving = false;
+            } finally {
+                Receiving = false;
+            }
         }
     }
 }
@@ -1010,8 +1013,8 @@ namespace Communications.Channels {
         }
 
         /// <summary>
-        /// A failed EndAccept returns without posting another BeginAccept, which ends accepting on
-        /// this socket. An accepted channel is stored under its remote end point, so a repeat
+        /// A failed EndAccept posts another BeginAccept before returning, so one failed accept does
+        /// not end accepting on this socket. An accepted channel is stored under its remote end point, so a repeat
         /// address replaces the earlier entry.
         /// </summary>
         protected void DoAcceptAsync(IAsyncResult ar) {
@@ -1026,7 +1029,13 @@ namespace Communications.Channels {
                 } finally {
                     System.Threading.Monitor.Exit(SubChannels);
                 }
-            } catch { return; }
+            } catch {
+                try {
+                    sowner.BeginAccept(new AsyncCallback(DoAcceptAsync), Socket);
+                } catch {
+                }
+                return;
+            }
             // The next accept is posted before Connected is raised so that new clients are not
             // held up by handlers.
             sowner.BeginAccept(new AsyncCallback(DoAcceptAsync), Socket);
@@ -1067,9 +1076,12 @@ namespace Communications.Channels {
             System.Net.EndPoint from = new IPEndPoint(IPAddress.Any, 0);
             try {
                 inPacketLength = sowner.EndReceiveFrom(ar, ref from);
+            } catch (ObjectDisposedException) {
+                return;
             } catch {
             }
-            // As with TCP, a zero-byte datagram or a receive error closes the whole channel.
+            // Unlike TCP, a zero-byte datagram or a receive error does not close the channel;
+            // receiving is posted again, and only a closed socket ends it.
             if (inPacketLength > 0) {
                 //连接 完成
                 string remoteAddr = ((System.Net.IPEndPoint)from).ToString();
@@ -1094,14 +1106,16 @@ namespace Communications.Channels {
                 }
                 //收到数据
                 channel.OnDataReceived(inPacketLength);
-            } else {
-                Close();
-                return;
             }
             // The next receive is posted after handlers have run or been queued; a datagram
             // arriving during a synchronous handler waits in the socket buffer.
-            sowner.BeginReceiveFrom(ReceiveBuffer, 0, ReceiveBuffer.Length, SocketFlags.None
-                , ref from, new AsyncCallback(DoRecievedFromAsync), Socket);
+            try {
+                sowner.BeginReceiveFrom(ReceiveBuffer, 0, ReceiveBuffer.Length, SocketFlags.None
+                    , ref from, new AsyncCallback(DoRecievedFromAsync), Socket);
+            } catch (ObjectDisposedException) {
+            } catch {
+                Close();
+            }
         }
     }
 }
@@ -1199,8 +1213,8 @@ namespace Communications.Channels {
         }
 
         /// <summary>
-        /// A sub-channel shares its parent's socket, so closing a sub-channel also closes the
-        /// parent's socket.
+        /// A sub-channel shares its parent's socket, so only a top-level channel closes the
+        /// socket.
         /// </summary>
         public override void Close() {
             bool block = Blocking;
@@ -1215,7 +1229,8 @@ namespace Communications.Channels {
                     }
                 }
                 //关闭socket
-                Socket.Close();
+                if (Parent == null)
+                    Socket.Close();
                 // Disconnected handlers run before the sub-channel is removed from its parent's
                 // list.
                 OnDisconnected();
@@ -1242,13 +1257,14 @@ namespace Communications.Channels {
         }
 
         /// <summary>
-        /// Sends to RemoteEndPoint and then to every known sub-channel, i.e. to every peer heard
+        /// Sends to RemoteEndPoint, unless listening, and then to every known sub-channel, i.e. to every peer heard
         /// from. An exception from any one of them stops the loop and reports failure for the whole
         /// call.
         /// </summary>
         public override Error SendData(byte[] data) {
             try {
-                Socket.SendTo(data, RemoteEndPoint);
+                if (State != ChannelState.Listening)
+                    Socket.SendTo(data, RemoteEndPoint);
                 //向子通道发送数据
                 if (SubChannels != null)
                     for (int i = 0; i < SubChannels.Count; i++)
@@ -1528,9 +1544,10 @@ namespace Communications.Channels {
         /// 重写Close方法，先挂电话，再关闭端口。
         /// </summary>
         public override void Close() {
-            // The hang-up is sent before the port closes; the string SendData opens a closed port
-            // first, so Close can reopen it just to hang up.
-            HangUp();
+            // The hang-up is sent before the port closes, and only while the port is open, since
+            // the string SendData would otherwise reopen it just to hang up.
+            if (State == ChannelState.Connected)
+                HangUp();
             base.Close();
         }
 
