@@ -146,7 +146,10 @@ namespace Communications.Channels
                 msg += pdu.Substring(index + i, 1);
             }
             _ReceiveTime = DateTime.ParseExact(msg, "yyMMddHHmmss", null);
-            _ReceiveTime.AddHours(int.Parse(pdu.Substring(index + length - 2, 2)));
+            int tz = Convert.ToInt32(pdu.Substring(index + length - 1, 1), 16);
+            int quarters = (tz & 7) * 10 + Convert.ToInt32(pdu.Substring(index + length - 2, 1), 16);
+            // The digits are the centre's local time, ahead of GMT by the zone; it is given as the PC's local time.
+            _ReceiveTime = DateTime.SpecifyKind(_ReceiveTime.AddMinutes(((tz & 8) != 0 ? quarters : -quarters) * 15), DateTimeKind.Utc).ToLocalTime();
             return msg;
         }
         private string CodeUserData(byte[] data)
