@@ -283,7 +283,7 @@ namespace Communications
                 return channel.SendData(data);
             if (channel.SubChannels != null)
             {
-                foreach (Channel subChannel in channel.SubChannels.Values)
+                foreach (Channel subChannel in new List<Channel>(channel.SubChannels.Values))
                 {
                     Error er=SendOn(id, data, subChannel);
                     if (er != Error.ChannelNoFind)
@@ -340,7 +340,7 @@ namespace Communications
                 return channel.SendData(data);
             if (channel.SubChannels != null)
             {
-                foreach (Channel subChannel in channel.SubChannels.Values)
+                foreach (Channel subChannel in new List<Channel>(channel.SubChannels.Values))
                 {
                     Error er = SendTo(connectionString, data, subChannel);
                     if (er != Error.ChannelNoFind)
