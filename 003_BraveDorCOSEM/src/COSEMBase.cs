@@ -374,13 +374,17 @@ namespace BraveDor.COSEM
                     // The reply is accepted only when its second byte equals the count of bytes
                     // after the first two; the cipher is copied from offset 2 with that length.
                     // For example, a 14 byte reply with byte 1 equal to 12 yields a 12 byte
-                    // cipher. Any other shape leaves _return as the action result and skips the
+                    // cipher. Any other shape sets _return to false and skips the
                     // decrypt.
                     if (_return && _result != null && _result[1] == _result.Length - 2)
                     {
                         byte[] _cipher = new byte[_result[1]];
                         Array.Copy(_result, 2, _cipher, 0, _result[1]);
                         _return = mPLBase.GMACDecrypt(_cipher, _newKey);
+                    }
+                    else
+                    {
+                        _return = false;
                     }
                 }
 
@@ -566,7 +570,7 @@ namespace BraveDor.COSEM
                         null);
 
                     if (_method != null)
-                        _method.Invoke(_instance, new object[] { pElement, pCOSEMObject });
+                        return (Boolean)_method.Invoke(_instance, new object[] { pElement, pCOSEMObject });
                 }
                 catch (Exception _ex)
                 {
@@ -575,7 +579,7 @@ namespace BraveDor.COSEM
                 }
             }
 
-            // This overload always returns false, whatever the action outcome.
+            // Returns false when the action could not be invoked.
             return false;
         }
 
