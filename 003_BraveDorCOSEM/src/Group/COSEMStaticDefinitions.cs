@@ -307,6 +307,14 @@ namespace BraveDor.COSEM.Group
                 {
                     // Hex text over 0x7FFFFFFF parses as a negative two's-complement value.
                     int value = Convert.ToInt32(pCodeValue, pValueIsHex ? 16 : 10);
+                    if (pValueIsHex && pExtendedInfos.DataType == DataTypes[3])
+                    {
+                        value = unchecked((sbyte)value);
+                    }
+                    else if (pValueIsHex && pExtendedInfos.DataType == DataTypes[4])
+                    {
+                        value = unchecked((short)value);
+                    }
                     sbyte scaler = GetScaler(pExtendedInfos.ScalerType, pScheme);
                     strRet = scaler < 0 ? (value * Math.Pow(10, scaler)).ToString(string.Format("f{0}", -scaler)) : 
                         (value * Math.Pow(10, scaler)).ToString();
