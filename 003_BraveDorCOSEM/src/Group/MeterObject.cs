@@ -296,9 +296,8 @@ namespace BraveDor.COSEM.Group
             {
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 System.Xml.Serialization.XmlSerializer sr = new System.Xml.Serialization.XmlSerializer(typeof(COSEMGroupList));
-                // Only XmlException and InvalidOperationException are caught and written to the
-                // console, so the caller sees no failure and no file may be written. Other
-                // exceptions propagate.
+                // XmlException and InvalidOperationException are written to the console and then
+                // rethrown to the caller. Other exceptions propagate.
                 sr.Serialize(ms, pObjectList);
                 ms.Position = 0;
                 Common.Zip.CreateZipFile(ms, pFilePath, "ZIP_PASSWORD_PLACEHOLDER", ".iec");
@@ -307,10 +306,12 @@ namespace BraveDor.COSEM.Group
             catch (System.Xml.XmlException e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
             catch (System.InvalidOperationException e2)
             {
                 Console.WriteLine(e2.Message);
+                throw;
             }
         }
 
@@ -362,10 +363,12 @@ namespace BraveDor.COSEM.Group
             catch (System.Xml.XmlException e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
             catch (System.InvalidOperationException e2)
             {
                 Console.WriteLine(e2.Message);
+                throw;
             }
         }
 

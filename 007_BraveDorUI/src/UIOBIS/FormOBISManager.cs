@@ -185,7 +185,15 @@ public class FormOBISManager : Form
         groupList.Scheme = mScheme;
         groupList.Protocol = mProtocolType;
         GetGroupAssigmentElement(groupList.COSEMGroupAssigmentList, cosemTreeFunctions.Nodes[0] as COSEMTreeNode);
-        COSEMGroupList.SaveObjectList(pFilePath.ToString(), groupList);
+        try
+        {
+            COSEMGroupList.SaveObjectList(pFilePath.ToString(), groupList);
+        }
+        catch (Exception ex)
+        {
+            // The save runs on its own thread, so a failure is shown here rather than thrown.
+            MessageBox.Show(ex.Message, LanguageService.GetLanguageMsgString("Prompt Info"));
+        }
     }
 
     /// <summary>
@@ -202,7 +210,15 @@ public class FormOBISManager : Form
         groupList.Scheme = mScheme;
         groupList.Protocol = mProtocolType;
         GetGroupAssigmentElement(groupList.COSEMGroupAssigmentList, cosemTreeFunctions.Nodes[0] as COSEMTreeNode);
-        COSEMGroupList.SaveObjectListWithoutWideChar(pFilePath.ToString(), groupList);
+        try
+        {
+            COSEMGroupList.SaveObjectListWithoutWideChar(pFilePath.ToString(), groupList);
+        }
+        catch (Exception ex)
+        {
+            // The save runs on its own thread, so a failure is shown here rather than thrown.
+            MessageBox.Show(ex.Message, LanguageService.GetLanguageMsgString("Prompt Info"));
+        }
     }
 
     /// <summary>
