@@ -9,9 +9,9 @@ namespace BraveDor.COSEM
       global_unicast_encryption_key, 
       global_broadcast_encryption_key, 
       /// <summary>
-      /// authentication_key is explicitly 1, so it shares a value with
+      /// authentication_key is explicitly 2, so it follows
       /// global_broadcast_encryption_key.
       /// </summary>
-      authentication_key = 1
+      authentication_key = 2
     };
 }
