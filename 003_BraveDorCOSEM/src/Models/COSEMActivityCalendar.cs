@@ -57,8 +57,8 @@ namespace BraveDor.COSEM.Models
             {
                 if( value == null )
                     return;
-                // A raw object[] from the meter is appended to the current list, not used to
-                // replace it, so reading twice without clearing gives duplicate seasons. A
+                // A raw object[] from the meter is parsed into a new list that replaces the
+                // current one, so reading twice gives no duplicate seasons. A
                 // List<SeasonProfile> replaces the list by reference.
                 if( value.GetType().Name == "Object[]" )
                     AddSeason( ref mSeasonProfileList, value );
@@ -78,7 +78,7 @@ namespace BraveDor.COSEM.Models
             {
                 if( value == null )
                     return;
-                // As with the seasons, an object[] appends to the list and a List<WeekProfile>
+                // As with the seasons, an object[] is parsed into a new list and a List<WeekProfile>
                 // replaces it by reference.
                 if( value.GetType().Name == "Object[]" )
                     AddWeek( ref mWeekProfileList, value );
@@ -98,7 +98,7 @@ namespace BraveDor.COSEM.Models
             {
                 if( value == null )
                     return;
-                // As with the seasons, an object[] appends to the list and a List<DayProfile>
+                // As with the seasons, an object[] is parsed into a new list and a List<DayProfile>
                 // replaces it by reference.
                 if( value.GetType().Name == "Object[]" )
                     AddDay( ref mDayProfileList, value );
@@ -129,8 +129,8 @@ namespace BraveDor.COSEM.Models
             {
                 if( value == null )
                     return;
-                // The passive lists follow the same rule as the active ones: a raw array appends
-                // and a typed list replaces.
+                // The passive lists follow the same rule as the active ones: a raw array is parsed
+                // into a new list and a typed list replaces by reference.
                 if( value.GetType().Name == "Object[]" )
                     AddSeason( ref mSeasonPassiveList, value );
                 else if( value.GetType().Name == typeof( List<SeasonProfile> ).Name )
@@ -190,6 +190,7 @@ namespace BraveDor.COSEM.Models
         private static void AddSeason( ref List<SeasonProfile> pList, object pObject )
         {
             object[] array = ( object[] )pObject;
+            pList = new List<SeasonProfile>();
             for( int i = 0; i < array.Length; i++ )
             {
                 // Each entry may come either as a bare object[] or wrapped in a StructType. Both
@@ -214,6 +215,7 @@ namespace BraveDor.COSEM.Models
         private static void AddWeek( ref List<WeekProfile> pList, object pObject )
         {
             object[] array = ( object[] )pObject;
+            pList = new List<WeekProfile>();
             for( int i = 0; i < array.Length; i++ )
             {
                 if( array[i].GetType().IsArray || array[i] is StructType )
@@ -242,6 +244,7 @@ namespace BraveDor.COSEM.Models
         private static void AddDay( ref List<DayProfile> pList, object pObject )
         {
             object[] array = ( object[] )pObject;
+            pList = new List<DayProfile>();
             for( int i = 0; i < array.Length; i++ )
             {
                 if( array[i].GetType().IsArray || array[i] is StructType )
