@@ -169,15 +169,15 @@ namespace BraveDor.COSEM.Models
             newvalue.AddRange((byte[])valBuf);
 
             newvalue.Add(0x07);
-            // The window sizes are widened to 16 bits and reversed, so they go out high byte
-            // first. For example, 7 becomes 00 07 on little-endian hardware.
-            valBuf = BitConverter.GetBytes((short)mWsTransmit);
+            // The window sizes are widened to 32 bits and reversed, so they go out high byte
+            // first. For example, 7 becomes 00 00 00 07 on little-endian hardware.
+            valBuf = BitConverter.GetBytes((int)mWsTransmit);
             Array.Reverse(valBuf);
             newvalue.Add((byte)(valBuf.Length));
             newvalue.AddRange((byte[])valBuf);
 
             newvalue.Add(0x08);
-            valBuf = BitConverter.GetBytes((short)mWsReceive);
+            valBuf = BitConverter.GetBytes((int)mWsReceive);
             Array.Reverse(valBuf);
             newvalue.Add((byte)(valBuf.Length));
             newvalue.AddRange((byte[])valBuf);
@@ -185,7 +185,7 @@ namespace BraveDor.COSEM.Models
 
             // The count excludes only the first two bytes, so the inserted length covers the 0x05
             // code byte and everything after it. If Xint2Byte returns two bytes for each length,
-            // the list holds 18 bytes here and the length byte is 16. A single byte caps this at
+            // the list holds 22 bytes here and the length byte is 20. A single byte caps this at
             // 255.
             int newlength = newvalue.Count - 2;
             newvalue.Insert(2, (byte)(newlength));
