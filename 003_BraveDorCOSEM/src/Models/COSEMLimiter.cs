@@ -150,10 +150,11 @@ namespace BraveDor.COSEM.Models
             get { return mGroupIDs; }
             set
             {
-                // The raw IDs are appended to the existing list, which is never cleared, so
-                // repeated reads add duplicates. A value of any other type is ignored.
+                // The raw IDs replace the contents of the existing list. A value of any other
+                // type is ignored.
                 if( value.GetType().Name == "Object[]" )
                 {
+                    mGroupIDs.Clear();
                     // The foreach unboxes each item as a ushort, so an item of any other boxed
                     // type throws.
                     foreach( ushort v in ( object[] )value )
