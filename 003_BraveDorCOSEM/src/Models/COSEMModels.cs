@@ -25,12 +25,11 @@ namespace BraveDor.COSEM.Models
 			{
 				if (value == null)
 					return;
-				// Decoded replies are appended to the existing list, never replacing it, so
-				// setting this twice doubles the entries. Only the typed-list branch replaces the
-				// list.
+				// A decoded reply, like a typed list, replaces the existing entries.
 				if (value.GetType().Name == "Object[]")
 				{
 					object[] tmp = ((object[])value);
+					mEntriesList = new List<SpecDayEntry>();
 					for (int i = 0; i < tmp.Length; i++)
 					{
                         // Each entry may arrive wrapped in a StructType or as a bare object array;
@@ -164,6 +163,7 @@ namespace BraveDor.COSEM.Models
 				if (value.GetType().Name != "Object[]" && !(value is StructType))
 					return;
                 object[] valueEntries = value is StructType ? (object[])(value as StructType).Value : (object[])value;
+				mBuffer.Clear();
 				for (int i = 0; i < valueEntries.Length; i++)
 				{
 					// Rows that are neither arrays nor structures are skipped, so row positions in
@@ -200,9 +200,9 @@ namespace BraveDor.COSEM.Models
 					return;
 				if (value.GetType().Name == "Object[]")
 				{
-					// Like the buffer, capture objects are appended rather than replaced, so a
-					// second read duplicates every definition.
+					// Like the buffer, capture objects are replaced by each read.
 					object[] h = (object[])value;
+					mCaptureObjects = new List<CaptureObjectDefinition>();
 					for (int i = 0; i < h.Length; i++)
 					{
 						// Capture object entries are unwrapped from StructType or taken as bare
@@ -738,18 +738,19 @@ namespace BraveDor.COSEM.Models
 			get { return mSapAssignmentList; }
 			set
 			{
-				// Only a plain object array is decoded. Entries are appended without clearing, and
-				// a null value throws at GetType.
+				// Only a plain object array is decoded. Its entries replace the list, and a null
+				// value throws at GetType.
 				if (value.GetType() == typeof(object[]))
 				{
 					object[] h = (object[])value;
+					mSapAssignmentList.Clear();
 					for (int i = 0; i < h.Length; i++)
 					{
-						// Each entry must be a bare array. Structure-wrapped entries are skipped
-						// here, unlike in the other list setters.
-						if (h[i].GetType().IsArray)
+						// Each entry may be a bare array or structure-wrapped, as in the other
+						// list setters. Other entries are skipped.
+						if (h[i].GetType().IsArray || h[i] is StructType)
 						{
-							object[] temp = (object[])h[i];
+							object[] temp = h[i] is StructType ? (object[])(h[i] as StructType).Value : (object[])h[i];
 							if (temp.Length == 2)
 							{
 								AsslistElement sap;
