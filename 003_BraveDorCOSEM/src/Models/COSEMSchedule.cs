@@ -53,11 +53,12 @@ namespace BraveDor.COSEM.Models
             get { return mExecutionTimeList; }
             set
             {
-                // A null value throws here. Parsed entries are appended to the existing list, and
+                // A null value throws here. Parsed entries replace the existing list, and
                 // a List<ExecutionTimeDate> replaces it by reference.
                 if( value.GetType().Name == "Object[]" )
                 {
                     object[] o = ( object[] )value;
+                    mExecutionTimeList = new List<ExecutionTimeDate>();
                     for( int i = 0; i < o.Length; i++ )
                     {
                         if( o[i].GetType().IsArray )
