@@ -115,9 +115,9 @@ namespace BraveDor.COSEM.Models
                 return false;
             }
             bool retVal = base.ActionAttribute(methodDescriptor, pValue);
-            // The local keys are switched only after the meter accepts the action. Later messages
+            // The local keys are switched only after the meter accepts a global key transfer. Later messages
             // are then protected with the new keys, and a failed action keeps the old ones.
-            if (retVal)
+            if (retVal && pMethodID == 2)
             {
                 this.ModifyCurrentGCMKey();
             }
