@@ -148,6 +148,7 @@ namespace BraveDor.Language
                 for (int n = 0; n < tXml.DocumentElement.ChildNodes.Count; n++)
                 {
                     XmlElement tElement = tXml.DocumentElement.ChildNodes[n] as XmlElement;
+                    if (tElement == null) continue;
 
                     if (tElement.Name == "Languages")
                     {
@@ -156,6 +157,7 @@ namespace BraveDor.Language
                         for (int n1 = 0; n1 < tElement.ChildNodes.Count; n1++)
                         {
                             XmlElement t = tElement.ChildNodes[n1] as XmlElement;
+                            if (t == null) continue;
 
                             // An entry is taken only if its child count equals the LanguageInfo
                             // property count (four), otherwise it is skipped.
@@ -165,6 +167,7 @@ namespace BraveDor.Language
                                 for (int n2 = 0; n2 < t.ChildNodes.Count; n2++)
                                 {
                                     XmlElement t2 = t.ChildNodes[n2] as XmlElement;
+                                    if (t2 == null) continue;
                                     var p = v.GetType().GetProperty(t2.Name);
                                     if (p != null)
                                     {
