@@ -74,7 +74,7 @@ namespace BraveDor.Common.Checksum
 
         private static void FCS16Table()
         {
-            msFCSTable = new ushort[256];
+            var table = new ushort[256];
 
             for (int b = 0; b < 256; b++)
             {
@@ -85,8 +85,9 @@ namespace BraveDor.Common.Checksum
                     fcs = Convert.ToBoolean(fcs & 1) ? (fcs >> 1) ^ P : fcs >> 1;
                 }
 
-                msFCSTable[b] = Convert.ToUInt16(fcs & 0xffff);
+                table[b] = Convert.ToUInt16(fcs & 0xffff);
             }
+            msFCSTable = table;
         }
 
         /// <summary>
@@ -128,7 +129,7 @@ namespace BraveDor.Common.Checksum
 
         public static void GetCRC32Table()
         {
-            msCRC32Table = new uint[256];
+            var table = new uint[256];
 
             for (int b = 0; b < 256; b++)
             {
@@ -147,8 +148,9 @@ namespace BraveDor.Common.Checksum
                         fcs >>= 1;
                     }
                 }
-                msCRC32Table[b] = fcs;
+                table[b] = fcs;
             }
+            msCRC32Table = table;
         }
 
         public static uint GetCRC32(string pString)
