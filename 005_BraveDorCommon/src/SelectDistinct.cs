@@ -84,11 +84,9 @@ namespace BraveDor.Common
                 {
                     if (LastValues.Length > 0)
                     {
-                        // A duplicate is counted by finding the result row whose first field
-                        // equals the last value. With more than one field, this can hit an earlier
-                        // group that shares the first field. Quotes are doubled to escape them in
-                        // the filter text.
-                        DataRow[] tRows = Result.Select(string.Format("[{0}] = '{1}'", pFieldNames[0], Convert.ToString(LastValues[0]).Replace("'", "''")));
+                        // A duplicate is counted on the last result row added. Rows are sorted,
+                        // so that row is always the current group.
+                        DataRow[] tRows = new DataRow[] { Result.Rows[Result.Rows.Count - 1] };
                         if (tRows.Length > 0)
                         {
                             tRows[0]["Count"] = Convert.ToInt32(tRows[0]["Count"]) + 1;
