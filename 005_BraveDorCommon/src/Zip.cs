@@ -48,9 +48,10 @@ namespace BraveDor.Common
             }
             catch (Exception ex)
             {
-                // Any failure is only written to the console. The caller gets no signal and may be
-                // left with a partial zip file.
+                // Any failure is written to the console and rethrown to the caller. A partial zip
+                // file may be left behind.
                 Console.WriteLine("Exception during processing {0}", ex);
+                throw;
             }
         }
 
