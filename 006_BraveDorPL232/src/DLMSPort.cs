@@ -46,7 +46,7 @@ namespace BraveDor.PL232
                     {
                         if (pByteList[pStartIndex + 8] == 0xC2)
                         {
-                            mFlag = CheckEventReport(ref pByteList, pStartIndex + 9, pEndIndex);
+                            mFlag = CheckEventReport(ref pByteList, pStartIndex + 8, pEndIndex);
                             if (mFlag)
                                 pByteList.RemoveRange(0, pEndIndex + 1);
                         }
@@ -114,9 +114,9 @@ namespace BraveDor.PL232
 
                         int mEndIndex = pByteList.ToArray().FindLastIndex((byte)0x7E);
 
-                        // The comparison uses mIndex as measured before the trim, so it holds the
-                        // old offset and not 0.
-                        if (mEndIndex > 3 && mEndIndex > (mIndex + mFrameLength))
+                        // The comparison is made against the trimmed buffer, where the frame
+                        // starts at 0.
+                        if (mEndIndex > 3 && mEndIndex > mFrameLength)
                         {
                             // A consumed event notification is not a reply, so the method reports
                             // incomplete and keeps waiting.
@@ -152,9 +152,9 @@ namespace BraveDor.PL232
                             // Trailing bytes past the frame are cut so that only one reply is
                             // returned.
                             pByteList.RemoveRange(mResponseLength + 8, pByteList.Count - mResponseLength - 8);
-                            // An event here is logged and removed, but true is still returned.
-                            CheckEventReport(ref pByteList, 0, mResponseLength + 8 - 1, 1);
-                            return true;
+                            // An event here is logged and removed, and the method reports
+                            // incomplete and keeps waiting.
+                            return (!CheckEventReport(ref pByteList, 0, mResponseLength + 8 - 1, 1));
                         }
                     }
                 }
