@@ -22,8 +22,8 @@ namespace BraveDor.PL232
         protected override bool ReceivedEnd(ref List<byte> pByteList)
         {
             bool mFlag = false;
-            // The next search starts past the length byte.
-            for (int i = pByteList.IndexOf(0x02); i > -1; i = pByteList.IndexOf(0x02, i + 2))
+            // The next search starts past the start byte.
+            for (int i = pByteList.IndexOf(0x02); i > -1; i = pByteList.IndexOf(0x02, i + 1))
             {
                 if (pByteList.Count <= (i + 1))
                 {
