@@ -173,9 +173,13 @@ namespace BraveDor
                 reader.Show();
                 this.WindowState = FormWindowState.Minimized;
             }
-            catch
+            catch (Exception ex)
             {
-                PMCommon.BELLANOTask.SaveTask(PMCommon.TaskPath);
+                if (!File.Exists(PMCommon.TaskPath))
+                {
+                    PMCommon.BELLANOTask.SaveTask(PMCommon.TaskPath);
+                }
+                MessageBox.Show(ex.Message);
             }
         }
 
