@@ -274,7 +274,7 @@ namespace BraveDor.UI.Support
         public static void GetImageInfo(string pPath, ref string pImageData, ref string pImageVN, ref string pImageCRC)
         {
             byte[] ImgByte;
-            using (FileStream fs = new FileStream(pPath, FileMode.Open))
+            using (FileStream fs = new FileStream(pPath, FileMode.Open, FileAccess.Read))
             {
                 ImgByte = new byte[fs.Length];
                 fs.Read(ImgByte, 0, ImgByte.Length);
@@ -541,10 +541,13 @@ namespace BraveDor.UI.Support
                                 return;
                             }
 
-                            // After about 60 s still in verification, this returns with no message
-                            // and without releasing or setting StopFlag.
+                            // After about 60 s still in verification, this reports a timeout,
+                            // releases the association and sets StopFlag.
                             if (count >= 20)
                             {
+                                SendMessage(MessageType.OVER, "Meter verification timeout.");
+                                mImageTransfer.COSEMRelease();
+                                mImageTransfer.CurrentDLMSPortSettings.StopFlag = true;
                                 return;
                             }
                         }
