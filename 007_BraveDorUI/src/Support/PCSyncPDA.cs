@@ -73,9 +73,21 @@ namespace BraveDor.UI.Support
                 IntPtr hFile = CeCreateFile(remoteFileName, 0x40000000, 0, 0, 1, 0x80, 0);
                 if (hFile.ToInt32() == -1)
                 {
+                    CeRapiUninit();
                     throw new Exception("创建文件失败！");
                 }
-                FileStream stream = new FileStream(localFileName, FileMode.Open);
+                FileStream stream;
+                try
+                {
+                    stream = new FileStream(localFileName, FileMode.Open, FileAccess.Read);
+                }
+                catch
+                {
+                    CeCloseHandle(hFile);
+                    CeDeleteFile(remoteFileName);
+                    CeRapiUninit();
+                    throw;
+                }
                 // This first read starts at offset num3, which is 0 here. Later reads always fill
                 // the buffer from offset 0.
                 num = stream.Read(buffer, num3, buffer.Length);
@@ -102,7 +114,7 @@ namespace BraveDor.UI.Support
                 }
                 stream.Close();
                 CeCloseHandle(hFile);
-                // RAPI is only uninitialised on the success path. The early throws skip this.
+                // A failed remote write throws before this, and leaves RAPI initialised.
                 CeRapiUninit();
                 return true;
             }
@@ -124,6 +136,7 @@ namespace BraveDor.UI.Support
             IntPtr hFile = CeCreateFile(remoteFileName, 0x80000000, 0, 0, 3, 0x80, 0);
             if (hFile.ToInt32() == -1)
             {
+                CeRapiUninit();
                 return -1;
             }
             try
@@ -146,6 +159,8 @@ namespace BraveDor.UI.Support
             }
             catch
             {
+                CeCloseHandle(hFile);
+                CeRapiUninit();
                 num = 0;
             }
             return num;
@@ -169,6 +184,7 @@ namespace BraveDor.UI.Support
                         CeCreateDirectory(pathName, 0);
                     }
                 }
+                CeRapiUninit();
             }
         }
 
@@ -187,6 +203,7 @@ namespace BraveDor.UI.Support
                     CeRapiUninit();
                     return (flag ? 1 : 0);
                 }
+                CeRapiUninit();
                 return 1;
             }
             return -1;
@@ -249,11 +266,11 @@ namespace BraveDor.UI.Support
         /// Mirrors the device's find-data layout for CeFindFirstFile. The file name is a fixed
         /// buffer of 260 characters.
         /// </summary>
+        [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Unicode)]
         public struct CeFindData
         {
             public int DwFileAttributes;
             public System.Runtime.InteropServices.ComTypes.FILETIME FtCreationTime;
-            public int FtCreationTime2;
             public System.Runtime.InteropServices.ComTypes.FILETIME FtLastAccessTime;
             public System.Runtime.InteropServices.ComTypes.FILETIME FtLastWriteTime;
             public int NFileSizeHigh;
