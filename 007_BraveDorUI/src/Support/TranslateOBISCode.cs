@@ -304,9 +304,9 @@ namespace BraveDor.UI.Support
                             pName = pName.Replace(oldValue, pOBISValue.ToString());
                             // One more character after the value is removed unless it is a space.
                             // This drops a suffix glued to the marker.
-                            if ((pName.Length > (startIndex + 1)) && (pName[startIndex + 1] != ' '))
+                            if ((pName.Length > (startIndex + pOBISValue.ToString().Length)) && (pName[startIndex + pOBISValue.ToString().Length] != ' '))
                             {
-                                pName = pName.Remove(startIndex + 1, 1);
+                                pName = pName.Remove(startIndex + pOBISValue.ToString().Length, 1);
                             }
                             if (pName.IndexOf("(0 is total)") > -1)
                             {
@@ -413,7 +413,7 @@ namespace BraveDor.UI.Support
                         {
                             break;
                         }
-                        object[] objArray3 = new object[] { str, str7 };
+                        object[] objArray3 = new object[] { str7, str };
                         str = string.Format("[{0}] {1}", objArray3);
                         break;
                     }
