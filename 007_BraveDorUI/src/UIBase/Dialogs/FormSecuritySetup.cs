@@ -171,6 +171,7 @@ namespace BraveDor.UI.UIBase.Dialogs
                 comboBoxExSecurityPolicy.SelectedIndex = (int)BaseSettings.SystemGCMAESKeys.GCM_SC / 16;
                 comboBoxExAccessLevel.SelectedIndex = (int)BaseSettings.SystemGCMAESKeys.Security_level;
                 checkBoxXDedicatedkey.Checked = BaseSettings.SystemGCMAESKeys.UseDedicated;
+                comboBoxExSecurityPolicy_SelectedIndexChanged(comboBoxExSecurityPolicy, EventArgs.Empty);
                 checkBoxXPreExtablished.Checked = BaseSettings.SystemGCMAESKeys.Pre_established;
                 textBoxXSecret.Text = BaseSettings.DevicePassword;
                 textBoxXGlobalUnicaseKey.Text = BaseSettings.SystemGCMAESKeys.GlobalUnicastKey;
@@ -542,6 +543,7 @@ namespace BraveDor.UI.UIBase.Dialogs
             this.comboBoxExAccessLevel.Size = new System.Drawing.Size(365, 23);
             this.comboBoxExAccessLevel.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.comboBoxExAccessLevel.TabIndex = 34;
+            this.comboBoxExAccessLevel.SelectedIndexChanged += new System.EventHandler(this.comboBoxExAccessLevel_SelectedIndexChanged);
             // comboBoxExSecurityPolicy
             this.comboBoxExSecurityPolicy.DisplayMember = "Text";
             this.comboBoxExSecurityPolicy.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
@@ -553,6 +555,7 @@ namespace BraveDor.UI.UIBase.Dialogs
             this.comboBoxExSecurityPolicy.Size = new System.Drawing.Size(365, 23);
             this.comboBoxExSecurityPolicy.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.comboBoxExSecurityPolicy.TabIndex = 33;
+            this.comboBoxExSecurityPolicy.SelectedIndexChanged += new System.EventHandler(this.comboBoxExSecurityPolicy_SelectedIndexChanged);
             // labelXAccessLevel
             this.labelXAccessLevel.BackColor = System.Drawing.Color.Transparent;
             this.labelXAccessLevel.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
