@@ -354,6 +354,14 @@ namespace BraveDor.UI.UIBase
                 MessageBox.Show(LanguageService.GetLanguageMsgString("Save successfully!") + 
                     "\r\n" + tmpPath);
             }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, 
+                    LanguageService.GetLanguageMsgString("Error Info"), 
+                    MessageBoxButtons.OK, 
+                    MessageBoxIcon.Error, 
+                    MessageBoxDefaultButton.Button1);
+            }
             finally
             {
                 // The Excel operation is closed even when building or saving the workbook throws.
@@ -412,10 +420,10 @@ namespace BraveDor.UI.UIBase
             tmpXmlDoc.XmlResolver = null;
             // The scheme is stored zipped. The same name must be passed to Zip here as in
             // SaveScheme.
-            tmpFilePath = Zip.UnZipFile(pObject.ToString(), "CHINTMETERS");
-            tmpXmlDoc.Load(tmpFilePath);
             try
             {
+                tmpFilePath = Zip.UnZipFile(pObject.ToString(), "CHINTMETERS");
+                tmpXmlDoc.Load(tmpFilePath);
                 XmlElement tmpRoot = tmpXmlDoc["SchemeFile"];
                 // Same encoding as SaveScheme: the stored value must equal the current protocol's
                 // byte value minus one. If the attribute cannot be parsed, the exception is caught
@@ -891,6 +899,9 @@ namespace BraveDor.UI.UIBase
         #region 设置UI
         protected void SetStatusBar(bool pFlag)
         {
+            // A view closed while a worker runs has nothing left to update.
+            if (IsDisposed)
+                return;
             progressBarItemCommStatus.Invoke(new MethodInvoker(delegate{
                 progressBarItemCommStatus.ProgressType = pFlag ? DevComponents.DotNetBar.eProgressItemType.Marquee : DevComponents.DotNetBar.eProgressItemType.Standard;
             }));
@@ -900,6 +911,8 @@ namespace BraveDor.UI.UIBase
             // Invoke runs the delegate synchronously on the UI thread, so this may be called from
             // the worker threads. buttonItemStop and stopToolStripMenuItem are deliberately not
             // listed.
+            if (IsDisposed)
+                return;
             Invoke(new MethodInvoker(delegate {
                 buttonItemRead.Enabled = pFlag;
                 buttonItemWrite.Enabled = pFlag;
@@ -1119,7 +1132,7 @@ namespace BraveDor.UI.UIBase
             // and controls untouched.
             if (e.Action == DevComponents.AdvTree.eTreeAction.Mouse || e.Action == DevComponents.AdvTree.eTreeAction.Code)
             {
-                COSEMTreeNode tmpNode = (sender as COSEMTree).SelectedNode as COSEMTreeNode;
+                COSEMTreeNode tmpNode = e.Cell.Parent as COSEMTreeNode;
                 CheckorUncheckAllOBIS(tmpNode);
                 SynchronousNode(tmpNode);
                 ShowControl(tmpNode);
