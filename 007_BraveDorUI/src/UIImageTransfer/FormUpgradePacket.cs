@@ -480,6 +480,8 @@ namespace BraveDor.UI.UIImageTransfer
         /// </summary>
         private void SendResultMsg(bool pResult, string pMessage)
         {
+            try
+            {
             base.Invoke(new MethodInvoker(delegate {
                 if (pResult)
                 {
@@ -502,6 +504,13 @@ namespace BraveDor.UI.UIImageTransfer
                     this.buttonXStart.Enabled = true;
                 }
             }));
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
@@ -510,10 +519,19 @@ namespace BraveDor.UI.UIImageTransfer
         /// </summary>
         private void SetProcess(int pTotal, int pCurrent)
         {
+            try
+            {
             base.Invoke(new MethodInvoker(delegate {
                 this.progressBarXProgress.Maximum = pTotal;
                 this.progressBarXProgress.Value = pCurrent;
             }));
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
