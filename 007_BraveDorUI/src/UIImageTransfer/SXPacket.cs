@@ -422,9 +422,9 @@ namespace BraveDor.UI.UIImageTransfer
             {
                 UInt16 l_OffsetAddress_Old = 0;
                 UInt32 l_PhyAddress = mStartAddress;
-                // Must match the shift used in LoadHexFile: 16 bits for linear addresses and 8
+                // Must match the shift used in LoadHexFile: 16 bits for linear addresses and 4
                 // bits for segment addresses.
-                int l_Shift = mCurrentAddressType == AddressType.ExtendedLinearAddress ? 16 : 8;
+                int l_Shift = mCurrentAddressType == AddressType.ExtendedLinearAddress ? 16 : 4;
 
                 StreamWriter l_SW = File.CreateText(pPath + "(" + mPacketVN + ").hex");
 
@@ -824,10 +824,10 @@ namespace BraveDor.UI.UIImageTransfer
                                     case (byte)0x00://00数据记录
                                         SXRecord l_Record;
                                         // Linear addresses shift the base left by 16 bits and
-                                        // segment addresses by 8 bits; base 0x0001 with offset
-                                        // 0x2000 gives 0x12000 for linear and 0x2100 for segment.
+                                        // segment addresses by 4 bits; base 0x0001 with offset
+                                        // 0x2000 gives 0x12000 for linear and 0x2010 for segment.
                                         l_Record.PhysicalAddress =
-                                            (UInt32)(this.mOffsetAddress << (mCurrentAddressType == AddressType.ExtendedLinearAddress ? 16 : 8))
+                                            (UInt32)(this.mOffsetAddress << (mCurrentAddressType == AddressType.ExtendedLinearAddress ? 16 : 4))
                                             + l_Address;
                                         l_Record.Value = l_Data;
                                         this.mPacketRecords.Add(l_Record);
