@@ -593,8 +593,9 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         List<WeekProfile> AnalysisWeekProfileStr(string pWeekProfileStr)
         {
             List<WeekProfile> lst = new List<WeekProfile>();
-            // Fixed 18-char records are read back to back. A shorter remainder is dropped, and an
-            // empty string gives an empty list.
+            // Commas between records are dropped, then fixed 18-char records are read back to
+            // back. A shorter remainder is dropped, and an empty string gives an empty list.
+            pWeekProfileStr = pWeekProfileStr.Replace(",", "");
             int tCnt = pWeekProfileStr.Length / 18;
             for (int i = 0; i < tCnt; i++)
             {
@@ -616,6 +617,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         {
             List<SeasonProfile> lst = new List<SeasonProfile>();
             // Same scheme with 32-char records: name 4, start 24, week name 4.
+            pSeasonProfileStr = pSeasonProfileStr.Replace(",", "");
             int tCnt = pSeasonProfileStr.Length / 32;
             for (int i = 0; i < tCnt; i++)
             {
