@@ -60,6 +60,20 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     // it was read as.
                     mType = GetValueType(lbObject);
 
+                    // Signed values are read as their unsigned bit pattern of the same width.
+                    if (lbObject is sbyte)
+                    {
+                        lbObject = unchecked((byte)(sbyte)lbObject);
+                    }
+                    else if (lbObject is short)
+                    {
+                        lbObject = unchecked((ushort)(short)lbObject);
+                    }
+                    else if (lbObject is int)
+                    {
+                        lbObject = unchecked((uint)(int)lbObject);
+                    }
+
                     if (lbObject != null)
                     {
                         lbValue = lbObject.ToString();
@@ -81,7 +95,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     break;
             }
 
-            // Empty, non-numeric or negative text, such as "-1" from a signed value, gives 0, so
+            // Empty, non-numeric or negative text gives 0, so
             // every bit starts unchecked.
             lbV = uint.TryParse(lbValue, out lbV) ? lbV : 0;
 
