@@ -74,7 +74,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.dateTimeInputFTEndTime.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.dateTimeInputFTEndTime.CustomFormat = "HH:mm";
             this.dateTimeInputFTEndTime.DateTimeSelectorVisibility = DevComponents.Editors.DateTimeAdv.eDateTimeSelectorVisibility.Both;
-            this.dateTimeInputFTEndTime.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.dateTimeInputFTEndTime.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.dateTimeInputFTEndTime.InputHorizontalAlignment = DevComponents.Editors.eHorizontalAlignment.Left;
             this.dateTimeInputFTEndTime.IsPopupCalendarOpen = false;
             this.dateTimeInputFTEndTime.Location = new System.Drawing.Point(245, 233);
@@ -128,7 +128,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.dateTimeInputFTStartTime.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.dateTimeInputFTStartTime.CustomFormat = "HH:mm";
             this.dateTimeInputFTStartTime.DateTimeSelectorVisibility = DevComponents.Editors.DateTimeAdv.eDateTimeSelectorVisibility.Both;
-            this.dateTimeInputFTStartTime.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.dateTimeInputFTStartTime.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.dateTimeInputFTStartTime.InputHorizontalAlignment = DevComponents.Editors.eHorizontalAlignment.Left;
             this.dateTimeInputFTStartTime.IsPopupCalendarOpen = false;
             this.dateTimeInputFTStartTime.Location = new System.Drawing.Point(245, 124);
