@@ -120,13 +120,13 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             {
                 // The scaler is negated so this reverses the display scaling; a typed value that
                 // is not a number throws here.
-                double tmpVal = Convert.ToDouble(dataGridViewXSPower.Rows[i].Cells["ColumnPower"].Value.ToString()) *
-                    Math.Pow(10, -mScheme.COSEMCommonScheme.StepPowerScaler);
+                decimal tmpVal = (decimal)Convert.ToDouble(dataGridViewXSPower.Rows[i].Cells["ColumnPower"].Value.ToString()) *
+                    (decimal)Math.Pow(10, -mScheme.COSEMCommonScheme.StepPowerScaler);
 
                 // Floor drops any fraction before hex encoding, so with scaler -1, 12.34 becomes
                 // 123 ("0000007B"). A negative value yields eight hex digits of its two's
                 // complement.
-                var val = Convert.ToInt32(Math.Floor(tmpVal).ToString()).ToString("X8");
+                var val = Convert.ToInt32(Math.Floor(tmpVal)).ToString("X8");
 
                 str += val.ToString();
             }
@@ -162,10 +162,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             for (int i = 0; i < dataGridViewXSPower.Rows.Count; i++)
             {
                 // An empty power cell is saved as 0 rather than failing the conversion.
-                double tmpVal = Convert.ToDouble((dataGridViewXSPower.Rows[i].Cells["ColumnPower"].Value ?? "0")) *
-                               Math.Pow(10, -mScheme.COSEMCommonScheme.StepPowerScaler);
+                decimal tmpVal = (decimal)Convert.ToDouble((dataGridViewXSPower.Rows[i].Cells["ColumnPower"].Value ?? "0")) *
+                               (decimal)Math.Pow(10, -mScheme.COSEMCommonScheme.StepPowerScaler);
 
-                var val = Convert.ToInt32(Math.Floor(tmpVal).ToString());
+                var val = Convert.ToInt32(Math.Floor(tmpVal));
 
                 mDL.Add(val);
             }
@@ -203,12 +203,12 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         {
             // Every keystroke goes straight into the grid cell, so the cell can hold partial text
             // until saving.
-            dataGridViewXSPower.Rows[rowIndex].Cells["ColumnPower"].Value = textBoxXPrice.Text;
+            dataGridViewXSPower.Rows[rowIndex].Cells["ColumnPower"].Value = string.IsNullOrEmpty(textBoxXPrice.Text) ? "0" : textBoxXPrice.Text;
         }
 
         private void textBoxXPrice_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Helper.TextBox_KeyPress(e, @"^([0-9]|.*)$");
+            Helper.TextBox_KeyPress(e, "^([0-9]|" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + ")$");
         }
     }
 }
