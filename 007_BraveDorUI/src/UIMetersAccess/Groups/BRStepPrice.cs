@@ -123,7 +123,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
                 // This inverts the load scaling: 12.34 with scaler -2 becomes 1234. Math.Floor
                 // truncates any extra decimals, so 12.345 is still written as 1234.
-                double data = Convert.ToDouble(value) * Math.Pow(10, -(mScheme.COSEMCommonScheme.StepPriceScaler));
+                decimal data = (decimal)Convert.ToDouble(value) * (decimal)Math.Pow(10, -(mScheme.COSEMCommonScheme.StepPriceScaler));
                 // Each price is written back as exactly 8 uppercase hex digits, keeping the same
                 // fixed width that IEC21InitiInterface reads.
                 codeData += Convert.ToInt32(Math.Floor(data).ToString()).ToString("X8");
@@ -167,7 +167,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 // A cell with no value is saved as a zero price rather than failing the
                 // conversion.
                 object value = dataGridViewXSPrice.Rows[i].Cells["ColumnPrice"].Value ?? "0";
-                double data = Convert.ToDouble(value) * Math.Pow(10, -(mScheme.COSEMCommonScheme.StepPriceScaler));
+                decimal data = (decimal)Convert.ToDouble(value) * (decimal)Math.Pow(10, -(mScheme.COSEMCommonScheme.StepPriceScaler));
                 objData.Add(Convert.ToInt32(Math.Floor(data).ToString()));
             }
             // The integer array is encoded back to hex so it is stored in attribute 2 in the same
@@ -217,7 +217,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         {
             // Every edit goes to the row last chosen by a click or Add; the text box is disabled
             // until one of these sets rowIndex.
-            dataGridViewXSPrice.Rows[rowIndex].Cells["ColumnPrice"].Value = textBoxXPrice.Text;
+            dataGridViewXSPrice.Rows[rowIndex].Cells["ColumnPrice"].Value = string.IsNullOrEmpty(textBoxXPrice.Text) ? "0" : textBoxXPrice.Text;
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         /// <param name="e">事件参数</param>
         private void textBoxXPrice_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Helper.TextBox_KeyPress(e, "^([0-9]|.*)$");
+            Helper.TextBox_KeyPress(e, "^([0-9]|" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + ")$");
         }
     }
 }
