@@ -319,9 +319,12 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 case ProtocolType.DLMS:
                     // The expected value is written into a clone so the read values held by the
                     // real element are not overwritten. Demand registers (class 5) take it as
-                    // attribute 3, all others as attribute 2.
+                    // attribute 3 and also as attribute 2, which the comparison prefers; all
+                    // others as attribute 2.
                     var tElement = (COSEMObjectElement) element.Clone();
                     tElement.SetAttributeValue((sbyte) (element.ClassID == 5 ? 3 : 2), pValue);
+                    if (element.ClassID == 5)
+                        tElement.SetAttributeValue(2, pValue);
                     DLMSCompare(row, tElement);
                     break;
             }
@@ -768,8 +771,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                                         dataGridViewXData.Rows[i].Cells["ColumnCode"].Value.ToString(),
                                         dataGridViewXData.Rows[i].Cells["ColumnName"].Value.ToString(),
                                         dataGridViewXData.Rows[i].Cells["ColumnData"].Value.ToString(),
-                                        dataGridViewXData.Rows[i].Cells["ColumnCaptureTime"].Value.ToString(),
-                                        dataGridViewXData.Rows[i].Cells["ColumnStartTime"].Value.ToString()
+                                        Convert.ToString(dataGridViewXData.Rows[i].Cells["ColumnCaptureTime"].Value),
+                                        Convert.ToString(dataGridViewXData.Rows[i].Cells["ColumnStartTime"].Value)
                                     });
                 }
                 else if (dt.Columns.Count == 5)
@@ -780,7 +783,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                                         dataGridViewXData.Rows[i].Cells["ColumnCode"].Value.ToString(),
                                         dataGridViewXData.Rows[i].Cells["ColumnName"].Value.ToString(),
                                         dataGridViewXData.Rows[i].Cells["ColumnData"].Value.ToString(),
-                                        dataGridViewXData.Rows[i].Cells["ColumnCaptureTime"].Value.ToString()
+                                        Convert.ToString(dataGridViewXData.Rows[i].Cells["ColumnCaptureTime"].Value)
                                     });
                 }
                 else
