@@ -792,7 +792,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
                 if (tObj != null)
                 {
-                    comboBoxExClockBase.SelectedIndex = ((EnumType)tObj).Value;
+                    int tIndex = ((EnumType)tObj).Value;
+                    comboBoxExClockBase.SelectedIndex = tIndex < comboBoxExClockBase.Items.Count ? tIndex : -1;
                 }
             }
         }
