@@ -282,11 +282,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             }
             if (checkBoxXCaptureTime.Checked)
             {
-                if (comboBoxExStatus.SelectedIndex != -1)
-                {
-                    strHEX = comboBoxExStatus.SelectedIndex.ToString();
-                    mElement.SetAttributeValue(8, strHEX);
-                }
+                strHEX = mCT.HexValue;
+                mElement.SetAttributeValue(8, strHEX);
             }
         }
 
@@ -385,6 +382,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                 {
                     DLMSDateTime captureTime = new DLMSDateTime();
                     captureTime.HexValue = strHEX;
+                    mCT = captureTime;
                     textBoxXCaptureTime.Text = captureTime.ToString();
                 }
             }
