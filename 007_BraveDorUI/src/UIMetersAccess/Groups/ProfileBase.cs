@@ -470,7 +470,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             bool isF = false;
             for (int i = 0; i < mCaptureObjectScheme.FixedCaptureObjectList.Count; i++)
             {
-                if (mCaptureObjectScheme.FixedCaptureObjectList[i].CodeHex.Contains(pLogicalName))
+                if (mCaptureObjectScheme.FixedCaptureObjectList[i].CodeHex.Contains(pLogicalName) ||
+                    pLogicalName.Contains(mCaptureObjectScheme.FixedCaptureObjectList[i].CodeHex))
                 {
                     isF = true;
                     break;
@@ -976,6 +977,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
             mDescriptionCodes.Clear();
             mUsedExtendedInfos.Clear();
+            pCaptureObjects = pCaptureObjects.Replace(",", "");
             int tC = pCaptureObjects.Length / 22;
 
             mDataTable = new System.Data.DataTable();
@@ -1163,6 +1165,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                                     tRow[i] = Convert.ToInt32(tV, 16);  
                                 }
                                
+                            }
+                            else
+                            {
+                                tBeginIndex = tBeginIndex + 8;
                             }
                         }
                         catch (Exception)
