@@ -141,7 +141,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         // hex day id. A trailing remainder shorter than 16 characters is ignored.
         private void IEC21Set()
         {
-            string mAttributeString = mElement.GetAttributeValue(2);
+            string mAttributeString = mElement.GetAttributeValue(2).Replace(",", "");
             int count = mAttributeString.Length / 16;
             for (int i = 0; i < count; i++)
             {
