@@ -186,7 +186,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
         private void IEC21Set()
         {
-            string attributeValue = mElement.GetAttributeValue(2);
+            string attributeValue = mElement.GetAttributeValue(2).Replace(",", "");
             // Attribute 2 is read as fixed 16-character entries. The date is characters 4 to 13,
             // after the four-character index. Any remainder shorter than 16 characters is ignored.
             int count = attributeValue.Length / 16;
