@@ -59,7 +59,8 @@ namespace BraveDor.UI.UIOBIS
                 bool exist = false;
                 for (int i = 0; i < this.dataGridViewXList.Rows.Count; i++)
                 {
-                    if (capObj.CodeHex == this.dataGridViewXList.Rows[i].Cells["ColumnCodeHex"].Value.ToString())
+                    string cellCode = this.dataGridViewXList.Rows[i].Cells["ColumnCodeHex"].Value.ToString();
+                    if (capObj.CodeHex == cellCode || (capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex) == cellCode)
                     {
                         exist = true;
                         break;
@@ -69,7 +70,7 @@ namespace BraveDor.UI.UIOBIS
                 {
                     // Codes shorter than 22 characters get "0000" appended before they are shown.
                     // For example, an 18-character code is stored as 22 characters. The existence
-                    // check above compares the code as given.
+                    // check above compares the code both as given and as padded.
                     this.dataGridViewXList.Rows.Add(this.dataGridViewXList.Rows.Count + 1, capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex, capObj.Description);
                     this.dataGridViewXList.Rows[this.dataGridViewXList.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Silver;
                 }
@@ -79,7 +80,8 @@ namespace BraveDor.UI.UIOBIS
                 bool exist = false;
                 for (int i = 0; i < this.dataGridViewXList.Rows.Count; i++)
                 {
-                    if (capObj.CodeHex == this.dataGridViewXList.Rows[i].Cells["ColumnCodeHex"].Value.ToString())
+                    string cellCode = this.dataGridViewXList.Rows[i].Cells["ColumnCodeHex"].Value.ToString();
+                    if (capObj.CodeHex == cellCode || (capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex) == cellCode)
                     {
                         exist = true;
                         break;
