@@ -940,7 +940,7 @@ public class FormOBISManager : Form
             {
                 for (int i = 0; i < mClipboard.Count; i++)
                 {
-                    COSEMTreeNode newNode = new COSEMTreeNode(mClipboard[i]);
+                    COSEMTreeNode newNode = new COSEMTreeNode(mClipboard[i].Clone() as COSEMObjectElement);
                     newNode.RefreshAttMethNodes();
                     node.Nodes.Add(newNode);
                 }
@@ -954,7 +954,7 @@ public class FormOBISManager : Form
                 int index = node.Parent.Nodes.IndexOf(node) + 1;
                 for (int j = 0; j < mClipboard.Count; j++)
                 {
-                    COSEMTreeNode newNode = new COSEMTreeNode(mClipboard[j]);
+                    COSEMTreeNode newNode = new COSEMTreeNode(mClipboard[j].Clone() as COSEMObjectElement);
                     newNode.RefreshAttMethNodes();
                     node.Parent.Nodes.Insert(index, newNode);
                     index++;
