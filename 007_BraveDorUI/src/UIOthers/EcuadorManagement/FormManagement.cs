@@ -124,7 +124,7 @@ namespace BraveDor.UI.UIOthers.EcuadorManagement
             }
 
             SaveFileDialog ofd = new SaveFileDialog();
-            ofd.Filter = LanguageService.GetLanguageUIString("Task Files") + "|*.xml";
+            ofd.Filter = LanguageService.GetLanguageUIString("Task Files") + "|*.tsk";
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 List<MeterInfo> list = new List<MeterInfo>();
