@@ -76,12 +76,19 @@ namespace BraveDor.UI.UIOthers.EcuadorManagement
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            if (this.comboBoxExMeterType.SelectedIndex < 0)
+            {
+                MessageBox.Show(LanguageService.GetLanguageMsgString("Meter Type can not be empty!"),
+                    LanguageService.GetLanguageMsgString("Error Info"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.mCurrentMeterInfo.MeterNo = this.textBoxXMeterNo.Text.Trim();
             this.mCurrentMeterInfo.CustomerName = this.textBoxXName.Text.Trim();
             this.mCurrentMeterInfo.CustomerAddress = this.textBoxXAddress.Text.Trim();
             // The cast relies on item i being the enum name whose value is i. That holds only
             // while MeterType values run 0, 1, 2… in declaration order. With nothing selected, as
-            // at the start of ADD, SelectedIndex is -1 and the cast gives -1 without throwing.
+            // at the start of ADD, SelectedIndex is -1, which is rejected above.
             this.mCurrentMeterInfo.Type = (MeterInfo.MeterType)this.comboBoxExMeterType.SelectedIndex;
             this.DialogResult = DialogResult.OK;
             this.Close();
