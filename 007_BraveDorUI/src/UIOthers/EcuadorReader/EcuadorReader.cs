@@ -178,7 +178,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
         {
             while (true)
             {
-                // The thread only exits at the top of the loop. After a stop it can keep sleeping
+                // The thread normally exits at the top of the loop. After a stop it can keep sleeping
                 // for up to one second before it resets the seconds.
                 if (!mThdCounterStatus)
                 {
@@ -187,10 +187,17 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 }
                 // Invoke blocks this thread until the UI thread updates the label. The count is
                 // shown before the sleep, so it starts at 0.
-                labelTimer.Invoke(new MethodInvoker(delegate()
-                    {
-                        labelTimer.Text = mThdCounterSecond.ToString();
-                    }));
+                try
+                {
+                    labelTimer.Invoke(new MethodInvoker(delegate()
+                        {
+                            labelTimer.Text = mThdCounterSecond.ToString();
+                        }));
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
 
                 System.Threading.Thread.Sleep(1000);
                 mThdCounterSecond++;
@@ -822,6 +829,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
             var tInfo = mRowInfos[mGridRowsForRead[0]];
             DataEvent pDataEvent = new DataEvent() { MeterID = tInfo.MeterNo };
             bool tSuccessfull = true;
+            int tCounter;
 
             if (tSuccessfull && (!mIEC21.CurrentPortSetting.StopFlag))
             {
@@ -833,8 +841,8 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
 
                     // The event detail is read only when the counter parses to a value above zero.
                     // An empty counter skips the detail read but still counts as success. A
-                    // counter that is not numeric makes Convert.ToInt32 throw.
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    // counter that is not numeric also skips the detail read.
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_CLOCK_SYNCHRONIZATION, !mIEC21.IsConnected, true);
@@ -863,7 +871,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.LowBatteryVoltageCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_LOW_BATTERY_VOLTAGE, !mIEC21.IsConnected, true);
@@ -892,7 +900,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.MemoryErrorCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_MEMORY_ERROR, !mIEC21.IsConnected, true);
@@ -921,7 +929,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.UnauthorizedAccessCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_UNAUTHORIZED_ACCESS, !mIEC21.IsConnected, true);
@@ -950,7 +958,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.DemandResetCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_DEMAND_RESET, !mIEC21.IsConnected, true);
@@ -979,7 +987,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.PowerDownCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_POWER_DOWN, !mIEC21.IsConnected, true);
@@ -1008,7 +1016,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.PhaseAFailureCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_PHASE_A_FAILURE, !mIEC21.IsConnected, true);
@@ -1037,7 +1045,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                 {
                     pDataEvent.PhaseBFailureCounter = tStrResult;
 
-                    if ((!string.IsNullOrEmpty(tStrResult)) && (Convert.ToInt32(tStrResult) > 0))
+                    if ((!string.IsNullOrEmpty(tStrResult)) && int.TryParse(tStrResult, out tCounter) && (tCounter > 0))
                     {
                         mIEC21.ClearErrorMessage();
                         tStrResult = mIEC21.Read(tInfo.MeterNo, mIEC21.CurrentPortSetting.DevicePassword, PMCommon.EVENT_PHASE_B_FAILURE, !mIEC21.IsConnected, true);
@@ -1090,6 +1098,10 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
                         pDataEvent.PhaseCFailureCounter = string.Empty;
                         pDataEvent.PhaseCFailureData = string.Empty;
                     }
+                }
+                else
+                {
+                    tSuccessfull = false;
                 }
             }
 
