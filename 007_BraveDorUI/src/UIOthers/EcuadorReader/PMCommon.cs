@@ -75,7 +75,7 @@ namespace BraveDor.UI.UIOthers.EcuadorReader
         public static readonly string ABS_IMPORT_EXPORT_T2_KWH = "000301000F0802FF020000";
         public static readonly string ABS_IMPORT_EXPORT_T3_KWH = "000301000F0803FF020000";
         public static readonly string ABS_IMPORT_EXPORT_T4_KWH = "000301000F0804FF020000";
-        public static readonly string IMPORT_SUM_KVAR = "00030100010600FF020000";
+        public static readonly string IMPORT_SUM_KVAR = "00030100030800FF020000";
         #endregion
 
         #region Demand OBIS CODE
