@@ -77,8 +77,8 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
                 return;
             }
 
-            // The match is on the runtime type name, not the full name. Any type not listed leaves
-            // pNode with no cells, and later reads of Cells[1] or Cells[3] on that node will fail.
+            // The match is on the runtime type name, not the full name. Any type not listed is
+            // shown by its type name, with the tag taken from the first byte of its encoding.
             switch (pObject.GetType().Name)
             {
                 case "Object[]":
@@ -209,6 +209,14 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
                     pNode.Cells.Add(new Cell("27"));
                     pNode.Cells.Add(new Cell((pObject as DLMSTime).ToString()));
                     pNode.Cells.Add(new Cell(Helper.BytesToHex(APDU.GetBytes(pObject))));
+                    break;
+                default:
+                    Byte[] lDefaultBytes = APDU.GetBytes(pObject);
+                    pNode.Text = pObject.GetType().Name;
+                    pNode.ImageIndex = -1;  //-1表示使用icon值来确定图像
+                    pNode.Cells.Add(new Cell((lDefaultBytes != null && lDefaultBytes.Length > 0) ? lDefaultBytes[0].ToString() : "0"));
+                    pNode.Cells.Add(new Cell(pObject.ToString()));
+                    pNode.Cells.Add(new Cell(Helper.BytesToHex(lDefaultBytes)));
                     break;
             }
         }
