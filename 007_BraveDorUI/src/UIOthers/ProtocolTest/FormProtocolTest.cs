@@ -626,8 +626,8 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 		}
 
 		/// <summary>
-		/// pValue is a List&lt;string&gt; only in single block mode. In cycle mode the IEC path
-		/// always calls ToString, so a block list would be sent as its type name.
+		/// pValue is a List&lt;string&gt; in block mode, and is then written as a block in both
+		/// single and cycle mode.
 		/// </summary>
 		private void Write(object pValue)
 		{
@@ -642,7 +642,14 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 						{
 							// The result of Write is ignored here; failures are counted only
 							// through error messages logged by the protocol object.
-							this.mProtocolIEC21.Write(this.mProtocolIEC21.CurrentPortSetting.DeviceAddress, this.mProtocolIEC21.CurrentPortSetting.DevicePassword, this.mCommCode, pValue.ToString(), !this.mProtocolIEC21.IsConnected);
+							if (pValue is List<string>)
+							{
+								this.mProtocolIEC21.Write(this.mProtocolIEC21.CurrentPortSetting.DeviceAddress, this.mProtocolIEC21.CurrentPortSetting.DevicePassword, this.mCommCode, (List<string>)pValue, !this.mProtocolIEC21.IsConnected, true);
+							}
+							else
+							{
+								this.mProtocolIEC21.Write(this.mProtocolIEC21.CurrentPortSetting.DeviceAddress, this.mProtocolIEC21.CurrentPortSetting.DevicePassword, this.mCommCode, pValue.ToString(), !this.mProtocolIEC21.IsConnected);
+							}
 							this.mProtocolIEC21.DisConnect();
 							if (this.mErrorFlag)
 							{
@@ -1287,9 +1294,9 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 
 		private void FormProtocolTest_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// mStopFlag is false only while a job runs, so the window cannot close
-			// mid-communication.
-			if (!this.mStopFlag)
+			// The read button stays disabled until a job's worker has finished, even after Stop,
+			// so the window cannot close mid-communication.
+			if (!this.mStopFlag || !this.buttonItemRead.Enabled)
 			{
 				e.Cancel = true;
 				MessageBox.Show(LanguageService.GetLanguageMsgString("Software is communicating, please wait for a moment!"));
