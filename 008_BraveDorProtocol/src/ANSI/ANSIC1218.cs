@@ -1198,6 +1198,7 @@ namespace BraveDor.Protocol.ANSI
                     {
                         return false;
                     }
+                    tResponsePacket.Data = null;
                     tResponsePacket.Bytes = responseBytes;
                     if (!tResponsePacket.MulitplePacket)
                     {
@@ -1222,20 +1223,28 @@ namespace BraveDor.Protocol.ANSI
 
                     if (tResponsePacket.Data != null && tResponsePacket.Data.Length != 0)
                     {
-                        // Any non-OK response code ends the exchange and is reported through
-                        // MessageReceived by its description.
-                        if (tResponsePacket.Data[0] != (byte)ResponseCodes.OK)
+                        // A non-OK response code in the first packet ends the exchange and is
+                        // reported through MessageReceived by its description.
+                        if (tReceiveBytes.Count == 0 && tResponsePacket.Data[0] != (byte)ResponseCodes.OK)
                         {
                             var tMessage =EnumAttribute.GetDescription((ResponseCodes)tResponsePacket.Data[0]);
                             SendCustomMessage(Helper.CustomMessage.Error, tMessage);
                             return false;
                         }
-                        // Response codes from every packet are kept in the accumulated bytes, so
+                        // The response code of the first packet is kept in the accumulated bytes, so
                         // callers see the first byte as a response code.
                         tReceiveBytes.AddRange(tResponsePacket.Data);
+                        if (tResponsePacket.MulitplePacket && tResponsePacket.SeqNbr == 0)
+                        {
+                            mANSIPort.Request(new[] { (byte)0x06 }, false);
+                        }
                         break;
                     }
                 } while (requestTimes++ < 3);
+                if (requestTimes > 3)
+                {
+                    return false;
+                }
             } while ((tResponsePacket.MulitplePacket) && (tResponsePacket.SeqNbr > 0));
 
             pResponseBytes = tReceiveBytes.ToArray();
