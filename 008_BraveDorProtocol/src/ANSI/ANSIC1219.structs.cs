@@ -111,9 +111,8 @@ namespace BraveDor.Protocol.ANSI
             {
                 set
                 {
-                    // The byte cast drops bits 8-10, so numbers from 256 to 2047 lose their top
-                    // bits; 0x105 (261) is stored as 5.
-                    TBL_PROC_NBR = (byte)(value & 0x7ff);
+                    // Bits 0-10 hold the number, from 0 to 2047; 0x105 (261) is stored as 261.
+                    TBL_PROC_NBR = (UInt16)(value & 0x7ff);
                     MFG_FLAG = ((value >> 11) & 0x01) == 1;
                     PENDING_FLAG = ((value >> 12) & 0x01) == 1;
                     EUDT_FLAG = ((value >> 13) & 0x01) == 1;
@@ -167,9 +166,8 @@ namespace BraveDor.Protocol.ANSI
             {
                 set
                 {
-                    // As in TABLE_IDA_BFLD, the byte cast keeps only the low 8 bits of the 11-bit
-                    // number.
-                    TBL_PROC_NBR = (byte)(value & 0x7ff);
+                    // As in TABLE_IDA_BFLD, all 11 bits of the number are kept.
+                    TBL_PROC_NBR = (UInt16)(value & 0x7ff);
                     MFG_FLAG = ((value >> 11) & 0x01) == 1;
                     PENDING_FLAG = ((value >> 12) & 0x01) == 1;
                     EUDT_FLAG = ((value >> 13) & 0x01) == 1;
