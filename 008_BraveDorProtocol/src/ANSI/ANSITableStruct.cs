@@ -2080,7 +2080,7 @@ namespace BraveDor.Protocol.ANSI
                             if (ANSIC1219.ACT_REGS_TBL.REG_FUNC1_FLAGS.CONT_CUM_DEMAND_FLAG)
                                 length += SDT.NI_FMAT1.Length;
                             if (ANSIC1219.ACT_REGS_TBL.NBR_OCCUR > 0)
-                                length += ANSIC1219.ACT_REGS_TBL.NBR_OCCUR * SDT.NI_FMAT1.Length;
+                                length += ANSIC1219.ACT_REGS_TBL.NBR_OCCUR * SDT.NI_FMAT2.Length;
                             return length;
                         }
                     }
