@@ -203,6 +203,40 @@ namespace BraveDor.Protocol.DLMS
                                     throw new APDUException(string.Format("Error data, {0} [{1}]", lDataType, Convert.ToInt32(lDataType)));
                                 }
                                 break;
+                            case DataType.long64:
+                            case DataType.long64_unsigned:
+                            case DataType.float32:
+                            case DataType.float64:
+                            {
+                                lValueLength = lDataType == DataType.float32 ? 4 : 8;
+                                if (pByteList.Count > lValueLength)
+                                {
+                                    var byteArray = new byte[lValueLength];
+                                    pByteList.CopyTo(1, byteArray, 0, lValueLength);
+                                    Array.Reverse(byteArray);
+                                    if (lDataType == DataType.long64)
+                                    {
+                                        result = BitConverter.ToInt64(byteArray, 0);
+                                    }
+                                    else if (lDataType == DataType.long64_unsigned)
+                                    {
+                                        result = BitConverter.ToUInt64(byteArray, 0);
+                                    }
+                                    else if (lDataType == DataType.float32)
+                                    {
+                                        result = BitConverter.ToSingle(byteArray, 0);
+                                    }
+                                    else
+                                    {
+                                        result = BitConverter.ToDouble(byteArray, 0);
+                                    }
+                                }
+                                else
+                                {
+                                    throw new APDUException(string.Format("Error data, {0} [{1}]", lDataType, Convert.ToInt32(lDataType)));
+                                }
+                                break;
+                            }
                             default:
                                 throw new APDUException("Invaild data type");
                         }
@@ -274,12 +308,12 @@ namespace BraveDor.Protocol.DLMS
                         break;
                     case "VisibleString":
                         byteList.Add((byte)DataType.visible_sting);
-                        byteList.Add((byte) ((VisibleString) pObject).ValueBytes.Length);
+                        byteList.AddRange(Length2Bytes(((VisibleString) pObject).ValueBytes.Length));
                         byteList.AddRange(((VisibleString) pObject).ValueBytes);
                         break;
                     case "OctetString":
                         byteList.Add((byte) DataType.octet_string);
-                        byteList.Add((byte) (((OctetString) pObject).Value.Length / 2));
+                        byteList.AddRange(Length2Bytes(((OctetString) pObject).Value.Length / 2));
                         
                         byteList.AddRange(Helper.HexToBytes(((OctetString) pObject).Value));
                         break;
@@ -308,6 +342,30 @@ namespace BraveDor.Protocol.DLMS
                     case "Int16":
                         byteList.Add((byte)DataType.long_type);
                         data = BitConverter.GetBytes((Int16)pObject);
+                        Array.Reverse(data);
+                        byteList.AddRange(data);
+                        break;
+                    case "Int64":
+                        byteList.Add((byte)DataType.long64);
+                        data = BitConverter.GetBytes((Int64)pObject);
+                        Array.Reverse(data);
+                        byteList.AddRange(data);
+                        break;
+                    case "UInt64":
+                        byteList.Add((byte)DataType.long64_unsigned);
+                        data = BitConverter.GetBytes((UInt64)pObject);
+                        Array.Reverse(data);
+                        byteList.AddRange(data);
+                        break;
+                    case "Single":
+                        byteList.Add((byte)DataType.float32);
+                        data = BitConverter.GetBytes((Single)pObject);
+                        Array.Reverse(data);
+                        byteList.AddRange(data);
+                        break;
+                    case "Double":
+                        byteList.Add((byte)DataType.float64);
+                        data = BitConverter.GetBytes((Double)pObject);
                         Array.Reverse(data);
                         byteList.AddRange(data);
                         break;
@@ -1410,14 +1468,21 @@ namespace BraveDor.Protocol.DLMS
 
                             for (int i = 0; i < lArrayCount; i++)
                             {
-                                if (lResultBytes.Count < 3 || lResultBytes.Count < lResultBytes[2] + 3)
+                                if (lResultBytes.Count < 2)
                                 {
                                     throw new APDUException("Error data, GetResponseWithList");
                                 }
+                                int lResultLength = 2;
+                                if (lResultBytes[0] == 0)
+                                {
+                                    var lDataBytes = lResultBytes.GetRange(1, lResultBytes.Count - 1);
+                                    GetData(ref lDataBytes);
+                                    lResultLength = lResultBytes.Count - lDataBytes.Count;
+                                }
                                 GetDataResult result = new GetDataResult();
-                                result.Value = lResultBytes.GetRange(0, lResultBytes[2] +  3).ToArray();
+                                result.Value = lResultBytes.GetRange(0, lResultLength).ToArray();
                                 Result.Add(result);
-                                lResultBytes.RemoveRange(0, lResultBytes[2] + 3);
+                                lResultBytes.RemoveRange(0, lResultLength);
                             }
                         }
                     }
@@ -1755,10 +1820,12 @@ namespace BraveDor.Protocol.DLMS
                     {
                         var lValue = new List<byte>();
                         lValue.Add(InvokeIdPriority.Value);
+                        lValue.AddRange(Length2Bytes(MethodDescriptorlist.Count));
                         for (int i = 0; i < MethodDescriptorlist.Count; i++)
                         {
                             lValue.AddRange(MethodDescriptorlist[i].Bytes);
                         }
+                        lValue.AddRange(Length2Bytes(MethodInvocationParameters.Count));
                         for (int i = 0; i < MethodInvocationParameters.Count; i++)
                         {
                             lValue.AddRange(MethodInvocationParameters[i]); ;
@@ -1798,6 +1865,7 @@ namespace BraveDor.Protocol.DLMS
                     {
                         var lValue = new List<byte>();
                         lValue.Add(InvokeIdPriority.Value);
+                        lValue.AddRange(Length2Bytes(MethodDescriptorlist.Count));
                         for (int i = 0; i < MethodDescriptorlist.Count; i++)
                         {
                             lValue.AddRange(MethodDescriptorlist[i].Bytes);
