@@ -88,7 +88,7 @@ namespace BraveDor.Protocol.DLMS
                                     // Yields "Declaring,Member,child" where child is the member at
                                     // pChildrenIndex in reflection order; an out-of-range index
                                     // leaves the result empty.
-                                    result = string.Format("{0},{1},{2}",infos[i].DeclaringType.Name,infos[i].Name,m[pChildrenIndex]);
+                                    result = string.Format("{0},{1},{2}",infos[i].DeclaringType.Name,infos[i].Name,m[pChildrenIndex].Name);
                                 }
                             }
                         }
