@@ -107,14 +107,16 @@ namespace BraveDor.Protocol.DLMS {
 
             // Only I-frame replies carry an LLC header; the bound on both counts guards against
             // the two lists differing in length.
+            bool headerChecked = false;
             for (int i = 0; i < responses.Count && i < pByteList.Count; i++) {
-                if ((int)responses[i] == (int)MAC.CommandResponse.I) {
+                if (!headerChecked && (int)responses[i] == (int)MAC.CommandResponse.I) {
                     List<byte> temp = new List<byte>(pByteList[i]);
                     // Replies come back with source LSAP 0xE7, so the search pattern is E6 E7 00
                     // regardless of the LSAP sent.
                     List<byte> P = new List<byte>() { DestinationLsap, 0xE7, LLCQuality };
 
                     int index = Except(temp, P);
+                    headerChecked = true;
 
                     // Only the first match is removed, and a payload of three bytes or fewer is
                     // left untouched.
