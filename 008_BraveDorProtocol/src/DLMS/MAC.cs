@@ -72,6 +72,7 @@ namespace BraveDor.Protocol.DLMS {
             mDLMSSetting = pDLMSSetting;
             mDLMSSetting.SrcAddress = "10";
             mDLMSSetting.DestAddress = "00010010";
+            mrPLDLMSOperation.SetSettings(mDLMSSetting);
             mrPLDLMSOperation.MessageReceived += new Common.Helper.MessageEventHandler(SendCustomMessage);
         }
         #endregion
