@@ -288,6 +288,8 @@ namespace BraveDor.Protocol.DLMS
 
             this.mrSFSKPLCPort.Open();
 
+            try
+            {
             if (this.mrSFSKPLCPort.IsOpen)
             {
                 // Pause after opening the port before the first request is sent.
@@ -318,7 +320,7 @@ namespace BraveDor.Protocol.DLMS
                         amis = new AMISFrame();
 
                         // A report with a bad length or checksum throws here and ends the whole
-                        // discovery, so the port is not closed.
+                        // discovery.
                         amis.Bytes = pbytesList[i];
 
                         pFrame = amis.MACData.LLCData.COSEMPDU;
@@ -342,7 +344,11 @@ namespace BraveDor.Protocol.DLMS
                 }
             }
 
-            this.mrSFSKPLCPort.Close();
+            }
+            finally
+            {
+                this.mrSFSKPLCPort.Close();
+            }
 
             return ret;
         }
