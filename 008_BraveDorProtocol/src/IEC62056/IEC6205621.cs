@@ -451,8 +451,7 @@ namespace BraveDor.Protocol.IEC62056
 
                 ls.Add(Convert.ToChar(MessageContents.CarriageReturn));
                 ls.Add(Convert.ToChar(MessageContents.LineFeed));
-                // The reply here is parsed as plain text from '/' to "!" CR LF with no BCC. Unlike
-                // the other readouts, this method leaves the port open on return.
+                // The reply here is parsed as plain text from '/' to "!" CR LF with no BCC.
                 mrIEC21Port.StartString = Encoding.ASCII.GetString(new byte[] { 0x2F }, 0, 1);
                 mrIEC21Port.EndString = Encoding.ASCII.GetString(new byte[] { 0x21, 0x0D, 0x0A }, 0, 3);
                 mrIEC21Port.BCCFlag = false;
@@ -491,6 +490,10 @@ namespace BraveDor.Protocol.IEC62056
             else
             {
                 mCurrentErrorMessage = mrIEC21Port.ErrorMsg;
+            }
+            if (mrIEC21Port.IsOpen)
+            {
+                mrIEC21Port.Close();
             }
             return metterInfo;
         }
@@ -1145,6 +1148,7 @@ namespace BraveDor.Protocol.IEC62056
                     // have already been written.
                     if (pDataList[i].Length > maxLength)
                     {
+                        isConnect = false;
                         mCurrentErrorMessage = Helper.ErrorMessage.ResponseContentError;
                         break;
                     }
