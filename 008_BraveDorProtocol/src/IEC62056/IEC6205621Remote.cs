@@ -425,6 +425,10 @@ namespace BraveDor.Protocol.IEC62056
             {
                 mCurrentErrorMessage = mrIEC21Port.ErrorMsg;
             }
+            if (mrIEC21Port.IsOpen)
+            {
+                mrIEC21Port.Close();
+            }
             return functionResult;
         }
 
@@ -918,6 +922,7 @@ namespace BraveDor.Protocol.IEC62056
                     if (pDataList[i].Length > tmpLength)
                     {
                         mCurrentErrorMessage = DeviceError.ErrorMessage9;
+                        functionResult = false;
                         break;
                     }
                     var tmpLast = i == pDataList.Count - 1;
