@@ -59,7 +59,7 @@ namespace BraveDor.PLSocket
                     UInt16 lLength = BitConverter.ToUInt16(new byte[] { pByteList[2], pByteList[1] }, 0);
                     lLength = Convert.ToUInt16(lLength & 0x3FF);
                     int lEnd = Helper.FindLastIndex(pByteList.ToArray(), 0x7E);
-                    if ((lEnd > 3) && (lEnd > lStart + lLength))
+                    if ((lEnd > 3) && (lEnd > lLength))
                     {
                         if (CheckEventReport(ref pByteList, 0, lEnd, 0))
                         {
