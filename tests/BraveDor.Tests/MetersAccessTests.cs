@@ -216,5 +216,24 @@ namespace BraveDor.Tests
                 Assert.Equal("0903414243", element.GetAttributeValue(6));
             }
         }
+
+        [Fact]
+        public void StepPowersAndPricesKeepTheirValueWhenShown()
+        {
+            // 29 with a scaler of -2 is shown as 0.29; showing it again writes the same 29 back.
+            var scheme = new COSEMScheme();
+            scheme.COSEMCommonScheme.StepPowerScaler = -2;
+            scheme.COSEMCommonScheme.StepPriceScaler = -2;
+            var power = COSEMTests.Element(1, "0000600000FF", (2, AttributeAccessMode.read_and_write, "0000001D"));
+            var price = COSEMTests.Element(1, "0000600001FF", (2, AttributeAccessMode.read_and_write, "0000001D"));
+            using (var powers = new BRStepPower(ProtocolType.IEC21, power, scheme))
+            using (var prices = new BRStepPrice(ProtocolType.IEC21, price, scheme))
+            {
+                powers.GetDisplayValue();
+                prices.GetDisplayValue();
+                Assert.Equal("0000001D", power.GetAttributeValue(2));
+                Assert.Equal("0000001D", price.GetAttributeValue(2));
+            }
+        }
     }
 }

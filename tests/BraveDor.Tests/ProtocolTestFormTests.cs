@@ -65,6 +65,9 @@ namespace BraveDor.Tests
                 tDetail.SetModifyMode("null", "01020F010F02");
                 Assert.Equal("00", tDetail.GetDataAXDR);
             }
+            // long64 and float32 elements keep their bytes through the data editor.
+            using (FormDataEditor tDataEditor = new FormDataEditor("020214FFFFFFFFFFFFFFFE173F800000"))
+                Assert.Equal("020214FFFFFFFFFFFFFFFE173F800000", tDataEditor.DataAXDR);
         }
 
         /// <summary>

@@ -120,11 +120,14 @@ namespace BraveDor.Tests
             }
         }
 
-        [Fact]
-        public void AL_ConnectsOverHdlc()
+        [Theory]
+        [InlineData("")]
+        [InlineData("00")]
+        public void AL_ConnectsOverHdlc(string pNoise)
         {
-            // UA with the meter's parameters: it sends up to 0xF0 bytes and receives up to 0x80, window 1.
-            byte[] tUA = Hdlc(0x73, "818012 0501F0 060180 070400000001 080400000001");
+            // UA with the meter's parameters: it sends up to 0xF0 bytes and receives up to 0x80, window 1;
+            // a stray byte on the line before its opening flag is passed over.
+            byte[] tUA = Bytes(pNoise).Concat(Hdlc(0x73, "818012 0501F0 060180 070400000001 080400000001")).ToArray();
             using (var tMeter = new MeterEnd(tUA, Hdlc(0x30, "E6E700" + AARE)))
             {
                 var tAL = new AL();
