@@ -114,22 +114,22 @@ namespace BraveDor.UI.Support
         {
             // Only the first .xls or .xlsx file the folder listing returns is used. If there are
             // more, which one wins depends on listing order.
-            DirectoryInfo info = new DirectoryInfo(this._mDirPath);
-            FileInfo[] files = info.GetFiles();
-            int num = 0;
+            DirectoryInfo directory = new DirectoryInfo(this._mDirPath);
+            FileInfo[] files = directory.GetFiles();
+            int excelFormat = 0;
             string dataSource = string.Empty;
-            foreach (FileInfo info2 in files)
+            foreach (FileInfo file in files)
             {
-                if (info2.Extension.ToUpper() == ".XLS")
+                if (file.Extension.ToUpper() == ".XLS")
                 {
-                    num = 1;
-                    dataSource = info2.FullName;
+                    excelFormat = 1;
+                    dataSource = file.FullName;
                     break;
                 }
-                if (info2.Extension.ToUpper() == ".XLSX")
+                if (file.Extension.ToUpper() == ".XLSX")
                 {
-                    num = 2;
-                    dataSource = info2.FullName;
+                    excelFormat = 2;
+                    dataSource = file.FullName;
                     break;
                 }
             }
@@ -140,11 +140,11 @@ namespace BraveDor.UI.Support
                     string connectionString = string.Empty;
                     // .xls files go through the Jet provider and .xlsx files through ACE. HDR=Yes
                     // takes the first row as column names, and IMEX=1 reads mixed columns as text.
-                    if (num == 1)
+                    if (excelFormat == 1)
                     {
                         connectionString = string.Format(" Provider = Microsoft.Jet.OLEDB.4.0; Data Source = {0}; Extended Properties = 'Excel 8.0; HDR = Yes; IMEX=1;' ", dataSource);
                     }
-                    else if (num == 2)
+                    else if (excelFormat == 2)
                     {
                         connectionString = string.Format(" Provider = Microsoft.ACE.OLEDB.12.0;Data Source = {0}; Extended Properties = 'Excel 12.0; HDR = Yes; IMEX=1;'", dataSource);
                     }
@@ -160,8 +160,8 @@ namespace BraveDor.UI.Support
                         this._mAbstractTable = this.ReNameDataTable(set.Tables[0]);
                     }
                     set = new DataSet();
-                    OleDbDataAdapter adapter2 = new OleDbDataAdapter("SELECT * FROM [Electricity$]", connection);
-                    adapter2.Fill(set, "data");
+                    adapter = new OleDbDataAdapter("SELECT * FROM [Electricity$]", connection);
+                    adapter.Fill(set, "data");
                     if (set.Tables.Count > 0)
                     {
                         this._mElectricityTable = this.ReNameDataTable(set.Tables[0]);
@@ -202,13 +202,13 @@ namespace BraveDor.UI.Support
             {
                 if (str.IndexOf("-") > -1)
                 {
-                    string[] strArray2 = str.Split(new char[] { '-' });
-                    if (((strArray2.Length == 2) && IsNumeric(strArray2[0])) && IsNumeric(strArray2[1]))
+                    string[] bounds = str.Split(new char[] { '-' });
+                    if (((bounds.Length == 2) && IsNumeric(bounds[0])) && IsNumeric(bounds[1]))
                     {
                         // Convert.ToByte throws if a bound is over 255.
-                        byte num = Convert.ToByte(strArray2[0]);
-                        byte num2 = Convert.ToByte(strArray2[1]);
-                        if ((pOBISValue >= num) && (pOBISValue <= num2))
+                        byte low = Convert.ToByte(bounds[0]);
+                        byte high = Convert.ToByte(bounds[1]);
+                        if ((pOBISValue >= low) && (pOBISValue <= high))
                         {
                             return true;
                         }
@@ -228,8 +228,8 @@ namespace BraveDor.UI.Support
         /// </summary>
         private int IsMatch(string pValue, byte pOBISValue)
         {
-            int num = (pValue == pOBISValue.ToString()) ? 1 : -1;
-            if (!IsNumeric(pValue) && ((pValue.Length > 0) && (num == -1)))
+            int match = (pValue == pOBISValue.ToString()) ? 1 : -1;
+            if (!IsNumeric(pValue) && ((pValue.Length > 0) && (match == -1)))
             {
                 // A cell starting with a letter names a set. The def row holding "name=range" in
                 // its AValue supplies the range, e.g. "x=1-5".
@@ -244,14 +244,14 @@ namespace BraveDor.UI.Support
                             return (InRange(str.Substring(index + (pValue.Length + 1)), pOBISValue) ? 0 : -1);
                         }
                     }
-                    num = -1;
+                    match = -1;
                 }
                 else
                 {
-                    num = InRange(pValue, pOBISValue) ? 0 : -1;
+                    match = InRange(pValue, pOBISValue) ? 0 : -1;
                 }
             }
-            return num;
+            return match;
         }
 
         /// <summary>
@@ -277,26 +277,26 @@ namespace BraveDor.UI.Support
                 if (startIndex > -1)
                 {
                     int index = pName.IndexOf('(', startIndex);
-                    int num3 = pName.IndexOf(')', startIndex);
-                    if ((index > -1) && (num3 > -1))
+                    int closeIndex = pName.IndexOf(')', startIndex);
+                    if ((index > -1) && (closeIndex > -1))
                     {
                         // Only a sign inside the first pair of parentheses after the marker counts
                         // as an offset.
-                        int num4 = pName.IndexOf('+', index, num3 - index);
-                        int num5 = pName.IndexOf('-', index, num3 - index);
-                        if ((num4 > -1) | (num5 > -1))
+                        int plusIndex = pName.IndexOf('+', index, closeIndex - index);
+                        int minusIndex = pName.IndexOf('-', index, closeIndex - index);
+                        if ((plusIndex > -1) | (minusIndex > -1))
                         {
                             int result;
-                            if (num4 > -1)
+                            if (plusIndex > -1)
                             {
-                                int.TryParse(pName.Substring(num4 + 1, (num3 - num4) - 1), out result);
+                                int.TryParse(pName.Substring(plusIndex + 1, (closeIndex - plusIndex) - 1), out result);
                             }
                             else
                             {
-                                int.TryParse(pName.Substring(num5 + 1, (num3 - num5) - 1), out result);
+                                int.TryParse(pName.Substring(minusIndex + 1, (closeIndex - minusIndex) - 1), out result);
                                 result *= -1;
                             }
-                            pName = pName.Remove(startIndex, (num3 - startIndex) + 1);
+                            pName = pName.Remove(startIndex, (closeIndex - startIndex) + 1);
                             pName = pName.Insert(startIndex, Convert.ToString(pOBISValue + result));
                         }
                         else
@@ -373,116 +373,107 @@ namespace BraveDor.UI.Support
             string str = string.Empty;
             for (int i = 0; i < pObjectRows.Count; i++)
             {
-                string pValue = pObjectRows[i]["CValue"].ToString();
-                string str3 = pObjectRows[i]["DValue"].ToString();
-                string str4 = pObjectRows[i]["EValue"].ToString();
-                string str5 = pObjectRows[i]["FValue"].ToString();
-                string str6 = pObjectRows[i]["CName"].ToString();
-                string str7 = pObjectRows[i]["DName"].ToString();
-                string str8 = pObjectRows[i]["EName"].ToString();
-                string str9 = pObjectRows[i]["FName"].ToString();
-                int num2 = this.IsMatch(pValue, pOBISCode.CGroup);
-                int num3 = this.IsMatch(str3, pOBISCode.DGroup);
-                int num4 = this.IsMatch(str4, pOBISCode.EGroup);
-                int num5 = this.IsMatch(str5, pOBISCode.FGroup);
-                if(((num2 != -1) && (num3 != -1)) && ((num4 != -1) && (num5 != -1)))
+                string cValue = pObjectRows[i]["CValue"].ToString();
+                string dValue = pObjectRows[i]["DValue"].ToString();
+                string eValue = pObjectRows[i]["EValue"].ToString();
+                string fValue = pObjectRows[i]["FValue"].ToString();
+                string cName = pObjectRows[i]["CName"].ToString();
+                string dName = pObjectRows[i]["DName"].ToString();
+                string eName = pObjectRows[i]["EName"].ToString();
+                string fName = pObjectRows[i]["FName"].ToString();
+                int cMatch = this.IsMatch(cValue, pOBISCode.CGroup);
+                int dMatch = this.IsMatch(dValue, pOBISCode.DGroup);
+                int eMatch = this.IsMatch(eValue, pOBISCode.EGroup);
+                int fMatch = this.IsMatch(fValue, pOBISCode.FGroup);
+                if(((cMatch != -1) && (dMatch != -1)) && ((eMatch != -1) && (fMatch != -1)))
                 {
                     // Exact C and D. The result has the form "C E(F)", with D in brackets in front
                     // when DName is set.
-                    if ((num2 == 1) && (num3 == 1))
+                    if ((cMatch == 1) && (dMatch == 1))
                     {
-                        if (num4 <= -1)
+                        if (eMatch <= -1)
                         {
-                            // This never runs, since num4 is already known to be above -1 here.
+                            // This never runs, since eMatch is already known to be above -1 here.
                             break;
                         }
-                        str = str6;
-                        if (!string.IsNullOrEmpty(str8))
+                        str = cName;
+                        if (!string.IsNullOrEmpty(eName))
                         {
-                            object[] args = new object[] { str, SharpDollar(str8, pOBISCode.EGroup) };
-                            str = string.Format("{0} {1}", args);
+                            str = string.Format("{0} {1}", str, SharpDollar(eName, pOBISCode.EGroup));
                             str = str.Trim();
                         }
-                        if (!string.IsNullOrEmpty(str9))
+                        if (!string.IsNullOrEmpty(fName))
                         {
-                            object[] objArray2 = new object[] { str, SharpDollar(str9, pOBISCode.FGroup) };
-                            str = string.Format("{0}({1})", objArray2);
+                            str = string.Format("{0}({1})", str, SharpDollar(fName, pOBISCode.FGroup));
                             str = str.Trim();
                         }
-                        if (string.IsNullOrEmpty(str7))
+                        if (string.IsNullOrEmpty(dName))
                         {
                             break;
                         }
-                        object[] objArray3 = new object[] { str7, str };
-                        str = string.Format("[{0}] {1}", objArray3);
+                        str = string.Format("[{0}] {1}", dName, str);
                         break;
                     }
                     // Both C and D matched only by range: this row gives no text and the loop goes
                     // on.
-                    if ((num2 != 0) || (num3 != 0))
+                    if ((cMatch != 0) || (dMatch != 0))
                     {
-                        if (num2 == 0)
+                        if (cMatch == 0)
                         {
                             // A CName of "$k" is taken from the N-lookup row "NkC" for this C
                             // value.
-                            if ((str6.IndexOf('$') == 0) && (str6.Length > 1))
+                            if ((cName.IndexOf('$') == 0) && (cName.Length > 1))
                             {
-                                str6 = this.GetNxy(string.Format("N{0}C", str6[1]), pOBISCode.CGroup);
+                                cName = this.GetNxy(string.Format("N{0}C", cName[1]), pOBISCode.CGroup);
                             }
-                            if (num4 <= -1)
-                            {
-                                break;
-                            }
-                            str = str6;
-                            if (!string.IsNullOrEmpty(str8))
-                            {
-                                object[] objArray4 = new object[] { str, SharpDollar(str8, pOBISCode.EGroup) };
-                                str = string.Format("{0} ({1})", objArray4);
-                                str = str.Trim();
-                            }
-                            if (!string.IsNullOrEmpty(str9))
-                            {
-                                object[] objArray5 = new object[] { str, SharpDollar(str9, pOBISCode.FGroup) };
-                                str = string.Format("{0} {1}", objArray5);
-                                str = str.Trim();
-                            }
-                            if (string.IsNullOrEmpty(str7))
+                            if (eMatch <= -1)
                             {
                                 break;
                             }
-                            object[] objArray6 = new object[] { str7, str };
-                            str = string.Format("[{0}] {1}", objArray6);
+                            str = cName;
+                            if (!string.IsNullOrEmpty(eName))
+                            {
+                                str = string.Format("{0} ({1})", str, SharpDollar(eName, pOBISCode.EGroup));
+                                str = str.Trim();
+                            }
+                            if (!string.IsNullOrEmpty(fName))
+                            {
+                                str = string.Format("{0} {1}", str, SharpDollar(fName, pOBISCode.FGroup));
+                                str = str.Trim();
+                            }
+                            if (string.IsNullOrEmpty(dName))
+                            {
+                                break;
+                            }
+                            str = string.Format("[{0}] {1}", dName, str);
                             break;
                         }
-                        if (num3 == 0)
+                        if (dMatch == 0)
                         {
                             // This lookup's result is not used. The D text in the output comes
                             // from SharpDollar on DName instead.
-                            if (str7.IndexOf('$') == 0)
+                            if (dName.IndexOf('$') == 0)
                             {
-                                if (str7.Length > 1)
+                                if (dName.Length > 1)
                                 {
-                                    this.GetNxy(string.Format("N{0}D", str7[1]), pOBISCode.DGroup);
+                                    this.GetNxy(string.Format("N{0}D", dName[1]), pOBISCode.DGroup);
                                 }
                             }
-                            str = str6;
-                            if (!string.IsNullOrEmpty(str8))
+                            str = cName;
+                            if (!string.IsNullOrEmpty(eName))
                             {
-                                object[] objArray7 = new object[] { str, SharpDollar(str8, pOBISCode.EGroup) };
-                                str = string.Format("{0} ({1})", objArray7);
+                                str = string.Format("{0} ({1})", str, SharpDollar(eName, pOBISCode.EGroup));
                                 str = str.Trim();
                             }
                             // Unlike the other branches, FName is appended even when empty. The
                             // Trim removes the spaces this leaves.
-                            object[] objArray8 = new object[] { str, SharpDollar(str9, pOBISCode.FGroup) };
-                            str = string.Format("{0} {1}", objArray8);
+                            str = string.Format("{0} {1}", str, SharpDollar(fName, pOBISCode.FGroup));
                             str = str.Trim();
-                            if (string.IsNullOrEmpty(str7))
+                            if (string.IsNullOrEmpty(dName))
                             {
                                 break;
                             }
-                            object[] objArray9 = new object[] { SharpDollar(str7, pOBISCode.DGroup), str };
-                            str = string.Format("[{0}] {1}", objArray9);
+                            str = string.Format("[{0}] {1}", SharpDollar(dName, pOBISCode.DGroup), str);
                             break;
                         }
                     }
