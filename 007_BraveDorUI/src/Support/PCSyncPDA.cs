@@ -56,10 +56,10 @@ namespace BraveDor.UI.Support
 
         public bool CopyFileToPDA(string localFileName, string remoteFileName)
         {
-            int num;
+            int bytesRead;
             byte[] buffer = new byte[0x1000];
             int numberOfbytesWritten = 0;
-            int num3 = 0;
+            int totalRead = 0;
             if (this.InitDevice(0xbb8))
             {
                 CeFindData data = new CeFindData();
@@ -88,13 +88,13 @@ namespace BraveDor.UI.Support
                     CeRapiUninit();
                     throw;
                 }
-                // This first read starts at offset num3, which is 0 here. Later reads always fill
+                // This first read starts at offset totalRead, which is 0 here. Later reads always fill
                 // the buffer from offset 0.
-                num = stream.Read(buffer, num3, buffer.Length);
-                while (num > 0)
+                bytesRead = stream.Read(buffer, totalRead, buffer.Length);
+                while (bytesRead > 0)
                 {
-                    num3 += num;
-                    if (!Convert.ToBoolean(CeWriteFile(hFile, buffer, num, ref numberOfbytesWritten, 0)))
+                    totalRead += bytesRead;
+                    if (!Convert.ToBoolean(CeWriteFile(hFile, buffer, bytesRead, ref numberOfbytesWritten, 0)))
                     {
                         // If the write fails, the local stream is left open and RAPI is not
                         // uninitialised before the throw.
@@ -103,13 +103,13 @@ namespace BraveDor.UI.Support
                     }
                     try
                     {
-                        num = stream.Read(buffer, 0, buffer.Length);
+                        bytesRead = stream.Read(buffer, 0, buffer.Length);
                     }
                     catch (Exception)
                     {
                         // A local read error is treated as end of file, so the remote copy may end
                         // up cut short.
-                        num = 0;
+                        bytesRead = 0;
                     }
                 }
                 stream.Close();
@@ -127,7 +127,7 @@ namespace BraveDor.UI.Support
         /// </summary>
         public int CopyFileToPC(string remoteFileName, string localFileName)
         {
-            int num;
+            int result;
             if (!this.InitDevice(0xbb8))
             {
                 return 0;
@@ -155,15 +155,15 @@ namespace BraveDor.UI.Support
                 CeCloseHandle(hFile);
                 stream.Close();
                 CeRapiUninit();
-                num = 1;
+                result = 1;
             }
             catch
             {
                 CeCloseHandle(hFile);
                 CeRapiUninit();
-                num = 0;
+                result = 0;
             }
-            return num;
+            return result;
         }
 
         public void CreateDirectory(string pPathName)
@@ -174,13 +174,13 @@ namespace BraveDor.UI.Support
                 // root one level at a time, e.g. "\a\b\f.txt" creates "\a" and then "\a\b".
                 // Failures on folders that already exist are ignored.
                 pPathName = Path.GetDirectoryName(pPathName);
-                string[] strArray = pPathName.Split(new char[] { '\\' });
-                if (strArray.Length > 1)
+                string[] folders = pPathName.Split(new char[] { '\\' });
+                if (folders.Length > 1)
                 {
                     string pathName = string.Empty;
-                    for (int i = 1; i < strArray.Length; i++)
+                    for (int i = 1; i < folders.Length; i++)
                     {
-                        pathName = pathName + @"\" + strArray[i];
+                        pathName = pathName + @"\" + folders[i];
                         CeCreateDirectory(pathName, 0);
                     }
                 }
@@ -199,9 +199,9 @@ namespace BraveDor.UI.Support
                 CeFindData data = new CeFindData();
                 if (CeFindFirstFile(fileName, ref data) != -1)
                 {
-                    bool flag = CeDeleteFile(fileName);
+                    bool deleted = CeDeleteFile(fileName);
                     CeRapiUninit();
-                    return (flag ? 1 : 0);
+                    return (deleted ? 1 : 0);
                 }
                 CeRapiUninit();
                 return 1;
@@ -236,9 +236,9 @@ namespace BraveDor.UI.Support
             if (this.InitDevice(0xbb8))
             {
                 CeFindData data = new CeFindData();
-                int num = CeFindFirstFile(fileName, ref data);
+                int findHandle = CeFindFirstFile(fileName, ref data);
                 CeRapiUninit();
-                if (num != -1)
+                if (findHandle != -1)
                 {
                     return 1;
                 }
