@@ -401,7 +401,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				{
 					if (this.mCycleFlag)
 					{
-						int num = 0;
+						int failedCount = 0;
 						for (int i = 0; i < this.mTotalTimes; i++)
 						{
 							this.mProtocolIEC21.ClearErrorMessage();
@@ -422,10 +422,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 							// the flag is cleared after it is counted.
 							if (this.mErrorFlag)
 							{
-								num++;
+								failedCount++;
 								this.mErrorFlag = false;
 							}
-							this.UpdateCycleOperationResult(i + 1, num);
+							this.UpdateCycleOperationResult(i + 1, failedCount);
 							// Stop is checked only after a full pass has completed and its result
 							// has been shown, so pressing Stop never cuts a transaction short. At
 							// most one more pass runs, plus the sleep already in progress.
@@ -440,12 +440,12 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 					}
 					else
 					{
-						string text2 = this.mProtocolIEC21.Read(this.mProtocolIEC21.CurrentPortSetting.DeviceAddress, this.mProtocolIEC21.CurrentPortSetting.DevicePassword, this.mCommCode, !this.mProtocolIEC21.IsConnected, this.mBlock, null);
+						string text = this.mProtocolIEC21.Read(this.mProtocolIEC21.CurrentPortSetting.DeviceAddress, this.mProtocolIEC21.CurrentPortSetting.DevicePassword, this.mCommCode, !this.mProtocolIEC21.IsConnected, this.mBlock, null);
 						if (this.mBlock)
 						{
-							text2 = text2.Replace(",", "\r\n");
+							text = text.Replace(",", "\r\n");
 						}
-						this.DisplayValue(text2);
+						this.DisplayValue(text);
 						this.mProtocolIEC21.DisConnect();
 					}
 				}
@@ -455,7 +455,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 					{
 						if (this.mCycleFlag)
 						{
-							int num2 = 0;
+							int failedCount = 0;
 							for (int j = 0; j < this.mTotalTimes; j++)
 							{
 								// Each pass opens and releases its own association. A failed open
@@ -470,12 +470,12 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 									// characters only work because the click handler left-pads
 									// them with '0'.
 									APDU.COSEMAttributeDescriptor cosemAttributeDescriptor = new APDU.COSEMAttributeDescriptor(Convert.ToUInt16(this.mCommCode.Substring(0, 4), 16), this.mCommCode.Substring(4, 12), Convert.ToSByte(this.mCommCode.Substring(16, 2), 16));
-									object obj = this.mProtocolDLMS.COSEMGet(cosemAttributeDescriptor, string.Empty);
+									object result = this.mProtocolDLMS.COSEMGet(cosemAttributeDescriptor, string.Empty);
 									// A null result is not displayed, and the data box keeps
 									// whatever it showed before.
-									if (obj != null)
+									if (result != null)
 									{
-										this.DisplayDLMSValue(Helper.BytesToHex(APDU.GetBytes(obj)));
+										this.DisplayDLMSValue(Helper.BytesToHex(APDU.GetBytes(result)));
 									}
 									this.mProtocolDLMS.COSEMRelease();
 								}
@@ -485,10 +485,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 								}
 								if (this.mErrorFlag)
 								{
-									num2++;
+									failedCount++;
 									this.mErrorFlag = false;
 								}
-								this.UpdateCycleOperationResult(j + 1, num2);
+								this.UpdateCycleOperationResult(j + 1, failedCount);
 								if (this.mStopFlag)
 								{
 									break;
@@ -500,11 +500,11 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 						{
 							if (this.mProtocolDLMS.COSEMOpen(this.mProtocolDLMS.CurrentDLMSPortSettings.ModeE))
 							{
-								APDU.COSEMAttributeDescriptor cosemAttributeDescriptor2 = new APDU.COSEMAttributeDescriptor(Convert.ToUInt16(this.mCommCode.Substring(0, 4), 16), this.mCommCode.Substring(4, 12), Convert.ToSByte(this.mCommCode.Substring(16, 2), 16));
-								object obj2 = this.mProtocolDLMS.COSEMGet(cosemAttributeDescriptor2, string.Empty);
-								if (obj2 != null)
+								APDU.COSEMAttributeDescriptor cosemAttributeDescriptor = new APDU.COSEMAttributeDescriptor(Convert.ToUInt16(this.mCommCode.Substring(0, 4), 16), this.mCommCode.Substring(4, 12), Convert.ToSByte(this.mCommCode.Substring(16, 2), 16));
+								object result = this.mProtocolDLMS.COSEMGet(cosemAttributeDescriptor, string.Empty);
+								if (result != null)
 								{
-									this.DisplayDLMSValue(Helper.BytesToHex(APDU.GetBytes(obj2)));
+									this.DisplayDLMSValue(Helper.BytesToHex(APDU.GetBytes(result)));
 								}
 								this.mProtocolDLMS.COSEMRelease();
 							}
@@ -637,7 +637,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				{
 					if (this.mCycleFlag)
 					{
-						int num = 0;
+						int failedCount = 0;
 						for (int i = 0; i < this.mTotalTimes; i++)
 						{
 							// The result of Write is ignored here; failures are counted only
@@ -653,10 +653,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 							this.mProtocolIEC21.DisConnect();
 							if (this.mErrorFlag)
 							{
-								num++;
+								failedCount++;
 								this.mErrorFlag = false;
 							}
-							this.UpdateCycleOperationResult(i + 1, num);
+							this.UpdateCycleOperationResult(i + 1, failedCount);
 							if (this.mStopFlag)
 							{
 								break;
@@ -692,7 +692,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 					{
 						if (this.mCycleFlag)
 						{
-							int num2 = 0;
+							int failedCount = 0;
 							for (int j = 0; j < this.mTotalTimes; j++)
 							{
 								if (this.mProtocolDLMS.COSEMOpen(this.mProtocolDLMS.CurrentDLMSPortSettings.ModeE))
@@ -707,10 +707,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 								}
 								if (this.mErrorFlag)
 								{
-									num2++;
+									failedCount++;
 									this.mErrorFlag = false;
 								}
-								this.UpdateCycleOperationResult(j + 1, num2);
+								this.UpdateCycleOperationResult(j + 1, failedCount);
 								if (this.mStopFlag)
 								{
 									break;
@@ -722,10 +722,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 						{
 							if (this.mProtocolDLMS.COSEMOpen(this.mProtocolDLMS.CurrentDLMSPortSettings.ModeE))
 							{
-								APDU.COSEMAttributeDescriptor cosemAttributeDescriptor2 = new APDU.COSEMAttributeDescriptor(Convert.ToUInt16(this.mCommCode.Substring(0, 4), 16), this.mCommCode.Substring(4, 12), Convert.ToSByte(this.mCommCode.Substring(16, 2), 16));
+								APDU.COSEMAttributeDescriptor cosemAttributeDescriptor = new APDU.COSEMAttributeDescriptor(Convert.ToUInt16(this.mCommCode.Substring(0, 4), 16), this.mCommCode.Substring(4, 12), Convert.ToSByte(this.mCommCode.Substring(16, 2), 16));
 								// COSEMSet returns an empty or null string on success; otherwise
 								// it returns the error text, which is logged as an error.
-								string text = this.mProtocolDLMS.COSEMSet(cosemAttributeDescriptor2, pValue);
+								string text = this.mProtocolDLMS.COSEMSet(cosemAttributeDescriptor, pValue);
 								this.mProtocolDLMS.COSEMRelease();
 								if (string.IsNullOrEmpty(text))
 								{
@@ -793,11 +793,11 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				}
 				try
 				{
-					List<byte> list2 = new List<byte>();
-					list2.AddRange(Helper.HexToBytes(this.textBoxXDLMSData.Text));
+					List<byte> dataBytes = new List<byte>();
+					dataBytes.AddRange(Helper.HexToBytes(this.textBoxXDLMSData.Text));
 					// GetData consumes the byte list by reference; the resulting object is handed
 					// to the worker thread.
-					value = APDU.GetData(ref list2);
+					value = APDU.GetData(ref dataBytes);
 				}
 				catch
 				{
@@ -822,7 +822,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 				{
 					if (this.mCycleFlag)
 					{
-						int num = 0;
+						int failedCount = 0;
 						for (int i = 0; i < this.mTotalTimes; i++)
 						{
 							// When the data box was empty, "01" is sent as the default execute
@@ -831,10 +831,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 							this.mProtocolIEC21.DisConnect();
 							if (this.mErrorFlag)
 							{
-								num++;
+								failedCount++;
 								this.mErrorFlag = false;
 							}
-							this.UpdateCycleOperationResult(i + 1, num);
+							this.UpdateCycleOperationResult(i + 1, failedCount);
 							if (this.mStopFlag)
 							{
 								break;
@@ -862,7 +862,7 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 					{
 						if (this.mCycleFlag)
 						{
-							int num2 = 0;
+							int failedCount = 0;
 							for (int j = 0; j < this.mTotalTimes; j++)
 							{
 								if (this.mProtocolDLMS.COSEMOpen(this.mProtocolDLMS.CurrentDLMSPortSettings.ModeE))
@@ -877,10 +877,10 @@ namespace BraveDor.UI.UIOthers.ProtocolTest
 								}
 								if (this.mErrorFlag)
 								{
-									num2++;
+									failedCount++;
 									this.mErrorFlag = false;
 								}
-								this.UpdateCycleOperationResult(j + 1, num2);
+								this.UpdateCycleOperationResult(j + 1, failedCount);
 								if (this.mStopFlag)
 								{
 									break;
