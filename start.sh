@@ -2,7 +2,7 @@
 # Builds if needed and starts BraveDor.exe from its output folder (under xvfb-run where no display is set).
 set -eu
 cd "$(dirname "$0")"
-out=007_BraveDorUI/bin/Debug
+out=BraveDor/bin/Debug
 if [ ! -f "$out/BraveDor.exe" ]; then
   dotnet build BraveDor.sln -nologo -v q -clp:ErrorsOnly
 fi

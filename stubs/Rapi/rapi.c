@@ -5,7 +5,7 @@
  * "\Documents and Settings\MetersAccessData\Task\TaskMeters.tsk" is that path under the folder,
  * its backslashes taken as separators. The folder is named by the environment variable PDA_DIR
  * (default: "PDA" in the working directory); the PDA counts as connected while the folder exists.
- * Built by 007_BraveDorUI/BraveDor.csproj with gcc as librapi.so beside BraveDor.exe, where Mono
+ * Built by BraveDor/BraveDor.csproj with gcc as librapi.so beside BraveDor.exe, where Mono
  * finds it for "rapi.dll". The connection event that CeRapiInitEx hands back is a
  * System.Threading.ManualResetEvent made through Mono's embedding API, as the caller waits on it
  * with a managed WaitHandle.
