@@ -35,8 +35,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.ColumnPower = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panelExRight = new DevComponents.DotNetBar.PanelEx();
             this.buttonXAdd = new DevComponents.DotNetBar.ButtonX();
-            this.textBoxXPrice = new DevComponents.DotNetBar.Controls.TextBoxX();
-            this.labelXPrice = new DevComponents.DotNetBar.LabelX();
+            this.textBoxXPower = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.labelXPower = new DevComponents.DotNetBar.LabelX();
             this.textBoxXName = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelXName = new DevComponents.DotNetBar.LabelX();
             this.panelExBase.SuspendLayout();
@@ -121,8 +121,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.panelExRight.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelExRight.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.panelExRight.Controls.Add(this.buttonXAdd);
-            this.panelExRight.Controls.Add(this.textBoxXPrice);
-            this.panelExRight.Controls.Add(this.labelXPrice);
+            this.panelExRight.Controls.Add(this.textBoxXPower);
+            this.panelExRight.Controls.Add(this.labelXPower);
             this.panelExRight.Controls.Add(this.textBoxXName);
             this.panelExRight.Controls.Add(this.labelXName);
             this.panelExRight.DisabledBackColor = System.Drawing.Color.Empty;
@@ -154,33 +154,33 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.buttonXAdd.Text = "Add";
             this.buttonXAdd.Click += new System.EventHandler(this.buttonXAdd_Click);
             // 
-            // textBoxXPrice
+            // textBoxXPower
             // 
             // 
             // 
             // 
-            this.textBoxXPrice.Border.Class = "TextBoxBorder";
-            this.textBoxXPrice.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.textBoxXPrice.Enabled = false;
-            this.textBoxXPrice.Location = new System.Drawing.Point(6, 191);
-            this.textBoxXPrice.Name = "textBoxXPrice";
-            this.textBoxXPrice.PreventEnterBeep = true;
-            this.textBoxXPrice.Size = new System.Drawing.Size(100, 23);
-            this.textBoxXPrice.TabIndex = 3;
-            this.textBoxXPrice.TextChanged += new System.EventHandler(this.textBoxXPrice_TextChanged);
-            this.textBoxXPrice.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxXPrice_KeyPress);
+            this.textBoxXPower.Border.Class = "TextBoxBorder";
+            this.textBoxXPower.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.textBoxXPower.Enabled = false;
+            this.textBoxXPower.Location = new System.Drawing.Point(6, 191);
+            this.textBoxXPower.Name = "textBoxXPower";
+            this.textBoxXPower.PreventEnterBeep = true;
+            this.textBoxXPower.Size = new System.Drawing.Size(100, 23);
+            this.textBoxXPower.TabIndex = 3;
+            this.textBoxXPower.TextChanged += new System.EventHandler(this.textBoxXPower_TextChanged);
+            this.textBoxXPower.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxXPower_KeyPress);
             // 
-            // labelXPrice
-            // 
-            // 
+            // labelXPower
             // 
             // 
-            this.labelXPrice.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.labelXPrice.Location = new System.Drawing.Point(6, 162);
-            this.labelXPrice.Name = "labelXPrice";
-            this.labelXPrice.Size = new System.Drawing.Size(70, 23);
-            this.labelXPrice.TabIndex = 2;
-            this.labelXPrice.Text = "Power";
+            // 
+            // 
+            this.labelXPower.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelXPower.Location = new System.Drawing.Point(6, 162);
+            this.labelXPower.Name = "labelXPower";
+            this.labelXPower.Size = new System.Drawing.Size(70, 23);
+            this.labelXPower.TabIndex = 2;
+            this.labelXPower.Text = "Power";
             // 
             // textBoxXName
             // 
@@ -228,8 +228,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewXSPower;
         private DevComponents.DotNetBar.PanelEx panelExRight;
         private DevComponents.DotNetBar.ButtonX buttonXAdd;
-        private DevComponents.DotNetBar.Controls.TextBoxX textBoxXPrice;
-        private DevComponents.DotNetBar.LabelX labelXPrice;
+        private DevComponents.DotNetBar.Controls.TextBoxX textBoxXPower;
+        private DevComponents.DotNetBar.LabelX labelXPower;
         private DevComponents.DotNetBar.Controls.TextBoxX textBoxXName;
         private DevComponents.DotNetBar.LabelX labelXName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnName;

@@ -178,12 +178,12 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         {
             if (e.RowIndex > -1)
             {
-                this.textBoxXPrice.Enabled = true;
+                this.textBoxXPower.Enabled = true;
 
                 // rowIndex picks the row that later typing in the power box writes to.
                 rowIndex = e.RowIndex;
                 textBoxXName.Text = (dataGridViewXSPower.Rows[e.RowIndex].Cells["ColumnName"].Value ?? string.Empty).ToString();
-                textBoxXPrice.Text = (dataGridViewXSPower.Rows[e.RowIndex].Cells["ColumnPower"].Value ?? string.Empty).ToString();
+                textBoxXPower.Text = (dataGridViewXSPower.Rows[e.RowIndex].Cells["ColumnPower"].Value ?? string.Empty).ToString();
             }
         }
 
@@ -194,19 +194,19 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.dataGridViewXSPower.Rows.Add(string.Format("Step Power {0}", dataGridViewXSPower.RowCount + 1), "0");
             rowIndex = dataGridViewXSPower.RowCount - 1;
 
-            this.textBoxXPrice.Enabled = true;
+            this.textBoxXPower.Enabled = true;
             textBoxXName.Text = dataGridViewXSPower.Rows[rowIndex].Cells["ColumnName"].Value.ToString();
-            textBoxXPrice.Text = dataGridViewXSPower.Rows[rowIndex].Cells["ColumnPower"].Value.ToString();
+            textBoxXPower.Text = dataGridViewXSPower.Rows[rowIndex].Cells["ColumnPower"].Value.ToString();
         }
 
-        private void textBoxXPrice_TextChanged(object sender, EventArgs e)
+        private void textBoxXPower_TextChanged(object sender, EventArgs e)
         {
             // Every keystroke goes straight into the grid cell, so the cell can hold partial text
             // until saving.
-            dataGridViewXSPower.Rows[rowIndex].Cells["ColumnPower"].Value = string.IsNullOrEmpty(textBoxXPrice.Text) ? "0" : textBoxXPrice.Text;
+            dataGridViewXSPower.Rows[rowIndex].Cells["ColumnPower"].Value = string.IsNullOrEmpty(textBoxXPower.Text) ? "0" : textBoxXPower.Text;
         }
 
-        private void textBoxXPrice_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBoxXPower_KeyPress(object sender, KeyPressEventArgs e)
         {
             Helper.TextBox_KeyPress(e, "^([0-9]|" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + ")$");
         }
