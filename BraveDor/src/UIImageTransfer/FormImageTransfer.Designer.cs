@@ -42,9 +42,9 @@ namespace BraveDor.UI.UIImageTransfer
 				});
 				return;
 			}
-			int num = pValue * 100 / pMax;
-			this.dataGridViewXMain.Rows[Convert.ToInt32(pMeterNo)].Cells["ColumnProgressBar"].Value = num;
-			this.dataGridViewXMain.Rows[Convert.ToInt32(pMeterNo)].Cells["ColumnProgressBar"].ToolTipText = string.Format("{0}%", num);
+			int percent = pValue * 100 / pMax;
+			this.dataGridViewXMain.Rows[Convert.ToInt32(pMeterNo)].Cells["ColumnProgressBar"].Value = percent;
+			this.dataGridViewXMain.Rows[Convert.ToInt32(pMeterNo)].Cells["ColumnProgressBar"].ToolTipText = string.Format("{0}%", percent);
 		}
 		private void ShowMessage(string pMeterNo, ImageTransferBiz.MessageType pType, string pMessage)
 		{
@@ -107,15 +107,15 @@ namespace BraveDor.UI.UIImageTransfer
 			{
 				return false;
 			}
-			byte[] array = Helper.HexToBytes(pImageData);
-			for (int i = 0; i < array.Length - 1; i += pBlockSize)
+			byte[] image = Helper.HexToBytes(pImageData);
+			for (int i = 0; i < image.Length - 1; i += pBlockSize)
 			{
-				int num = (array.Length - i >= pBlockSize) ? (pBlockSize - 2) : (array.Length - i - 2);
-				ushort num2 = Checksum.FCS16.FCSGenerate(array, i, num);
-				byte[] array2 = new byte[2];
-				Array.Copy(array, i + num, array2, 0, 2);
-				Array.Reverse(array2);
-				if (num2 != BitConverter.ToUInt16(array2, 0))
+				int dataLength = (image.Length - i >= pBlockSize) ? (pBlockSize - 2) : (image.Length - i - 2);
+				ushort checksum = Checksum.FCS16.FCSGenerate(image, i, dataLength);
+				byte[] blockChecksum = new byte[2];
+				Array.Copy(image, i + dataLength, blockChecksum, 0, 2);
+				Array.Reverse(blockChecksum);
+				if (checksum != BitConverter.ToUInt16(blockChecksum, 0))
 				{
 					return false;
 				}
