@@ -86,11 +86,8 @@ namespace BraveDor.Common
                     {
                         // A duplicate is counted on the last result row added. Rows are sorted,
                         // so that row is always the current group.
-                        DataRow[] tRows = new DataRow[] { Result.Rows[Result.Rows.Count - 1] };
-                        if (tRows.Length > 0)
-                        {
-                            tRows[0]["Count"] = Convert.ToInt32(tRows[0]["Count"]) + 1;
-                        }
+                        DataRow tLastRow = Result.Rows[Result.Rows.Count - 1];
+                        tLastRow["Count"] = Convert.ToInt32(tLastRow["Count"]) + 1;
                     }
                 }
             }
