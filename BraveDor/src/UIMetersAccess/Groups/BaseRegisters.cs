@@ -318,13 +318,12 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     break;
                 case ProtocolType.DLMS:
                     // The expected value is written into a clone so the read values held by the
-                    // real element are not overwritten. Demand registers (class 5) take it as
-                    // attribute 3 and also as attribute 2, which the comparison prefers; all
-                    // others as attribute 2.
+                    // real element are not overwritten. Every register takes it as attribute 2,
+                    // which the comparison prefers; demand registers (class 5) also as attribute 3.
                     var tElement = (COSEMObjectElement) element.Clone();
-                    tElement.SetAttributeValue((sbyte) (element.ClassID == 5 ? 3 : 2), pValue);
+                    tElement.SetAttributeValue(2, pValue);
                     if (element.ClassID == 5)
-                        tElement.SetAttributeValue(2, pValue);
+                        tElement.SetAttributeValue(3, pValue);
                     DLMSCompare(row, tElement);
                     break;
             }
