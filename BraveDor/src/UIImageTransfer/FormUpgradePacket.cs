@@ -505,9 +505,6 @@ namespace BraveDor.UI.UIImageTransfer
                 }
             }));
             }
-            catch (ObjectDisposedException)
-            {
-            }
             catch (InvalidOperationException)
             {
             }
@@ -525,9 +522,6 @@ namespace BraveDor.UI.UIImageTransfer
                 this.progressBarXProgress.Maximum = pTotal;
                 this.progressBarXProgress.Value = pCurrent;
             }));
-            }
-            catch (ObjectDisposedException)
-            {
             }
             catch (InvalidOperationException)
             {
