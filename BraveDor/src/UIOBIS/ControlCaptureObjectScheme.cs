@@ -56,11 +56,12 @@ namespace BraveDor.UI.UIOBIS
             // code already in the grid is skipped, so it keeps the row and colour it first got.
             foreach (COSEMCaptureObject capObj in pScheme.FixedCaptureObjectList)
             {
+                string paddedCode = capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex;
                 bool exist = false;
                 for (int i = 0; i < this.dataGridViewXList.Rows.Count; i++)
                 {
                     string cellCode = this.dataGridViewXList.Rows[i].Cells["ColumnCodeHex"].Value.ToString();
-                    if (capObj.CodeHex == cellCode || (capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex) == cellCode)
+                    if (capObj.CodeHex == cellCode || paddedCode == cellCode)
                     {
                         exist = true;
                         break;
@@ -71,17 +72,18 @@ namespace BraveDor.UI.UIOBIS
                     // Codes shorter than 22 characters get "0000" appended before they are shown.
                     // For example, an 18-character code is stored as 22 characters. The existence
                     // check above compares the code both as given and as padded.
-                    this.dataGridViewXList.Rows.Add(this.dataGridViewXList.Rows.Count + 1, capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex, capObj.Description);
+                    this.dataGridViewXList.Rows.Add(this.dataGridViewXList.Rows.Count + 1, paddedCode, capObj.Description);
                     this.dataGridViewXList.Rows[this.dataGridViewXList.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Silver;
                 }
             }
             foreach (COSEMCaptureObject capObj in pScheme.CaptureObjectList)
             {
+                string paddedCode = capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex;
                 bool exist = false;
                 for (int i = 0; i < this.dataGridViewXList.Rows.Count; i++)
                 {
                     string cellCode = this.dataGridViewXList.Rows[i].Cells["ColumnCodeHex"].Value.ToString();
-                    if (capObj.CodeHex == cellCode || (capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex) == cellCode)
+                    if (capObj.CodeHex == cellCode || paddedCode == cellCode)
                     {
                         exist = true;
                         break;
@@ -89,7 +91,7 @@ namespace BraveDor.UI.UIOBIS
                 }
                 if (!exist)
                 {
-                    this.dataGridViewXList.Rows.Add(this.dataGridViewXList.Rows.Count + 1, capObj.CodeHex.Length < 22 ? capObj.CodeHex + "0000" : capObj.CodeHex, capObj.Description);
+                    this.dataGridViewXList.Rows.Add(this.dataGridViewXList.Rows.Count + 1, paddedCode, capObj.Description);
                 }
             }
         }
