@@ -49,6 +49,15 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         }
 
         /// <summary>
+        /// Lets a number box take digits and the current culture's decimal separator, the form in
+        /// which the grid shows its values and Convert.ToDouble reads them back.
+        /// </summary>
+        protected static void DecimalTextBox_KeyPress(KeyPressEventArgs e)
+        {
+            Helper.TextBox_KeyPress(e, "^([0-9]|" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + ")$");
+        }
+
+        /// <summary>
         /// 返回要在编辑属性对话框主界面参数栏显示的值
         /// </summary>
         /// <returns>要在编辑属性对话框主界面参数栏显示的值</returns>

@@ -208,7 +208,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
         private void textBoxXPower_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Helper.TextBox_KeyPress(e, "^([0-9]|" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + ")$");
+            DecimalTextBox_KeyPress(e);
         }
     }
 }

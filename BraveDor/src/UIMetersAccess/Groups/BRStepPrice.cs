@@ -227,7 +227,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         /// <param name="e">事件参数</param>
         private void textBoxXPrice_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Helper.TextBox_KeyPress(e, "^([0-9]|" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + ")$");
+            DecimalTextBox_KeyPress(e);
         }
     }
 }
