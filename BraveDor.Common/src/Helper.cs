@@ -264,11 +264,10 @@ namespace BraveDor.Common
             {
                 throw new ArgumentNullException("pSrcBytes");
             }
-            // Compares as ASCII text. Bytes above 0x7F all decode to '?', so such bytes can match
-            // each other. The returned index is a byte offset, because ASCII maps one byte to one
-            // char.
-            string tSrcStr = Encoding.ASCII.GetString(pSrcBytes);
-            string tDestStr = Encoding.ASCII.GetString(pDestBytes);
+            // Compares as Latin-1 text, which maps each byte to the one char of the same value, so
+            // the returned index is a byte offset and only equal bytes match.
+            string tSrcStr = Encoding.GetEncoding(28591).GetString(pSrcBytes);
+            string tDestStr = Encoding.GetEncoding(28591).GetString(pDestBytes);
             if (!pLast)
             {
                 return tSrcStr.IndexOf(tDestStr, StringComparison.Ordinal);

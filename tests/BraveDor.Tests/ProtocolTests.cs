@@ -212,6 +212,10 @@ namespace BraveDor.Tests
             tPacket.GetProperty("Bytes").SetValue(tBad, Bytes("06 EE0020000001 00 8050"), null);
             Assert.Equal(new byte[] { 0 }, tPacket.GetProperty("Data").GetValue(tGood, null));
             Assert.Null(tPacket.GetProperty("Data").GetValue(tBad, null));
+            // A stray high byte before the reply is skipped, not taken for the STP.
+            object tNoisy = Activator.CreateInstance(tPacket);
+            tPacket.GetProperty("Bytes").SetValue(tNoisy, Bytes("FF 06 EE0020000001 00 8051"), null);
+            Assert.Equal(new byte[] { 0 }, tPacket.GetProperty("Data").GetValue(tNoisy, null));
 
             // Procedure 8's response spreads the manufacturer status bytes into flags, last byte first.
             ANSIC1219.GEN_CONFIG_TBL.DIM_MFG_STATUS_USED = 2;
