@@ -121,8 +121,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     mElement.SetAttributeValue(2, tCodeValue);//value
                     break;
                 case ProtocolType.DLMS:
-                    // For DLMS, the table Value must be decimal text from 0 to 255. Convert.ToByte
-                    // throws on empty or other input.
+                    // For DLMS, the table Value must be decimal text from 0 to 255. With no matching
+                    // item the stored value is kept.
+                    if (tCodeValue == string.Empty)
+                        break;
                     tCodeValue = Helper.BytesToHex(Protocol.DLMS.APDU.GetBytes(Convert.ToByte(tCodeValue)));
                     mElement.SetAttributeValue(2, tCodeValue);//value
                     break;
