@@ -83,9 +83,9 @@ namespace BraveDor.UI.UIMetersAccess.Groups
 
             for (int i = 0; i < mElement.AccessRights.AttributeAccessItems.Count; i++)
             {
-                // An attribute whose access mode is READ has its group row removed from the
-                // layout. Attribute 1 has no row, so it is skipped.
-                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.read_only)
+                // An attribute with no access has its group row removed from the layout.
+                // Attribute 1 has no row, so it is skipped.
+                if (mElement.AccessRights.AttributeAccessItems[i].AccessMode == AttributeAccessMode.no_access)
                 {
                     switch (mElement.AccessRights.AttributeAccessItems[i].AttributeID)
                     {
