@@ -181,9 +181,6 @@ namespace BraveDor.COSEM.Models
 							object data = ent[j];
 							databagElement.DataValue.Add(data);
 						}
-						// Rows are appended, never cleared first, so reading the buffer twice
-						// leaves both reads in the list. For example, 10 rows read twice give 20
-						// DataBag entries.
 						mBuffer.Add(databagElement);
 					}
 				}
