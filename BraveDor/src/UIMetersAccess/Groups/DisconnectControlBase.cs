@@ -256,19 +256,18 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         public void GetControl()
         {
             // Despite the name, this copies the on-screen selections into the element's attribute
-            // and method values. Only IEC21 and DLMSTCP are handled; the other protocols leave the
-            // element unchanged.
+            // and method values. Only IEC21 and the DLMS protocols are handled; the other protocols
+            // leave the element unchanged.
             switch (mProtocolType)
             {
                 case ProtocolType.IEC21:
                     IEC21Get();
                     break;
                 case ProtocolType.DLMSTCP:
-                    DLMSGet();
-                    break;
                 case ProtocolType.HDLCTCP:
                 case ProtocolType.HDLCCOM:
                 case ProtocolType.DLMSCOM:
+                    DLMSGet();
                     break;
                 default:
                     break;
@@ -283,18 +282,17 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         public void SetControl()
         {
             // This is the reverse of GetControl: it shows the element's stored values on screen.
-            // Protocols other than IEC21 and DLMSTCP leave the screen unchanged.
+            // Protocols other than IEC21 and the DLMS ones leave the screen unchanged.
             switch (mProtocolType)
             {
                 case ProtocolType.IEC21:
                     IEC21Set();
                     break;
                 case ProtocolType.DLMSTCP:
-                    DLMSSet();
-                    break;
                 case ProtocolType.HDLCTCP:
                 case ProtocolType.HDLCCOM:
                 case ProtocolType.DLMSCOM:
+                    DLMSSet();
                     break;
                 default:
                     break;
