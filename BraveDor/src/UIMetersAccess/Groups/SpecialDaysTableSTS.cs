@@ -41,6 +41,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
         private GridColumn gridColumnDateTime;
         private DataGridViewTextBoxColumn ColumnIndex;
         private DataGridViewTextBoxColumn ColumnDate;
+        private DataGridViewTextBoxColumn ColumnDayId;
         private ToolStripMenuItem addToolStripMenuItem;
         private ToolStripMenuItem deleteToolStripMenuItem;
         private ToolStripMenuItem moveUpToolStripMenuItem;
@@ -342,8 +343,10 @@ namespace BraveDor.UI.UIMetersAccess.Groups
                     }
 
                     item.specialday_date = dateTimeHex;
-                    // Every entry is written with day_id 0, and indexes start at 1.
-                    item.day_id = 0; 
+                    // The day id read from the meter is written back; a row added here has none
+                    // and is written with day_id 0. Indexes start at 1.
+                    object dayId = this.dataGridViewXSpecialDaysTable.Rows[i].Cells[this.ColumnDayId.Name].Value;
+                    item.day_id = dayId == null ? (byte)0 : Convert.ToByte(dayId.ToString().Replace(Language.LanguageService.GetLanguageUIString("Day "), ""));
 
                     list.Add(item);
                 }
@@ -487,6 +490,7 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.dataGridViewXSpecialDaysTable = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.ColumnIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnDayId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.addToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -513,7 +517,8 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.dataGridViewXSpecialDaysTable.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewXSpecialDaysTable.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ColumnIndex,
-            this.ColumnDate});
+            this.ColumnDate,
+            this.ColumnDayId});
             this.dataGridViewXSpecialDaysTable.ContextMenuStrip = this.contextMenuStrip1;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Window;
@@ -552,6 +557,15 @@ namespace BraveDor.UI.UIMetersAccess.Groups
             this.ColumnDate.ReadOnly = true;
             this.ColumnDate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.ColumnDate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // ColumnDayId
+            // 
+            this.ColumnDayId.HeaderText = "Day id";
+            this.ColumnDayId.Name = "ColumnDayId";
+            this.ColumnDayId.ReadOnly = true;
+            this.ColumnDayId.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.ColumnDayId.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.ColumnDayId.Width = 200;
             // 
             // contextMenuStrip1
             // 
