@@ -37,10 +37,11 @@ namespace Communications
         public ChannelSocketType Type
         {
             get { return _Type; }
-            // Each assignment builds a fresh channel and hooks its four events. Ports, addresses
-            // and buffer sizes set earlier are lost, so set Type first.
+            // Each assignment builds a fresh channel and hooks its four events. Ports, addresses,
+            // buffer size and backlog set earlier are carried over to it.
             set
             {
+                SocketChannel tOld = Channel;
                 switch (value)
                 {
                     case ChannelSocketType.TCPServer:
@@ -52,6 +53,14 @@ namespace Communications
                     case ChannelSocketType.UDP:
                         Channel = new UDPChannel();
                         break;
+                }
+                if (tOld != null)
+                {
+                    Channel.LocalPort = tOld.LocalPort;
+                    Channel.RemoteIP = tOld.RemoteIP;
+                    Channel.RemotePort = tOld.RemotePort;
+                    Channel.ReceiveBufferSize = tOld.ReceiveBufferSize;
+                    Channel._Backlog = tOld._Backlog;
                 }
                 Channel.Connected += new ChannelEventHandler(OnConnected);
                 Channel.Disconnected += new ChannelEventHandler(OnDisconnected);
