@@ -1592,9 +1592,12 @@ namespace Communications.Channels {
         /// </summary>
         public void HangUp() {
             // "+++" returns the modem from data mode to command mode so that ATH0 is taken as a
-            // command; the two writes are not separated by a guard time.
+            // command; the modem takes it only with a guard time (1 s by default) of silence on
+            // each side.
             string AT_Command = "+++";
+            System.Threading.Thread.Sleep(1000);
             SendData(AT_Command);
+            System.Threading.Thread.Sleep(1000);
             AT_Command = "ath0\r";
             SendData(AT_Command);
         }
