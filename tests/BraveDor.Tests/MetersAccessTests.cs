@@ -235,5 +235,40 @@ namespace BraveDor.Tests
                 Assert.Equal("0000001D", price.GetAttributeValue(2));
             }
         }
+
+        [Fact]
+        public void DropDownListKeepsAValueThatNoTableItemNames()
+        {
+            var element = COSEMTests.Element(1, "0000600002FF", (2, AttributeAccessMode.read_and_write, "1105"));
+            using (var list = new BRDropDownList(ProtocolType.DLMS, element, new COSEMScheme()))
+            {
+                Assert.Equal(string.Empty, list.GetDisplayValue());
+                Assert.Equal("1105", element.GetAttributeValue(2));
+            }
+        }
+
+        [Fact]
+        public void SpecialDaysWrittenBackKeepTheirDayIds()
+        {
+            // One entry: index 1, every 25 December, day id 3.
+            COSEMGlobal.GetControllers();
+            const string table = "010102031200010905FFFF0C19FF1103";
+            var element = COSEMTests.Element(11, "00000B0000FF", (2, AttributeAccessMode.read_and_write, table));
+            using (var days = new SpecialDaysTableSTS(new COSEMObjectCollection { element }, new COSEMScheme(), ProtocolType.DLMS))
+            {
+                days.Set("000B00000B0000FF0000");
+                element.SetAttributeValue(2, string.Empty);
+                days.Get("000B00000B0000FF0000");
+                Assert.Equal(table, element.GetAttributeValue(2));
+            }
+        }
+
+        [Fact]
+        public void ImageTransferShowsItsReadOnlyAttributes()
+        {
+            var rights = Enumerable.Range(2, 6).Select(i => ((sbyte)i, i == 5 ? AttributeAccessMode.read_and_write : AttributeAccessMode.read_only, string.Empty)).ToArray();
+            using (var transfer = new ImageTransfer(new COSEMObjectCollection { COSEMTests.Element(18, "00002C0000FF", rights) }, new COSEMScheme(), ProtocolType.DLMS))
+                Assert.Equal(6, All(transfer).Count(c => c.Name.StartsWith("groupPanel")));
+        }
     }
 }
