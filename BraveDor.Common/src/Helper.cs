@@ -266,8 +266,9 @@ namespace BraveDor.Common
             }
             // Compares as Latin-1 text, which maps each byte to the one char of the same value, so
             // the returned index is a byte offset and only equal bytes match.
-            string tSrcStr = Encoding.GetEncoding(28591).GetString(pSrcBytes);
-            string tDestStr = Encoding.GetEncoding(28591).GetString(pDestBytes);
+            Encoding tLatin1 = Encoding.GetEncoding(28591);
+            string tSrcStr = tLatin1.GetString(pSrcBytes);
+            string tDestStr = tLatin1.GetString(pDestBytes);
             if (!pLast)
             {
                 return tSrcStr.IndexOf(tDestStr, StringComparison.Ordinal);
